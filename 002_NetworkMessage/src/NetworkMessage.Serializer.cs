@@ -47,7 +47,7 @@ namespace Network.Message
             	// The port is written even when it is 0, so the receiver always sees field 4. The
             	// header for field 4 as a varint is the single byte (4 << 3) | 0 = 0x20.
             	int val = obj.serverport;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
 
@@ -55,7 +55,7 @@ namespace Network.Message
             	int val = obj.serverOnline;
                 // A negative value written as Int32 is sign-extended and encoded as a 10-byte
                 // varint. A small positive count takes one byte.
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
 
@@ -230,7 +230,7 @@ namespace Network.Message
             {
             	// The boolean is always written, even when false. It goes out as a varint, 0 or 1.
             	bool val = obj.value;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
             }
 
@@ -289,7 +289,7 @@ namespace Network.Message
             	// The value is written even when it is 0, so a reader never has to rely on its own
             	// default for field 2.
             	int val = obj.value;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
 
@@ -504,7 +504,7 @@ namespace Network.Message
             {
             	// uid is always written, including 0.
             	int val = obj.uid;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
 
@@ -514,7 +514,7 @@ namespace Network.Message
                 // keeps its previous activity value when the sender's value was 0.
                 if(val != default(int))
                 {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
                 }
             }
@@ -587,14 +587,14 @@ namespace Network.Message
                 // activity is always written.
                 if(val != default(int))
                 {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
                 }
             }
 
             {
             	int val = obj.activity;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
 
@@ -628,7 +628,7 @@ namespace Network.Message
                 // cardPlayerUid is omitted when 0, so the reader keeps its own default for it.
                 if(val != default(int))
                 {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
                 }
             }
@@ -714,13 +714,13 @@ namespace Network.Message
             
             {
             	int val = obj.uid;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
 
             {
             	int val = obj.activity;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
 
@@ -797,53 +797,53 @@ namespace Network.Message
         {
             // The header is written before the switch. For an unmapped value, the exception is
             // thrown after the header has already gone to the writer.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             // The wire values listed here must stay stable, because peers match on these exact
             // numbers. As a varint, 4352 encodes in two bytes, 0x80 0x22.
             switch(obj)
             {
-                case global::Network.Message.YDRCommandID.YD_SYSTEM_MSG_NOTIFY:
+                case global::Network.Message.YDRCommandID.YDR_READY_REQUEST:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4352, writer); // YD_SYSTEM_MSG_NOTIFY
                 break;
-                case global::Network.Message.YDRCommandID.YD_WELCOME_NOTIFY:
+                case global::Network.Message.YDRCommandID.YDR_STATUS_NOTIFY:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4353, writer); // YD_WELCOME_NOTIFY
                 break;
-                case global::Network.Message.YDRCommandID.YD_SUPTER_ADMINISTRATOR_CMD_REQUEST:
+                case global::Network.Message.YDRCommandID.YDR_SYNC_CURRENT_JU_NOTIFY:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4354, writer); // YD_SUPTER_ADMINISTRATOR_CMD_REQUEST
                 break;
-                case global::Network.Message.YDRCommandID.YD_SUPTER_ADMINISTRATOR_NOTIFY:
+                case global::Network.Message.YDRCommandID.YDR_SYNC_CARD_NUMBER_NOTIFY:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4355, writer); // YD_SUPTER_ADMINISTRATOR_NOTIFY
                 break;
-                case global::Network.Message.YDRCommandID.YD_ACTIVITY_INFO_NOTIFY:
+                case global::Network.Message.YDRCommandID.YDR_SYNC_HOLD_CARDS_NOTIFY:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4356, writer); // YD_ACTIVITY_INFO_NOTIFY
                 break;
-                case global::Network.Message.YDRCommandID.YD_ACTIVITY_INFO_REQUEST:
+                case global::Network.Message.YDRCommandID.YDR_READY_ALL_INFO_NOTIFY:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4357, writer); // YD_ACTIVITY_INFO_REQUEST
                 break;
-                case global::Network.Message.YDRCommandID.YD_CLIENT_ACTIVITY_INFO_NOTIFY:
+                case global::Network.Message.YDRCommandID.YDR_SYNC_ROOM_STATUS_NOTIFY:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4358, writer); // YD_CLIENT_ACTIVITY_INFO_NOTIFY
                 break;
-                case global::Network.Message.YDRCommandID.YD_CLIENT_ACTIVITY_INFO_REQUEST:
+                case global::Network.Message.YDRCommandID.YDR_ACTIVITY_NOTIFY:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4359, writer); // YD_CLIENT_ACTIVITY_INFO_REQUEST
                 break;
-                case global::Network.Message.YDRCommandID.YD_ACTIVITY_SERVERID_INFO_NOTIFY:
+                case global::Network.Message.YDRCommandID.YDR_CLIENT_ACTIVITY_REQUEST:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4360, writer); // YD_ACTIVITY_SERVERID_INFO_NOTIFY
                 break;
-                case global::Network.Message.YDRCommandID.YD_ACTIVITY_SERVERID_INFO_REQUEST:
+                case global::Network.Message.YDRCommandID.YDR_CLIENT_ACTIVITY_NOTIFY:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4361, writer); // YD_ACTIVITY_SERVERID_INFO_REQUEST
                 break;
                 // The sequence of wire values jumps from 4361 to 4368. Adding a member requires
                 // its own case, or writing that member throws.
-                case global::Network.Message.YDRCommandID.YD_MISSION_COMPLETE_NOTIFY:
+                case global::Network.Message.YDRCommandID.YDR_OUT_CRAD_ACTIVITY_REQUEST:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4368, writer); // YD_MISSION_COMPLETE_NOTIFY
                 break;
-                case global::Network.Message.YDRCommandID.YD_MESSAGE_ALL_SERVER_ACTIVITY_REQUEST:
+                case global::Network.Message.YDRCommandID.YDR_GAME_START_NOTIFY:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4369, writer); // YD_MESSAGE_ALL_SERVER_ACTIVITY_REQUEST
                 break;
-                case global::Network.Message.YDRCommandID.YD_MESSAGE_ALL_SERVER_ACTIVITY_NOTIFY:
+                case global::Network.Message.YDRCommandID.YDR_SCENES_INFO_NOTIFY:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4370, writer); // YD_MESSAGE_ALL_SERVER_ACTIVITY_NOTIFY
                 break;
-                case global::Network.Message.YDRCommandID.YD_MESSAGE_ACTIVITY_COMPLETE_COUNT_NOTIFY:
+                case global::Network.Message.YDRCommandID.YDR_SETTLEMENT_NOTIFY:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4371, writer); // YD_MESSAGE_ACTIVITY_COMPLETE_COUNT_NOTIFY
                 break;
                 default:

@@ -5,12 +5,12 @@ namespace Network.Message
 		/// <summary>
 		/// Writes fields 1 and 3 to 8 in ascending order. Field number 2 is never written here.
 		/// </summary>
-		private static void Write(global::MJPlayerScenesInfo obj, ProtoBuf.ProtoWriter writer)
+		private static void Write(global::Network.Message.MJPlayerScenesInfo obj, ProtoBuf.ProtoWriter writer)
 		{
 			// Only the exact type is accepted. A subclass would carry members this layout does not
 			// encode, so it throws instead of silently dropping them.
-			if (obj.GetType() != typeof(global::MJPlayerScenesInfo))
-				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::MJPlayerScenesInfo), obj.GetType());
+			if (obj.GetType() != typeof(global::Network.Message.MJPlayerScenesInfo))
+				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Network.Message.MJPlayerScenesInfo), obj.GetType());
 			{
 				// Scalars are written even when zero, so a uid of 0 still costs a header byte and
 				// a value byte.
@@ -24,7 +24,7 @@ namespace Network.Message
 			// apart.
 			if (obj.mjPengList != null)
 			{
-				foreach (global::MJRecoverCardsInfoVo tmp in obj.mjPengList)
+				foreach (global::Network.Message.MJRecoverCardsInfoVo tmp in obj.mjPengList)
 				{
 					// Each element gets its own header (repeated, not packed). The elements
 					// therefore arrive in list order, one length-delimited sub-message each.
@@ -38,7 +38,7 @@ namespace Network.Message
 			}
 			if (obj.mjMingGangList != null)
 			{
-				foreach (global::MJRecoverCardsInfoVo tmp in obj.mjMingGangList)
+				foreach (global::Network.Message.MJRecoverCardsInfoVo tmp in obj.mjMingGangList)
 
 				{
 					ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
@@ -49,7 +49,7 @@ namespace Network.Message
 			}
 			if (obj.mjAnGangList != null)
 			{
-				foreach (global::MJRecoverCardsInfoVo tmp in obj.mjAnGangList)
+				foreach (global::Network.Message.MJRecoverCardsInfoVo tmp in obj.mjAnGangList)
 
 				{
 					ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
@@ -60,7 +60,7 @@ namespace Network.Message
 			}
 			if (obj.mjBaGangList != null)
 			{
-				foreach (global::MJRecoverCardsInfoVo tmp in obj.mjBaGangList)
+				foreach (global::Network.Message.MJRecoverCardsInfoVo tmp in obj.mjBaGangList)
 
 				{
 					ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, writer);
@@ -71,7 +71,7 @@ namespace Network.Message
 			}
 			if (obj.mjHuList != null)
 			{
-				foreach (global::MJHuInfo tmp in obj.mjHuList)
+				foreach (global::Network.Message.MJHuInfo tmp in obj.mjHuList)
 
 				{
 					ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, writer);
@@ -82,7 +82,7 @@ namespace Network.Message
 			}
 			if (obj.mjOutCardList != null)
 			{
-				foreach (global::MJCardInfo tmp in obj.mjOutCardList)
+				foreach (global::Network.Message.MJCardInfo tmp in obj.mjOutCardList)
 
 				{
 					ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, writer);
@@ -99,7 +99,7 @@ namespace Network.Message
 		/// When obj is non-null, incoming fields are merged into that instance. Otherwise an
 		/// instance is created on the first field, or at the end if there is none.
 		/// </summary>
-		private static global::MJPlayerScenesInfo Read(global::MJPlayerScenesInfo obj, ProtoBuf.ProtoReader reader)
+		private static global::Network.Message.MJPlayerScenesInfo Read(global::Network.Message.MJPlayerScenesInfo obj, ProtoBuf.ProtoReader reader)
 		{
 			int read;
 			// A header of 0 marks the end of the enclosing sub-item or of the stream.
@@ -109,14 +109,14 @@ namespace Network.Message
 				// Any unrecognised field number, including 2, is stored as extension data rather
 				// than rejected.
 				default:
-					if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJPlayerScenesInfo(), reader);
+					if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJPlayerScenesInfo(), reader);
 					reader.AppendExtensionData(obj);
 					break;
 				case 1:
 					{
 						// The new instance is registered with the reader before its fields are
 						// read.
-						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJPlayerScenesInfo(), reader);
+						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJPlayerScenesInfo(), reader);
 						{
 							int val = reader.ReadInt32();
 							obj.uid = val;
@@ -125,9 +125,9 @@ namespace Network.Message
 					}
 				case 3:
 					{
-						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJPlayerScenesInfo(), reader);
-						System.Collections.Generic.List<global::MJRecoverCardsInfoVo> list = obj.mjPengList;
-						if (list == null) list = new System.Collections.Generic.List<global::MJRecoverCardsInfoVo>();
+						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJPlayerScenesInfo(), reader);
+						System.Collections.Generic.List<global::Network.Message.MJRecoverCardsInfoVo> list = obj.mjPengList;
+						if (list == null) list = new System.Collections.Generic.List<global::Network.Message.MJRecoverCardsInfoVo>();
 						{
 							// Consecutive entries with the same field number are consumed in one
 							// pass. A later, non-adjacent entry with that number re-enters this
@@ -135,12 +135,12 @@ namespace Network.Message
 							int fieldNumber = reader.FieldNumber;
 							do
 							{
-								global::MJRecoverCardsInfoVo newItem = default(global::MJRecoverCardsInfoVo);
+								global::Network.Message.MJRecoverCardsInfoVo newItem = default(global::Network.Message.MJRecoverCardsInfoVo);
 								{
 									ProtoBuf.SubItemToken subToken = ProtoBuf.ProtoReader.StartSubItem(reader);
 									// Passing null makes each element a fresh object instead of
 									// merging into a previous one.
-									newItem = Read((global::MJRecoverCardsInfoVo)null, reader);
+									newItem = Read((global::Network.Message.MJRecoverCardsInfoVo)null, reader);
 									ProtoBuf.ProtoReader.EndSubItem(subToken, reader);
 								}
 								list.Add(newItem);
@@ -150,17 +150,17 @@ namespace Network.Message
 					}
 				case 4:
 					{
-						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJPlayerScenesInfo(), reader);
-						System.Collections.Generic.List<global::MJRecoverCardsInfoVo> list = obj.mjMingGangList;
-						if (list == null) list = new System.Collections.Generic.List<global::MJRecoverCardsInfoVo>();
+						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJPlayerScenesInfo(), reader);
+						System.Collections.Generic.List<global::Network.Message.MJRecoverCardsInfoVo> list = obj.mjMingGangList;
+						if (list == null) list = new System.Collections.Generic.List<global::Network.Message.MJRecoverCardsInfoVo>();
 						{
 							int fieldNumber = reader.FieldNumber;
 							do
 							{
-								global::MJRecoverCardsInfoVo newItem = default(global::MJRecoverCardsInfoVo);
+								global::Network.Message.MJRecoverCardsInfoVo newItem = default(global::Network.Message.MJRecoverCardsInfoVo);
 								{
 									ProtoBuf.SubItemToken subToken = ProtoBuf.ProtoReader.StartSubItem(reader);
-									newItem = Read((global::MJRecoverCardsInfoVo)null, reader);
+									newItem = Read((global::Network.Message.MJRecoverCardsInfoVo)null, reader);
 									ProtoBuf.ProtoReader.EndSubItem(subToken, reader);
 								}
 								list.Add(newItem);
@@ -170,17 +170,17 @@ namespace Network.Message
 					}
 				case 5:
 					{
-						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJPlayerScenesInfo(), reader);
-						System.Collections.Generic.List<global::MJRecoverCardsInfoVo> list = obj.mjAnGangList;
-						if (list == null) list = new System.Collections.Generic.List<global::MJRecoverCardsInfoVo>();
+						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJPlayerScenesInfo(), reader);
+						System.Collections.Generic.List<global::Network.Message.MJRecoverCardsInfoVo> list = obj.mjAnGangList;
+						if (list == null) list = new System.Collections.Generic.List<global::Network.Message.MJRecoverCardsInfoVo>();
 						{
 							int fieldNumber = reader.FieldNumber;
 							do
 							{
-								global::MJRecoverCardsInfoVo newItem = default(global::MJRecoverCardsInfoVo);
+								global::Network.Message.MJRecoverCardsInfoVo newItem = default(global::Network.Message.MJRecoverCardsInfoVo);
 								{
 									ProtoBuf.SubItemToken subToken = ProtoBuf.ProtoReader.StartSubItem(reader);
-									newItem = Read((global::MJRecoverCardsInfoVo)null, reader);
+									newItem = Read((global::Network.Message.MJRecoverCardsInfoVo)null, reader);
 									ProtoBuf.ProtoReader.EndSubItem(subToken, reader);
 								}
 								list.Add(newItem);
@@ -190,17 +190,17 @@ namespace Network.Message
 					}
 				case 6:
 					{
-						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJPlayerScenesInfo(), reader);
-						System.Collections.Generic.List<global::MJRecoverCardsInfoVo> list = obj.mjBaGangList;
-						if (list == null) list = new System.Collections.Generic.List<global::MJRecoverCardsInfoVo>();
+						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJPlayerScenesInfo(), reader);
+						System.Collections.Generic.List<global::Network.Message.MJRecoverCardsInfoVo> list = obj.mjBaGangList;
+						if (list == null) list = new System.Collections.Generic.List<global::Network.Message.MJRecoverCardsInfoVo>();
 						{
 							int fieldNumber = reader.FieldNumber;
 							do
 							{
-								global::MJRecoverCardsInfoVo newItem = default(global::MJRecoverCardsInfoVo);
+								global::Network.Message.MJRecoverCardsInfoVo newItem = default(global::Network.Message.MJRecoverCardsInfoVo);
 								{
 									ProtoBuf.SubItemToken subToken = ProtoBuf.ProtoReader.StartSubItem(reader);
-									newItem = Read((global::MJRecoverCardsInfoVo)null, reader);
+									newItem = Read((global::Network.Message.MJRecoverCardsInfoVo)null, reader);
 									ProtoBuf.ProtoReader.EndSubItem(subToken, reader);
 								}
 								list.Add(newItem);
@@ -210,17 +210,17 @@ namespace Network.Message
 					}
 				case 7:
 					{
-						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJPlayerScenesInfo(), reader);
-						System.Collections.Generic.List<global::MJHuInfo> list = obj.mjHuList;
-						if (list == null) list = new System.Collections.Generic.List<global::MJHuInfo>();
+						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJPlayerScenesInfo(), reader);
+						System.Collections.Generic.List<global::Network.Message.MJHuInfo> list = obj.mjHuList;
+						if (list == null) list = new System.Collections.Generic.List<global::Network.Message.MJHuInfo>();
 						{
 							int fieldNumber = reader.FieldNumber;
 							do
 							{
-								global::MJHuInfo newItem = default(global::MJHuInfo);
+								global::Network.Message.MJHuInfo newItem = default(global::Network.Message.MJHuInfo);
 								{
 									ProtoBuf.SubItemToken subToken = ProtoBuf.ProtoReader.StartSubItem(reader);
-									newItem = Read((global::MJHuInfo)null, reader);
+									newItem = Read((global::Network.Message.MJHuInfo)null, reader);
 									ProtoBuf.ProtoReader.EndSubItem(subToken, reader);
 								}
 								list.Add(newItem);
@@ -230,17 +230,17 @@ namespace Network.Message
 					}
 				case 8:
 					{
-						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJPlayerScenesInfo(), reader);
-						System.Collections.Generic.List<global::MJCardInfo> list = obj.mjOutCardList;
-						if (list == null) list = new System.Collections.Generic.List<global::MJCardInfo>();
+						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJPlayerScenesInfo(), reader);
+						System.Collections.Generic.List<global::Network.Message.MJCardInfo> list = obj.mjOutCardList;
+						if (list == null) list = new System.Collections.Generic.List<global::Network.Message.MJCardInfo>();
 						{
 							int fieldNumber = reader.FieldNumber;
 							do
 							{
-								global::MJCardInfo newItem = default(global::MJCardInfo);
+								global::Network.Message.MJCardInfo newItem = default(global::Network.Message.MJCardInfo);
 								{
 									ProtoBuf.SubItemToken subToken = ProtoBuf.ProtoReader.StartSubItem(reader);
-									newItem = Read((global::MJCardInfo)null, reader);
+									newItem = Read((global::Network.Message.MJCardInfo)null, reader);
 									ProtoBuf.ProtoReader.EndSubItem(subToken, reader);
 								}
 								list.Add(newItem);
@@ -250,35 +250,35 @@ namespace Network.Message
 					}
 			}
 			// An empty message still yields a non-null instance with default values.
-			if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJPlayerScenesInfo(), reader);
+			if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJPlayerScenesInfo(), reader);
 			return obj;
 		}
 		/// <summary>
 		/// Wire values are tied to the member, not to its C# numeric value, so renumbering the enum
 		/// does not change the wire. A new member needs its own branch here or writing it throws.
 		/// </summary>
-		private static void Write(global::MJPlayerStatus value, ProtoBuf.ProtoWriter writer)
+		private static void Write(global::Network.Message.MJPlayerStatus value, ProtoBuf.ProtoWriter writer)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			// CHU_NUL maps to 0 through CHU_HU to 8, and the reader below must mirror this mapping
 			// exactly.
-			if (value == global::MJPlayerStatus.CHU_NUL)
+			if (value == global::Network.Message.MJPlayerStatus.MJ_NONE)
 				ProtoBuf.ProtoWriter.WriteInt32(0, writer);
-			else if (value == global::MJPlayerStatus.CHU_PU_TON_CARDS)
+			else if (value == global::Network.Message.MJPlayerStatus.READY_ING)
 				ProtoBuf.ProtoWriter.WriteInt32(1, writer);
-			else if (value == global::MJPlayerStatus.CHU_CHI)
+			else if (value == global::Network.Message.MJPlayerStatus.READY_OK)
 				ProtoBuf.ProtoWriter.WriteInt32(2, writer);
-			else if (value == global::MJPlayerStatus.CHU_PENG_GANG)
+			else if (value == global::Network.Message.MJPlayerStatus.CHANGE_CARD_ING)
 				ProtoBuf.ProtoWriter.WriteInt32(3, writer);
-			else if (value == global::MJPlayerStatus.CHU_MING_GANG)
+			else if (value == global::Network.Message.MJPlayerStatus.CHANGE_CARD_OK)
 				ProtoBuf.ProtoWriter.WriteInt32(4, writer);
-			else if (value == global::MJPlayerStatus.CHU_AN_GANG)
+			else if (value == global::Network.Message.MJPlayerStatus.SURE_QUE_ING)
 				ProtoBuf.ProtoWriter.WriteInt32(5, writer);
-			else if (value == global::MJPlayerStatus.CHU_SHOU_GANG)
+			else if (value == global::Network.Message.MJPlayerStatus.SURE_QUE_OK)
 				ProtoBuf.ProtoWriter.WriteInt32(6, writer);
-			else if (value == global::MJPlayerStatus.CHU_YI_PAO_DUO_XIANG)
+			else if (value == global::Network.Message.MJPlayerStatus.PLAYING)
 				ProtoBuf.ProtoWriter.WriteInt32(7, writer);
-			else if (value == global::MJPlayerStatus.CHU_HU)
+			else if (value == global::Network.Message.MJPlayerStatus.LOSE)
 				ProtoBuf.ProtoWriter.WriteInt32(8, writer);
 			else ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
 		}
@@ -286,41 +286,41 @@ namespace Network.Message
 		/// Any number outside 0 to 8 throws through ThrowEnumException rather than producing an
 		/// undefined enum value.
 		/// </summary>
-		private static global::MJPlayerStatus Read(global::MJPlayerStatus value, ProtoBuf.ProtoReader reader)
+		private static global::Network.Message.MJPlayerStatus Read(global::Network.Message.MJPlayerStatus value, ProtoBuf.ProtoReader reader)
 		{
-			global::MJPlayerStatus result = default(global::MJPlayerStatus);
+			global::Network.Message.MJPlayerStatus result = default(global::Network.Message.MJPlayerStatus);
 			int num = reader.ReadInt32();
 			switch (num)
 			{
 			case 0:
-				result = global::MJPlayerStatus.CHU_NUL;
+				result = global::Network.Message.MJPlayerStatus.MJ_NONE;
 				break;
 			case 1:
-				result = global::MJPlayerStatus.CHU_PU_TON_CARDS;
+				result = global::Network.Message.MJPlayerStatus.READY_ING;
 				break;
 			case 2:
-				result = global::MJPlayerStatus.CHU_CHI;
+				result = global::Network.Message.MJPlayerStatus.READY_OK;
 				break;
 			case 3:
-				result = global::MJPlayerStatus.CHU_PENG_GANG;
+				result = global::Network.Message.MJPlayerStatus.CHANGE_CARD_ING;
 				break;
 			case 4:
-				result = global::MJPlayerStatus.CHU_MING_GANG;
+				result = global::Network.Message.MJPlayerStatus.CHANGE_CARD_OK;
 				break;
 			case 5:
-				result = global::MJPlayerStatus.CHU_AN_GANG;
+				result = global::Network.Message.MJPlayerStatus.SURE_QUE_ING;
 				break;
 			case 6:
-				result = global::MJPlayerStatus.CHU_SHOU_GANG;
+				result = global::Network.Message.MJPlayerStatus.SURE_QUE_OK;
 				break;
 			case 7:
-				result = global::MJPlayerStatus.CHU_YI_PAO_DUO_XIANG;
+				result = global::Network.Message.MJPlayerStatus.PLAYING;
 				break;
 			case 8:
-				result = global::MJPlayerStatus.CHU_HU;
+				result = global::Network.Message.MJPlayerStatus.LOSE;
 				break;
             default:
-				reader.ThrowEnumException(typeof(global::MJPlayerStatus), num);
+				reader.ThrowEnumException(typeof(global::Network.Message.MJPlayerStatus), num);
 				break;
 			}
 			return result;
@@ -328,13 +328,13 @@ namespace Network.Message
 		/// <summary>
 		/// Writes the status list as field 1, then the two round counters as fields 2 and 3.
 		/// </summary>
-		private static void Write(global::MJReadyAllInfoNotify obj, ProtoBuf.ProtoWriter writer)
+		private static void Write(global::Network.Message.MJReadyAllInfoNotify obj, ProtoBuf.ProtoWriter writer)
 		{
-			if (obj.GetType() != typeof(global::MJReadyAllInfoNotify))
-				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::MJReadyAllInfoNotify), obj.GetType());
+			if (obj.GetType() != typeof(global::Network.Message.MJReadyAllInfoNotify))
+				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Network.Message.MJReadyAllInfoNotify), obj.GetType());
 			if (obj.mjPlayerGameStatusList != null)
 			{
-				foreach (global::MJPlayerGameStatus tmp in obj.mjPlayerGameStatusList)
+				foreach (global::Network.Message.MJPlayerGameStatus tmp in obj.mjPlayerGameStatusList)
 				{
 					ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(tmp, writer);
@@ -355,30 +355,30 @@ namespace Network.Message
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 		}
-		private static global::MJReadyAllInfoNotify Read(global::MJReadyAllInfoNotify obj, ProtoBuf.ProtoReader reader)
+		private static global::Network.Message.MJReadyAllInfoNotify Read(global::Network.Message.MJReadyAllInfoNotify obj, ProtoBuf.ProtoReader reader)
 		{
 			int read;
 			while ((read = reader.ReadFieldHeader()) > 0)
 			switch (read)
 			{
 				default:
-					if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJReadyAllInfoNotify(), reader);
+					if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJReadyAllInfoNotify(), reader);
 					reader.AppendExtensionData(obj);
 					break;
 				case 1:
 					{
 						// Status entries are collected in wire order, one sub-message per entry.
-						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJReadyAllInfoNotify(), reader);
-						System.Collections.Generic.List<global::MJPlayerGameStatus> list = obj.mjPlayerGameStatusList;
-						if (list == null) list = new System.Collections.Generic.List<global::MJPlayerGameStatus>();
+						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJReadyAllInfoNotify(), reader);
+						System.Collections.Generic.List<global::Network.Message.MJPlayerGameStatus> list = obj.mjPlayerGameStatusList;
+						if (list == null) list = new System.Collections.Generic.List<global::Network.Message.MJPlayerGameStatus>();
 						{
 							int fieldNumber = reader.FieldNumber;
 							do
 							{
-								global::MJPlayerGameStatus newItem = default(global::MJPlayerGameStatus);
+								global::Network.Message.MJPlayerGameStatus newItem = default(global::Network.Message.MJPlayerGameStatus);
 								{
 									ProtoBuf.SubItemToken subToken = ProtoBuf.ProtoReader.StartSubItem(reader);
-									newItem = Read((global::MJPlayerGameStatus)null, reader);
+									newItem = Read((global::Network.Message.MJPlayerGameStatus)null, reader);
 									ProtoBuf.ProtoReader.EndSubItem(subToken, reader);
 								}
 								list.Add(newItem);
@@ -388,7 +388,7 @@ namespace Network.Message
 					}
 				case 2:
 					{
-						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJReadyAllInfoNotify(), reader);
+						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJReadyAllInfoNotify(), reader);
 						{
 							int val = reader.ReadInt32();
 							obj.crrentJu = val;
@@ -397,7 +397,7 @@ namespace Network.Message
 					}
 				case 3:
 					{
-						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJReadyAllInfoNotify(), reader);
+						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJReadyAllInfoNotify(), reader);
 						{
 							int val = reader.ReadInt32();
 							obj.maxJu = val;
@@ -405,16 +405,16 @@ namespace Network.Message
 						break;
 					}
 			}
-			if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJReadyAllInfoNotify(), reader);
+			if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJReadyAllInfoNotify(), reader);
 			return obj;
 		}
 		/// <summary>
 		/// Both fields are always written, so a zero roomID is still sent explicitly.
 		/// </summary>
-		private static void Write(global::MJReadyRequest obj, ProtoBuf.ProtoWriter writer)
+		private static void Write(global::Network.Message.MJReadyRequest obj, ProtoBuf.ProtoWriter writer)
 		{
-			if (obj.GetType() != typeof(global::MJReadyRequest))
-				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::MJReadyRequest), obj.GetType());
+			if (obj.GetType() != typeof(global::Network.Message.MJReadyRequest))
+				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Network.Message.MJReadyRequest), obj.GetType());
 			{
 				int tmp = obj.uid;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
@@ -427,19 +427,19 @@ namespace Network.Message
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 		}
-		private static global::MJReadyRequest Read(global::MJReadyRequest obj, ProtoBuf.ProtoReader reader)
+		private static global::Network.Message.MJReadyRequest Read(global::Network.Message.MJReadyRequest obj, ProtoBuf.ProtoReader reader)
 		{
 			int read;
 			while ((read = reader.ReadFieldHeader()) > 0)
 			switch (read)
 			{
 				default:
-					if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJReadyRequest(), reader);
+					if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJReadyRequest(), reader);
 					reader.AppendExtensionData(obj);
 					break;
 				case 1:
 					{
-						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJReadyRequest(), reader);
+						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJReadyRequest(), reader);
 						{
 							int val = reader.ReadInt32();
 							obj.uid = val;
@@ -448,7 +448,7 @@ namespace Network.Message
 					}
 				case 2:
 					{
-						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJReadyRequest(), reader);
+						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJReadyRequest(), reader);
 						{
 							int val = reader.ReadInt32();
 							obj.roomID = val;
@@ -456,16 +456,16 @@ namespace Network.Message
 						break;
 					}
 			}
-			if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJReadyRequest(), reader);
+			if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJReadyRequest(), reader);
 			return obj;
 		}
 		/// <summary>
 		/// uid is always written. The card is optional and a null card produces no field 2.
 		/// </summary>
-		private static void Write(global::MJRecoverCardsInfoVo obj, ProtoBuf.ProtoWriter writer)
+		private static void Write(global::Network.Message.MJRecoverCardsInfoVo obj, ProtoBuf.ProtoWriter writer)
 		{
-			if (obj.GetType() != typeof(global::MJRecoverCardsInfoVo))
-				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::MJRecoverCardsInfoVo), obj.GetType());
+			if (obj.GetType() != typeof(global::Network.Message.MJRecoverCardsInfoVo))
+				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Network.Message.MJRecoverCardsInfoVo), obj.GetType());
 			{
 				int tmp = obj.uid;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
@@ -473,7 +473,7 @@ namespace Network.Message
 			}
 			if (obj.card != null)
 			{
-				global::MJCardInfo tmp = obj.card;
+				global::Network.Message.MJCardInfo tmp = obj.card;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
 				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(tmp, writer);
 				Write(tmp, writer);
@@ -481,19 +481,19 @@ namespace Network.Message
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 		}
-		private static global::MJRecoverCardsInfoVo Read(global::MJRecoverCardsInfoVo obj, ProtoBuf.ProtoReader reader)
+		private static global::Network.Message.MJRecoverCardsInfoVo Read(global::Network.Message.MJRecoverCardsInfoVo obj, ProtoBuf.ProtoReader reader)
 		{
 			int read;
 			while ((read = reader.ReadFieldHeader()) > 0)
 			switch (read)
 			{
 				default:
-					if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJRecoverCardsInfoVo(), reader);
+					if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJRecoverCardsInfoVo(), reader);
 					reader.AppendExtensionData(obj);
 					break;
 				case 1:
 					{
-						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJRecoverCardsInfoVo(), reader);
+						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJRecoverCardsInfoVo(), reader);
 						{
 							int val = reader.ReadInt32();
 							obj.uid = val;
@@ -502,13 +502,13 @@ namespace Network.Message
 					}
 				case 2:
 					{
-						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJRecoverCardsInfoVo(), reader);
+						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJRecoverCardsInfoVo(), reader);
 						{
 							// Any existing card is passed in so that a repeated field 2 merges
 							// into it rather than replacing it.
-							global::MJCardInfo existing = obj.card;
+							global::Network.Message.MJCardInfo existing = obj.card;
 							ProtoBuf.SubItemToken subToken = ProtoBuf.ProtoReader.StartSubItem(reader);
-							global::MJCardInfo newObj = Read(existing, reader);
+							global::Network.Message.MJCardInfo newObj = Read(existing, reader);
 							ProtoBuf.ProtoReader.EndSubItem(subToken, reader);
 							// The current card is only overwritten when the nested read returns an
 							// object.
@@ -517,69 +517,69 @@ namespace Network.Message
 						break;
 					}
 			}
-			if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJRecoverCardsInfoVo(), reader);
+			if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJRecoverCardsInfoVo(), reader);
 			return obj;
 		}
 		/// <summary>
 		/// ROOM_NIL maps to 0 through ROOM_END to 7. Any other value throws instead of writing an
 		/// unknown number.
 		/// </summary>
-		private static void Write(global::MJRoomStatus value, ProtoBuf.ProtoWriter writer)
+		private static void Write(global::Network.Message.MJRoomStatus value, ProtoBuf.ProtoWriter writer)
 		{
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-			if (value == global::MJRoomStatus.ROOM_NIL)
+			if (value == global::Network.Message.MJRoomStatus.MJR_NONE)
 				ProtoBuf.ProtoWriter.WriteInt32(0, writer);
-			else if (value == global::MJRoomStatus.ROOM_XI_PAI)
+			else if (value == global::Network.Message.MJRoomStatus.READY)
 				ProtoBuf.ProtoWriter.WriteInt32(1, writer);
-			else if (value == global::MJRoomStatus.ROOM_PLAY)
+			else if (value == global::Network.Message.MJRoomStatus.DISPATCHER_CARD)
 				ProtoBuf.ProtoWriter.WriteInt32(2, writer);
-			else if (value == global::MJRoomStatus.ROOM_OUT_CARD)
+			else if (value == global::Network.Message.MJRoomStatus.CHANGE_CARD)
 				ProtoBuf.ProtoWriter.WriteInt32(3, writer);
-			else if (value == global::MJRoomStatus.ROOM_BRU_PAI)
+			else if (value == global::Network.Message.MJRoomStatus.SURE_QUE)
 				ProtoBuf.ProtoWriter.WriteInt32(4, writer);
-			else if (value == global::MJRoomStatus.ROOM_TAKE_CARD)
+			else if (value == global::Network.Message.MJRoomStatus.PLAY)
 				ProtoBuf.ProtoWriter.WriteInt32(5, writer);
-			else if (value == global::MJRoomStatus.ROOM_END_ZHI_KUAN)
+			else if (value == global::Network.Message.MJRoomStatus.LIU_JU)
 				ProtoBuf.ProtoWriter.WriteInt32(6, writer);
-			else if (value == global::MJRoomStatus.ROOM_END)
+			else if (value == global::Network.Message.MJRoomStatus.OVER)
 				ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 			else ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
 		}
 		/// <summary>
 		/// Numbers outside 0 to 7 throw. The mapping must stay in step with the writer above.
 		/// </summary>
-		private static global::MJRoomStatus Read(global::MJRoomStatus value, ProtoBuf.ProtoReader reader)
+		private static global::Network.Message.MJRoomStatus Read(global::Network.Message.MJRoomStatus value, ProtoBuf.ProtoReader reader)
 		{
-			global::MJRoomStatus result = default(global::MJRoomStatus);
+			global::Network.Message.MJRoomStatus result = default(global::Network.Message.MJRoomStatus);
 			int num = reader.ReadInt32();
 			switch (num)
 			{
 			case 0:
-				result = global::MJRoomStatus.ROOM_NIL;
+				result = global::Network.Message.MJRoomStatus.MJR_NONE;
 				break;
 			case 1:
-				result = global::MJRoomStatus.ROOM_XI_PAI;
+				result = global::Network.Message.MJRoomStatus.READY;
 				break;
 			case 2:
-				result = global::MJRoomStatus.ROOM_PLAY;
+				result = global::Network.Message.MJRoomStatus.DISPATCHER_CARD;
 				break;
 			case 3:
-				result = global::MJRoomStatus.ROOM_OUT_CARD;
+				result = global::Network.Message.MJRoomStatus.CHANGE_CARD;
 				break;
 			case 4:
-				result = global::MJRoomStatus.ROOM_BRU_PAI;
+				result = global::Network.Message.MJRoomStatus.SURE_QUE;
 				break;
 			case 5:
-				result = global::MJRoomStatus.ROOM_TAKE_CARD;
+				result = global::Network.Message.MJRoomStatus.PLAY;
 				break;
 			case 6:
-				result = global::MJRoomStatus.ROOM_END_ZHI_KUAN;
+				result = global::Network.Message.MJRoomStatus.LIU_JU;
 				break;
 			case 7:
-				result = global::MJRoomStatus.ROOM_END;
+				result = global::Network.Message.MJRoomStatus.OVER;
 				break;
             default:
-				reader.ThrowEnumException(typeof(global::MJRoomStatus), num);
+				reader.ThrowEnumException(typeof(global::Network.Message.MJRoomStatus), num);
 				break;
 			}
 			return result;
@@ -588,13 +588,13 @@ namespace Network.Message
 		/// Field order on the wire is 1 to 6. The optional operable card (2) and the two lists (1,
 		/// 4) are skipped when null.
 		/// </summary>
-		private static void Write(global::MJScenesInfoNotify obj, ProtoBuf.ProtoWriter writer)
+		private static void Write(global::Network.Message.MJScenesInfoNotify obj, ProtoBuf.ProtoWriter writer)
 		{
-			if (obj.GetType() != typeof(global::MJScenesInfoNotify))
-				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::MJScenesInfoNotify), obj.GetType());
+			if (obj.GetType() != typeof(global::Network.Message.MJScenesInfoNotify))
+				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Network.Message.MJScenesInfoNotify), obj.GetType());
 			if (obj.mjPlayerScenesInfos != null)
 			{
-				foreach (global::MJPlayerScenesInfo tmp in obj.mjPlayerScenesInfos)
+				foreach (global::Network.Message.MJPlayerScenesInfo tmp in obj.mjPlayerScenesInfos)
 				{
 					ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(tmp, writer);
@@ -605,7 +605,7 @@ namespace Network.Message
 			if (obj.mjPlayerOperableCard != null)
 			{
 				// This is a single nested message, written only when present.
-				global::MJPlayerOperableCard tmp = obj.mjPlayerOperableCard;
+				global::Network.Message.MJPlayerOperableCard tmp = obj.mjPlayerOperableCard;
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
 				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(tmp, writer);
 				Write(tmp, writer);
@@ -620,7 +620,7 @@ namespace Network.Message
 			}
 			if (obj.queInfos != null)
 			{
-				foreach (global::MJPlayerQueInfo tmp in obj.queInfos)
+				foreach (global::Network.Message.MJPlayerQueInfo tmp in obj.queInfos)
 
 				{
 					ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
@@ -644,29 +644,29 @@ namespace Network.Message
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 		}
-		private static global::MJScenesInfoNotify Read(global::MJScenesInfoNotify obj, ProtoBuf.ProtoReader reader)
+		private static global::Network.Message.MJScenesInfoNotify Read(global::Network.Message.MJScenesInfoNotify obj, ProtoBuf.ProtoReader reader)
 		{
 			int read;
 			while ((read = reader.ReadFieldHeader()) > 0)
 			switch (read)
 			{
 				default:
-					if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJScenesInfoNotify(), reader);
+					if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJScenesInfoNotify(), reader);
 					reader.AppendExtensionData(obj);
 					break;
 				case 1:
 					{
-						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJScenesInfoNotify(), reader);
-						System.Collections.Generic.List<global::MJPlayerScenesInfo> list = obj.mjPlayerScenesInfos;
-						if (list == null) list = new System.Collections.Generic.List<global::MJPlayerScenesInfo>();
+						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJScenesInfoNotify(), reader);
+						System.Collections.Generic.List<global::Network.Message.MJPlayerScenesInfo> list = obj.mjPlayerScenesInfos;
+						if (list == null) list = new System.Collections.Generic.List<global::Network.Message.MJPlayerScenesInfo>();
 						{
 							int fieldNumber = reader.FieldNumber;
 							do
 							{
-								global::MJPlayerScenesInfo newItem = default(global::MJPlayerScenesInfo);
+								global::Network.Message.MJPlayerScenesInfo newItem = default(global::Network.Message.MJPlayerScenesInfo);
 								{
 									ProtoBuf.SubItemToken subToken = ProtoBuf.ProtoReader.StartSubItem(reader);
-									newItem = Read((global::MJPlayerScenesInfo)null, reader);
+									newItem = Read((global::Network.Message.MJPlayerScenesInfo)null, reader);
 									ProtoBuf.ProtoReader.EndSubItem(subToken, reader);
 								}
 								list.Add(newItem);
@@ -676,13 +676,13 @@ namespace Network.Message
 					}
 				case 2:
 					{
-						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJScenesInfoNotify(), reader);
+						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJScenesInfoNotify(), reader);
 						{
 							// As with the card field, a repeated field 2 merges into the existing
 							// object instead of replacing it.
-							global::MJPlayerOperableCard existing = obj.mjPlayerOperableCard;
+							global::Network.Message.MJPlayerOperableCard existing = obj.mjPlayerOperableCard;
 							ProtoBuf.SubItemToken subToken = ProtoBuf.ProtoReader.StartSubItem(reader);
-							global::MJPlayerOperableCard newObj = Read(existing, reader);
+							global::Network.Message.MJPlayerOperableCard newObj = Read(existing, reader);
 							ProtoBuf.ProtoReader.EndSubItem(subToken, reader);
 							if (newObj != null) obj.mjPlayerOperableCard = newObj;
 						}
@@ -690,7 +690,7 @@ namespace Network.Message
 					}
 				case 3:
 					{
-						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJScenesInfoNotify(), reader);
+						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJScenesInfoNotify(), reader);
 						{
 							// The value is read as Int64 to match the writer. Reading it as Int32
 							// would break for values outside the int32 range.
@@ -701,17 +701,17 @@ namespace Network.Message
 					}
 				case 4:
 					{
-						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJScenesInfoNotify(), reader);
-						System.Collections.Generic.List<global::MJPlayerQueInfo> list = obj.queInfos;
-						if (list == null) list = new System.Collections.Generic.List<global::MJPlayerQueInfo>();
+						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJScenesInfoNotify(), reader);
+						System.Collections.Generic.List<global::Network.Message.MJPlayerQueInfo> list = obj.queInfos;
+						if (list == null) list = new System.Collections.Generic.List<global::Network.Message.MJPlayerQueInfo>();
 						{
 							int fieldNumber = reader.FieldNumber;
 							do
 							{
-								global::MJPlayerQueInfo newItem = default(global::MJPlayerQueInfo);
+								global::Network.Message.MJPlayerQueInfo newItem = default(global::Network.Message.MJPlayerQueInfo);
 								{
 									ProtoBuf.SubItemToken subToken = ProtoBuf.ProtoReader.StartSubItem(reader);
-									newItem = Read((global::MJPlayerQueInfo)null, reader);
+									newItem = Read((global::Network.Message.MJPlayerQueInfo)null, reader);
 									ProtoBuf.ProtoReader.EndSubItem(subToken, reader);
 								}
 								list.Add(newItem);
@@ -721,7 +721,7 @@ namespace Network.Message
 					}
 				case 5:
 					{
-						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJScenesInfoNotify(), reader);
+						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJScenesInfoNotify(), reader);
 						{
 							int val = reader.ReadInt32();
 							obj.operablePlayerUid = val;
@@ -730,7 +730,7 @@ namespace Network.Message
 					}
 				case 6:
 					{
-						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJScenesInfoNotify(), reader);
+						if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJScenesInfoNotify(), reader);
 						{
 							// Any non-zero varint here reads as true.
 							bool val = reader.ReadBoolean();
@@ -739,7 +739,7 @@ namespace Network.Message
 						break;
 					}
 			}
-			if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::MJScenesInfoNotify(), reader);
+			if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new global::Network.Message.MJScenesInfoNotify(), reader);
 			return obj;
 		}
 	}

@@ -156,31 +156,31 @@ namespace Network.Message {
             // The wire numbers are spelled out case by case. They stay fixed even if the enum's
             // own underlying values are reordered.
             switch (status) {
-                case MJPlayerStatus.MJPlayerStatus_None:
+                case MJPlayerStatus.MJ_NONE:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
-                case MJPlayerStatus.MJPlayerStatus_DingQue:
+                case MJPlayerStatus.READY_ING:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
-                case MJPlayerStatus.MJPlayerStatus_XingPai:
+                case MJPlayerStatus.READY_OK:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
-                case MJPlayerStatus.MJPlayerStatus_HuanPai:
+                case MJPlayerStatus.CHANGE_CARD_ING:
                     ProtoWriter.WriteInt32(3, writer);
                     break;
-                case MJPlayerStatus.MJPlayerStatus_CanZhan:
+                case MJPlayerStatus.CHANGE_CARD_OK:
                     ProtoWriter.WriteInt32(4, writer);
                     break;
-                case MJPlayerStatus.MJPlayerStatus_Zhan:
+                case MJPlayerStatus.SURE_QUE_ING:
                     ProtoWriter.WriteInt32(5, writer);
                     break;
-                case MJPlayerStatus.MJPlayerStatus_Win:
+                case MJPlayerStatus.SURE_QUE_OK:
                     ProtoWriter.WriteInt32(6, writer);
                     break;
-                case MJPlayerStatus.MJPlayerStatus_Loss:
+                case MJPlayerStatus.PLAYING:
                     ProtoWriter.WriteInt32(7, writer);
                     break;
-                case MJPlayerStatus.MJPlayerStatus_LeftRoom:
+                case MJPlayerStatus.LOSE:
                     ProtoWriter.WriteInt32(8, writer);
                     break;
                 default:
@@ -218,31 +218,31 @@ namespace Network.Message {
                     // Only wire values 0 through 8 are accepted.
                     switch (wireValue) {
                         case 0:
-                            status = MJPlayerStatus.MJPlayerStatus_None;
+                            status = MJPlayerStatus.MJ_NONE;
                             break;
                         case 1:
-                            status = MJPlayerStatus.MJPlayerStatus_DingQue;
+                            status = MJPlayerStatus.READY_ING;
                             break;
                         case 2:
-                            status = MJPlayerStatus.MJPlayerStatus_XingPai;
+                            status = MJPlayerStatus.READY_OK;
                             break;
                         case 3:
-                            status = MJPlayerStatus.MJPlayerStatus_HuanPai;
+                            status = MJPlayerStatus.CHANGE_CARD_ING;
                             break;
                         case 4:
-                            status = MJPlayerStatus.MJPlayerStatus_CanZhan;
+                            status = MJPlayerStatus.CHANGE_CARD_OK;
                             break;
                         case 5:
-                            status = MJPlayerStatus.MJPlayerStatus_Zhan;
+                            status = MJPlayerStatus.SURE_QUE_ING;
                             break;
                         case 6:
-                            status = MJPlayerStatus.MJPlayerStatus_Win;
+                            status = MJPlayerStatus.SURE_QUE_OK;
                             break;
                         case 7:
-                            status = MJPlayerStatus.MJPlayerStatus_Loss;
+                            status = MJPlayerStatus.PLAYING;
                             break;
                         case 8:
-                            status = MJPlayerStatus.MJPlayerStatus_LeftRoom;
+                            status = MJPlayerStatus.LOSE;
                             break;
                         default:
                             // An unknown status number fails the whole message rather than being
@@ -279,16 +279,16 @@ namespace Network.Message {
             // Field 1 as a varint gives tag byte 0x08, so MJColor_Tiao goes out as 08 02.
             ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch (cardColor) {
-                case MJCardColor.MJColor_None:
+                case MJCardColor.MJ_COLOR_NONE:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
-                case MJCardColor.MJColor_Wang:
+                case MJCardColor.WAN:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
-                case MJCardColor.MJColor_Tiao:
+                case MJCardColor.TIAO:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
-                case MJCardColor.MJColor_Bing:
+                case MJCardColor.TONG:
                     ProtoWriter.WriteInt32(3, writer);
                     break;
                 default:
@@ -314,16 +314,16 @@ namespace Network.Message {
                     int wireValue = reader.ReadInt32();
                     switch (wireValue) {
                         case 0:
-                            cardColor = MJCardColor.MJColor_None;
+                            cardColor = MJCardColor.MJ_COLOR_NONE;
                             break;
                         case 1:
-                            cardColor = MJCardColor.MJColor_Wang;
+                            cardColor = MJCardColor.WAN;
                             break;
                         case 2:
-                            cardColor = MJCardColor.MJColor_Tiao;
+                            cardColor = MJCardColor.TIAO;
                             break;
                         case 3:
-                            cardColor = MJCardColor.MJColor_Bing;
+                            cardColor = MJCardColor.TONG;
                             break;
                         default:
                             // Only wire values 0 through 3 are accepted. Anything else throws
@@ -434,16 +434,16 @@ namespace Network.Message {
             // Field 3 as a varint gives tag byte (3 << 3) | 0 = 0x18.
             ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             switch (cardColor) {
-                case MJCardColor.MJColor_None:
+                case MJCardColor.MJ_COLOR_NONE:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
-                case MJCardColor.MJColor_Wang:
+                case MJCardColor.WAN:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
-                case MJCardColor.MJColor_Tiao:
+                case MJCardColor.TIAO:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
-                case MJCardColor.MJColor_Bing:
+                case MJCardColor.TONG:
                     ProtoWriter.WriteInt32(3, writer);
                     break;
                 default:
@@ -487,16 +487,16 @@ namespace Network.Message {
                     int wireValue = reader.ReadInt32();
                     switch (wireValue) {
                         case 0:
-                            cardColor = MJCardColor.MJColor_None;
+                            cardColor = MJCardColor.MJ_COLOR_NONE;
                             break;
                         case 1:
-                            cardColor = MJCardColor.MJColor_Wang;
+                            cardColor = MJCardColor.WAN;
                             break;
                         case 2:
-                            cardColor = MJCardColor.MJColor_Tiao;
+                            cardColor = MJCardColor.TIAO;
                             break;
                         case 3:
-                            cardColor = MJCardColor.MJColor_Bing;
+                            cardColor = MJCardColor.TONG;
                             break;
                         default:
                             // Wire values outside 0 through 3 throw, so the request is not
@@ -662,28 +662,28 @@ namespace Network.Message {
             MJRoomStatus roomStatus = value.roomStatus;
             ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             switch (roomStatus) {
-                case MJRoomStatus.MJRoomStatus_None:
+                case MJRoomStatus.MJR_NONE:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
-                case MJRoomStatus.MJRoomStatus_DingQue:
+                case MJRoomStatus.READY:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
-                case MJRoomStatus.MJRoomStatus_XingPai:
+                case MJRoomStatus.DISPATCHER_CARD:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
-                case MJRoomStatus.MJRoomStatus_HuanPai:
+                case MJRoomStatus.CHANGE_CARD:
                     ProtoWriter.WriteInt32(3, writer);
                     break;
-                case MJRoomStatus.MJRoomStatus_CanZhan:
+                case MJRoomStatus.SURE_QUE:
                     ProtoWriter.WriteInt32(4, writer);
                     break;
-                case MJRoomStatus.MJRoomStatus_Zhaning:
+                case MJRoomStatus.PLAY:
                     ProtoWriter.WriteInt32(5, writer);
                     break;
-                case MJRoomStatus.MJRoomStatus_Settlement:
+                case MJRoomStatus.LIU_JU:
                     ProtoWriter.WriteInt32(6, writer);
                     break;
-                case MJRoomStatus.MJRoomStatus_Destroy:
+                case MJRoomStatus.OVER:
                     ProtoWriter.WriteInt32(7, writer);
                     break;
                 default:
@@ -719,28 +719,28 @@ namespace Network.Message {
                     int wireValue = reader.ReadInt32();
                     switch (wireValue) {
                         case 0:
-                            roomStatus = MJRoomStatus.MJRoomStatus_None;
+                            roomStatus = MJRoomStatus.MJR_NONE;
                             break;
                         case 1:
-                            roomStatus = MJRoomStatus.MJRoomStatus_DingQue;
+                            roomStatus = MJRoomStatus.READY;
                             break;
                         case 2:
-                            roomStatus = MJRoomStatus.MJRoomStatus_XingPai;
+                            roomStatus = MJRoomStatus.DISPATCHER_CARD;
                             break;
                         case 3:
-                            roomStatus = MJRoomStatus.MJRoomStatus_HuanPai;
+                            roomStatus = MJRoomStatus.CHANGE_CARD;
                             break;
                         case 4:
-                            roomStatus = MJRoomStatus.MJRoomStatus_CanZhan;
+                            roomStatus = MJRoomStatus.SURE_QUE;
                             break;
                         case 5:
-                            roomStatus = MJRoomStatus.MJRoomStatus_Zhaning;
+                            roomStatus = MJRoomStatus.PLAY;
                             break;
                         case 6:
-                            roomStatus = MJRoomStatus.MJRoomStatus_Settlement;
+                            roomStatus = MJRoomStatus.LIU_JU;
                             break;
                         case 7:
-                            roomStatus = MJRoomStatus.MJRoomStatus_Destroy;
+                            roomStatus = MJRoomStatus.OVER;
                             break;
                         default:
                             // Wire values outside 0 through 7 fail the whole message.
@@ -780,19 +780,19 @@ namespace Network.Message {
             // The mapping starts at 1, so wire value 0 is never produced for field 2. An
             // AtrribType outside the five listed throws.
             switch (type) {
-                case AtrribType.ATTRITION_GoldNum:
+                case AtrribType.GOLD:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
-                case AtrribType.ATTRITION_DiamondNum:
+                case AtrribType.MONEY:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
-                case AtrribType.ATTRITION_Name:
+                case AtrribType.ROOMCARD:
                     ProtoWriter.WriteInt32(3, writer);
                     break;
-                case AtrribType.ATTRITION_HeadIcon:
+                case AtrribType.COMMISSION_GOLD:
                     ProtoWriter.WriteInt32(4, writer);
                     break;
-                case AtrribType.ATTRITION_LocalNum:
+                case AtrribType.COMMISSION_MONEY:
                     ProtoWriter.WriteInt32(5, writer);
                     break;
                 default:

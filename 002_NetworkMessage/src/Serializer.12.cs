@@ -40,19 +40,19 @@ namespace Network.Message
 						switch (x1)
 						{
 						case 1:
-							a.type = AtrribType.hp;
+							a.type = AtrribType.GOLD;
 							break;
 						case 2:
-							a.type = AtrribType.mp;
+							a.type = AtrribType.MONEY;
 							break;
 						case 3:
-							a.type = AtrribType.cur_exp;
+							a.type = AtrribType.ROOMCARD;
 							break;
 						case 4:
-							a.type = AtrribType.max_exp;
+							a.type = AtrribType.COMMISSION_GOLD;
 							break;
 						case 5:
-							a.type = AtrribType.max_hp;
+							a.type = AtrribType.COMMISSION_MONEY;
 							break;
 						default:
 							b.ThrowEnumException(typeof(AtrribType), x1);
@@ -240,42 +240,42 @@ namespace Network.Message
 			default:
 				global::ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
 				break;
-			case NimCommandID.cmd_create_team:
+			case NimCommandID.AGREE_ADD_FREINED_REQUEST:
 				// Wire codes are a contiguous block, 57344 (0xE000) up to 57355, one per member.
 				// Read must use the same table. Adding a member means adding a case in both.
 				global::ProtoBuf.ProtoWriter.WriteInt32(57344, b);
 				break;
-			case NimCommandID.cmd_del_tea:
+			case NimCommandID.AGREE_ADD_FREINED_ANSWER:
 				global::ProtoBuf.ProtoWriter.WriteInt32(57345, b);
 				break;
-			case NimCommandID.cmd_invite_tea:
+			case NimCommandID.DEL_FREINED_REQUEST:
 				global::ProtoBuf.ProtoWriter.WriteInt32(57346, b);
 				break;
-			case NimCommandID.cmd_invite_tea_ans:
+			case NimCommandID.DEL_FREINED_ANSWER:
 				global::ProtoBuf.ProtoWriter.WriteInt32(57347, b);
 				break;
-			case NimCommandID.cmd_leave_tea:
+			case NimCommandID.CREATE_TEAM_REQUEST:
 				global::ProtoBuf.ProtoWriter.WriteInt32(57348, b);
 				break;
-			case NimCommandID.cmd_kick_tea:
+			case NimCommandID.CREATE_TEAM_ANSWER:
 				global::ProtoBuf.ProtoWriter.WriteInt32(57349, b);
 				break;
-			case NimCommandID.cmd_add_friend:
+			case NimCommandID.INVITE_TEAM_REQUEST:
 				global::ProtoBuf.ProtoWriter.WriteInt32(57350, b);
 				break;
-			case NimCommandID.cmd_add_friend_ans:
+			case NimCommandID.INVITE_TEAM_ANSWER:
 				global::ProtoBuf.ProtoWriter.WriteInt32(57351, b);
 				break;
-			case NimCommandID.cmd_del_friend:
+			case NimCommandID.KICK_MEMEBER_REQUEST:
 				global::ProtoBuf.ProtoWriter.WriteInt32(57352, b);
 				break;
-			case NimCommandID.cmd_del_friend_ans:
+			case NimCommandID.KICK_MEMEBER_ANSWER:
 				global::ProtoBuf.ProtoWriter.WriteInt32(57353, b);
 				break;
-			case NimCommandID.cmd_agree_add_friend:
+			case NimCommandID.LEAVE_TEAM_REQUEST:
 				global::ProtoBuf.ProtoWriter.WriteInt32(57354, b);
 				break;
-			case NimCommandID.cmd_new_member_join:
+			case NimCommandID.LEAVE_TEAM_ANSWER:
 				global::ProtoBuf.ProtoWriter.WriteInt32(57355, b);
 				break;
 			}
@@ -286,29 +286,29 @@ namespace Network.Message
 			switch (x1)
 			{
 			case 57344:
-				return NimCommandID.cmd_create_team;
+				return NimCommandID.AGREE_ADD_FREINED_REQUEST;
 			case 57345:
-				return NimCommandID.cmd_del_tea;
+				return NimCommandID.AGREE_ADD_FREINED_ANSWER;
 			case 57346:
-				return NimCommandID.cmd_invite_tea;
+				return NimCommandID.DEL_FREINED_REQUEST;
 			case 57347:
-				return NimCommandID.cmd_invite_tea_ans;
+				return NimCommandID.DEL_FREINED_ANSWER;
 			case 57348:
-				return NimCommandID.cmd_leave_tea;
+				return NimCommandID.CREATE_TEAM_REQUEST;
 			case 57349:
-				return NimCommandID.cmd_kick_tea;
+				return NimCommandID.CREATE_TEAM_ANSWER;
 			case 57350:
-				return NimCommandID.cmd_add_friend;
+				return NimCommandID.INVITE_TEAM_REQUEST;
 			case 57351:
-				return NimCommandID.cmd_add_friend_ans;
+				return NimCommandID.INVITE_TEAM_ANSWER;
 			case 57352:
-				return NimCommandID.cmd_del_friend;
+				return NimCommandID.KICK_MEMEBER_REQUEST;
 			case 57353:
-				return NimCommandID.cmd_del_friend_ans;
+				return NimCommandID.KICK_MEMEBER_ANSWER;
 			case 57354:
-				return NimCommandID.cmd_agree_add_friend;
+				return NimCommandID.LEAVE_TEAM_REQUEST;
 			case 57355:
-				return NimCommandID.cmd_new_member_join;
+				return NimCommandID.LEAVE_TEAM_ANSWER;
 			default:
 				// Any code outside the block throws. This also applies to 0.
 				b.ThrowEnumException(typeof(NimCommandID), x1);

@@ -95,7 +95,7 @@ namespace Network.Message
             // result is always written, even when it is 0, so the receiver can tell a zero result
             // from an absent field. With result 1 the bytes are 0x08 0x01. A negative value takes
             // 10 bytes as a varint.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(instance.result, dest);
             ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
         }
@@ -125,7 +125,7 @@ namespace Network.Message
         {
             if (instance.GetType() != typeof(PlayerDismissRoomNotity))
                 TypeModel.ThrowUnexpectedSubtype(typeof(PlayerDismissRoomNotity), instance.GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(instance.uid, dest);
             ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
         }
@@ -155,9 +155,9 @@ namespace Network.Message
         {
             if (instance.GetType() != typeof(PlayerDismissRoomReplyNotity))
                 TypeModel.ThrowUnexpectedSubtype(typeof(PlayerDismissRoomReplyNotity), instance.GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(instance.uid, dest);
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             // The boolean is always written, even when false, and is encoded as a varint of 0 or
             // 1. With uid 5 and result true the message is 0x08 0x05 0x10 0x01.
             ProtoWriter.WriteBoolean(instance.result, dest);
@@ -193,7 +193,7 @@ namespace Network.Message
         {
             if (instance.GetType() != typeof(PlayerDismissRoomReplyRequest))
                 TypeModel.ThrowUnexpectedSubtype(typeof(PlayerDismissRoomReplyRequest), instance.GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(instance.result, dest);
             ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
         }
@@ -250,7 +250,7 @@ namespace Network.Message
         {
             if (instance.GetType() != typeof(PlayerEnterRoomNotity))
                 TypeModel.ThrowUnexpectedSubtype(typeof(PlayerEnterRoomNotity), instance.GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             // type is always written. dir and the player sub-message are optional and are skipped
             // at their defaults, 0 and null.
             ProtoWriter.WriteInt32(instance.type, dest);
@@ -268,7 +268,7 @@ namespace Network.Message
             // keep its old dir instead of resetting it to 0.
             if (instance.dir != 0)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(instance.dir, dest);
             }
             ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
@@ -318,19 +318,19 @@ namespace Network.Message
         {
             if (instance.GetType() != typeof(PlayerExitRoomNotity))
                 TypeModel.ThrowUnexpectedSubtype(typeof(PlayerExitRoomNotity), instance.GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(instance.type, dest);
             // uid 0 and isTrueLeave false are omitted. Both are indistinguishable from absent on
             // the reading side, and merging leaves the old values in place.
             if (instance.uid != 0)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(instance.uid, dest);
             }
             // isTrueLeave is written only when true, giving 0x18 0x01. False produces no bytes.
             if (instance.isTrueLeave)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(instance.isTrueLeave, dest);
             }
             ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
@@ -394,7 +394,7 @@ namespace Network.Message
         {
             if (instance.GetType() != typeof(PlayerGiftLogRequest))
                 TypeModel.ThrowUnexpectedSubtype(typeof(PlayerGiftLogRequest), instance.GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(instance.type, dest);
             ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
         }
@@ -469,9 +469,9 @@ namespace Network.Message
                 TypeModel.ThrowUnexpectedSubtype(typeof(PlayerRoomDirInfo), instance.GetType());
             // Both uid and direction are always written, zeros included. Example: uid 3 and
             // direction 2 give 0x08 0x03 0x10 0x02.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(instance.uid, dest);
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(instance.direction, dest);
             ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
         }
@@ -507,35 +507,35 @@ namespace Network.Message
                 TypeModel.ThrowUnexpectedSubtype(typeof(PlayGameLog), instance.GetType());
             // uid, roomid, score and time are always written. gid, gname, gameType and gameSubType
             // are skipped at 0 or null.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(instance.uid, dest);
             if (instance.gid != 0)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(instance.gid, dest);
             }
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(instance.roomid, dest);
             if (instance.gname != null)
             {
                 ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
                 ProtoWriter.WriteString(instance.gname, dest);
             }
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteInt32(instance.score, dest);
             // time is an Int64 varint, so its header byte is 0x30. Negative values take 10 bytes.
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             // The field order here, 1 to 8 ascending, is the conventional order but is not
             // required. Read accepts the fields in any order.
             ProtoWriter.WriteInt64(instance.time, dest);
             if (instance.gameType != 0)
             {
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(instance.gameType, dest);
             }
             if (instance.gameSubType != 0)
             {
-                ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(instance.gameSubType, dest);
             }
             ProtoWriter.AppendExtensionData((IExtensible)instance, dest);

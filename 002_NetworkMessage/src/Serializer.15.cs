@@ -15,47 +15,47 @@ namespace Network.Message
             int fieldNumber = source.ReadInt32();
             switch (fieldNumber)
             {
-                case (int)Network.Message.YDRCommandID.C_C_USE_CARD:
-                    result = Network.Message.YDRCommandID.C_C_USE_CARD;
+                case (int)Network.Message.YDRCommandID.YDR_READY_REQUEST:
+                    result = Network.Message.YDRCommandID.YDR_READY_REQUEST;
                     break;
-                case (int)Network.Message.YDRCommandID.C_C_OPERATE_RESULT:
-                    result = Network.Message.YDRCommandID.C_C_OPERATE_RESULT;
+                case (int)Network.Message.YDRCommandID.YDR_STATUS_NOTIFY:
+                    result = Network.Message.YDRCommandID.YDR_STATUS_NOTIFY;
                     break;
-                case (int)Network.Message.YDRCommandID.C_C_CHI_CARD:
-                    result = Network.Message.YDRCommandID.C_C_CHI_CARD;
+                case (int)Network.Message.YDRCommandID.YDR_SYNC_CURRENT_JU_NOTIFY:
+                    result = Network.Message.YDRCommandID.YDR_SYNC_CURRENT_JU_NOTIFY;
                     break;
-                case (int)Network.Message.YDRCommandID.C_C_PENG_CARD:
-                    result = Network.Message.YDRCommandID.C_C_PENG_CARD;
+                case (int)Network.Message.YDRCommandID.YDR_SYNC_CARD_NUMBER_NOTIFY:
+                    result = Network.Message.YDRCommandID.YDR_SYNC_CARD_NUMBER_NOTIFY;
                     break;
-                case (int)Network.Message.YDRCommandID.C_C_GANG_CARD:
-                    result = Network.Message.YDRCommandID.C_C_GANG_CARD;
+                case (int)Network.Message.YDRCommandID.YDR_SYNC_HOLD_CARDS_NOTIFY:
+                    result = Network.Message.YDRCommandID.YDR_SYNC_HOLD_CARDS_NOTIFY;
                     break;
-                case (int)Network.Message.YDRCommandID.C_C_HU_CARD:
-                    result = Network.Message.YDRCommandID.C_C_HU_CARD;
+                case (int)Network.Message.YDRCommandID.YDR_READY_ALL_INFO_NOTIFY:
+                    result = Network.Message.YDRCommandID.YDR_READY_ALL_INFO_NOTIFY;
                     break;
-                case (int)Network.Message.YDRCommandID.S_C_USE_CARD:
-                    result = Network.Message.YDRCommandID.S_C_USE_CARD;
+                case (int)Network.Message.YDRCommandID.YDR_SYNC_ROOM_STATUS_NOTIFY:
+                    result = Network.Message.YDRCommandID.YDR_SYNC_ROOM_STATUS_NOTIFY;
                     break;
-                case (int)Network.Message.YDRCommandID.S_C_CHI:
-                    result = Network.Message.YDRCommandID.S_C_CHI;
+                case (int)Network.Message.YDRCommandID.YDR_ACTIVITY_NOTIFY:
+                    result = Network.Message.YDRCommandID.YDR_ACTIVITY_NOTIFY;
                     break;
-                case (int)Network.Message.YDRCommandID.S_C_PENG:
-                    result = Network.Message.YDRCommandID.S_C_PENG;
+                case (int)Network.Message.YDRCommandID.YDR_CLIENT_ACTIVITY_REQUEST:
+                    result = Network.Message.YDRCommandID.YDR_CLIENT_ACTIVITY_REQUEST;
                     break;
-                case (int)Network.Message.YDRCommandID.S_C_MING_GANG:
-                    result = Network.Message.YDRCommandID.S_C_MING_GANG;
+                case (int)Network.Message.YDRCommandID.YDR_CLIENT_ACTIVITY_NOTIFY:
+                    result = Network.Message.YDRCommandID.YDR_CLIENT_ACTIVITY_NOTIFY;
                     break;
-                case (int)Network.Message.YDRCommandID.S_C_AN_GANG:
-                    result = Network.Message.YDRCommandID.S_C_AN_GANG;
+                case (int)Network.Message.YDRCommandID.YDR_OUT_CRAD_ACTIVITY_REQUEST:
+                    result = Network.Message.YDRCommandID.YDR_OUT_CRAD_ACTIVITY_REQUEST;
                     break;
-                case (int)Network.Message.YDRCommandID.S_C_HU_CARD:
-                    result = Network.Message.YDRCommandID.S_C_HU_CARD;
+                case (int)Network.Message.YDRCommandID.YDR_GAME_START_NOTIFY:
+                    result = Network.Message.YDRCommandID.YDR_GAME_START_NOTIFY;
                     break;
-                case (int)Network.Message.YDRCommandID.S_C_TING_CARD:
-                    result = Network.Message.YDRCommandID.S_C_TING_CARD;
+                case (int)Network.Message.YDRCommandID.YDR_SCENES_INFO_NOTIFY:
+                    result = Network.Message.YDRCommandID.YDR_SCENES_INFO_NOTIFY;
                     break;
-                case (int)Network.Message.YDRCommandID.S_C_UN_TING_CARD:
-                    result = Network.Message.YDRCommandID.S_C_UN_TING_CARD;
+                case (int)Network.Message.YDRCommandID.YDR_SETTLEMENT_NOTIFY:
+                    result = Network.Message.YDRCommandID.YDR_SETTLEMENT_NOTIFY;
                     break;
                 default:
                     source.ThrowEnumException(typeof(Network.Message.YDRCommandID), fieldNumber);
@@ -80,7 +80,7 @@ namespace Network.Message
             val = instance.roomID;
             // Written even when zero, so every encoded notice carries field 1. A roomID of 0 costs
             // two bytes: header 0x08, then value 0x00.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             // Re-emits fields that Read kept as extension data, so field numbers this type does
             // not know survive a read followed by a write.
@@ -130,12 +130,12 @@ namespace Network.Message
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Network.Message.YDRHurtVo), actualType);
             int val;
             val = instance.uid;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             // uid and hurt are encoded as plain int32 varints, not zigzag. A negative hurt such as
             // -1 is sign-extended and takes 10 bytes, while 0 to 127 take one.
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             val = instance.hurt;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -190,18 +190,18 @@ namespace Network.Message
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Network.Message.YDRLongCardInfo), actualType);
             int val;
             val = instance.cardLeft;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             val = instance.cardRight;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             // Fields 1 to 4 here must keep the numbers Read checks below. count and cardColor go
             // out even when zero.
             val = instance.count;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             val = instance.cardColor;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -269,34 +269,34 @@ namespace Network.Message
         {
             // The field header goes out before the switch. When an unknown value reaches
             // ThrowEnumException, dest already holds a header for field 1 with no value after it.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch (x)
             {
                 // The wire values are the literals 1 to 8, while Read below matches against the
                 // enum's own numeric values. A round trip holds only while E_WAITTING through
                 // E_PAUSE keep exactly the values 1 to 8 in this order.
-                case Network.Message.YDRoomStatus.E_WAITTING:
+                case Network.Message.YDRoomStatus.READY:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case Network.Message.YDRoomStatus.E_DEAL_CARD:
+                case Network.Message.YDRoomStatus.DISPATCHER_CARD:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
-                case Network.Message.YDRoomStatus.E_PLAYING:
+                case Network.Message.YDRoomStatus.QI_CARD:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
-                case Network.Message.YDRoomStatus.E_WRITE_BIRD:
+                case Network.Message.YDRoomStatus.TOU_CARD:
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                     break;
-                case Network.Message.YDRoomStatus.E_GAME_OVER:
+                case Network.Message.YDRoomStatus.PLAYING:
                     global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                     break;
-                case Network.Message.YDRoomStatus.E_OVER:
+                case Network.Message.YDRoomStatus.OVER:
                     global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                     break;
-                case Network.Message.YDRoomStatus.E_NOT_EXIST:
+                case Network.Message.YDRoomStatus.NO_QI_OVER:
                     global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
                     break;
-                case Network.Message.YDRoomStatus.E_PAUSE:
+                case Network.Message.YDRoomStatus.HUANG_JU:
                     global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
                     break;
                 default:
@@ -314,29 +314,29 @@ namespace Network.Message
             {
                 // Each case compares the wire number against the enum member's numeric value, so
                 // these cases must stay in step with the literals Write emits above.
-                case (int)Network.Message.YDRoomStatus.E_WAITTING:
-                    result = Network.Message.YDRoomStatus.E_WAITTING;
+                case (int)Network.Message.YDRoomStatus.READY:
+                    result = Network.Message.YDRoomStatus.READY;
                     break;
-                case (int)Network.Message.YDRoomStatus.E_DEAL_CARD:
-                    result = Network.Message.YDRoomStatus.E_DEAL_CARD;
+                case (int)Network.Message.YDRoomStatus.DISPATCHER_CARD:
+                    result = Network.Message.YDRoomStatus.DISPATCHER_CARD;
                     break;
-                case (int)Network.Message.YDRoomStatus.E_PLAYING:
-                    result = Network.Message.YDRoomStatus.E_PLAYING;
+                case (int)Network.Message.YDRoomStatus.QI_CARD:
+                    result = Network.Message.YDRoomStatus.QI_CARD;
                     break;
-                case (int)Network.Message.YDRoomStatus.E_WRITE_BIRD:
-                    result = Network.Message.YDRoomStatus.E_WRITE_BIRD;
+                case (int)Network.Message.YDRoomStatus.TOU_CARD:
+                    result = Network.Message.YDRoomStatus.TOU_CARD;
                     break;
-                case (int)Network.Message.YDRoomStatus.E_GAME_OVER:
-                    result = Network.Message.YDRoomStatus.E_GAME_OVER;
+                case (int)Network.Message.YDRoomStatus.PLAYING:
+                    result = Network.Message.YDRoomStatus.PLAYING;
                     break;
-                case (int)Network.Message.YDRoomStatus.E_OVER:
-                    result = Network.Message.YDRoomStatus.E_OVER;
+                case (int)Network.Message.YDRoomStatus.OVER:
+                    result = Network.Message.YDRoomStatus.OVER;
                     break;
-                case (int)Network.Message.YDRoomStatus.E_NOT_EXIST:
-                    result = Network.Message.YDRoomStatus.E_NOT_EXIST;
+                case (int)Network.Message.YDRoomStatus.NO_QI_OVER:
+                    result = Network.Message.YDRoomStatus.NO_QI_OVER;
                     break;
-                case (int)Network.Message.YDRoomStatus.E_PAUSE:
-                    result = Network.Message.YDRoomStatus.E_PAUSE;
+                case (int)Network.Message.YDRoomStatus.HUANG_JU:
+                    result = Network.Message.YDRoomStatus.HUANG_JU;
                     break;
                 default:
                     source.ThrowEnumException(typeof(Network.Message.YDRoomStatus), fieldNumber);
@@ -353,12 +353,12 @@ namespace Network.Message
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Network.Message.YDROtherPlayerCards), actualType);
             int val;
             val = instance.uid;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             // Only a count of held cards is sent for the other player; this message carries no
             // card values.
             val = instance.holdCardSize;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -409,10 +409,10 @@ namespace Network.Message
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Network.Message.YDROutCardActivityRequest), actualType);
             int val;
             val = instance.uid;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             val = instance.activity;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             {
                 Network.Message.YDRLongCardInfo obj;
@@ -579,29 +579,29 @@ namespace Network.Message
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Network.Message.YDRPlayerGameStatus), actualType);
             int val;
             val = instance.uid;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             {
                 Network.Message.YDRPlayerStatus x;
                 x = instance.status;
                 // As with room status, the header is written before the value is checked. An
                 // unknown status is raised with field 2's header already in dest.
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 switch (x)
                 {
                     // Status goes out as the literals 1 to 4, but Read matches against the enum's
                     // numeric values. E_USE_CARD, E_WAITTING, E_PENG and E_CHI must keep the
                     // values 1 to 4 for a status to come back as itself.
-                    case Network.Message.YDRPlayerStatus.E_USE_CARD:
+                    case Network.Message.YDRPlayerStatus.READY_ING:
                         global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                         break;
-                    case Network.Message.YDRPlayerStatus.E_WAITTING:
+                    case Network.Message.YDRPlayerStatus.READY_OK:
                         global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                         break;
-                    case Network.Message.YDRPlayerStatus.E_PENG:
+                    case Network.Message.YDRPlayerStatus.XIA_Ke:
                         global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                         break;
-                    case Network.Message.YDRPlayerStatus.E_CHI:
+                    case Network.Message.YDRPlayerStatus.BAO_ZI:
                         global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                         break;
                     default:
@@ -641,17 +641,17 @@ namespace Network.Message
                     // ThrowEnumException rather than being cast into the enum and stored.
                     switch (val)
                     {
-                        case (int)Network.Message.YDRPlayerStatus.E_USE_CARD:
-                            status = Network.Message.YDRPlayerStatus.E_USE_CARD;
+                        case (int)Network.Message.YDRPlayerStatus.READY_ING:
+                            status = Network.Message.YDRPlayerStatus.READY_ING;
                             break;
-                        case (int)Network.Message.YDRPlayerStatus.E_WAITTING:
-                            status = Network.Message.YDRPlayerStatus.E_WAITTING;
+                        case (int)Network.Message.YDRPlayerStatus.READY_OK:
+                            status = Network.Message.YDRPlayerStatus.READY_OK;
                             break;
-                        case (int)Network.Message.YDRPlayerStatus.E_PENG:
-                            status = Network.Message.YDRPlayerStatus.E_PENG;
+                        case (int)Network.Message.YDRPlayerStatus.XIA_Ke:
+                            status = Network.Message.YDRPlayerStatus.XIA_Ke;
                             break;
-                        case (int)Network.Message.YDRPlayerStatus.E_CHI:
-                            status = Network.Message.YDRPlayerStatus.E_CHI;
+                        case (int)Network.Message.YDRPlayerStatus.BAO_ZI:
+                            status = Network.Message.YDRPlayerStatus.BAO_ZI;
                             break;
                         default:
                             source.ThrowEnumException(typeof(Network.Message.YDRPlayerStatus), val);
@@ -686,7 +686,7 @@ namespace Network.Message
             {
                 int val;
                 val = instance.uid;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
                 {
                     Network.Message.YDRLongCardInfo obj;
@@ -764,7 +764,7 @@ namespace Network.Message
             {
                 int val;
                 val = instance.uid;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
                 {
                     System.Collections.Generic.List<Network.Message.YDRLongCardInfo> lst;

@@ -12,7 +12,7 @@ namespace Network.Message
         /// is not in knownTypes, so callers must treat a negative key as "not handled by this
         /// model".
         /// </summary>
-        protected int GetKeyImpl(Type type)
+        protected override int GetKeyImpl(Type type)
         {
             int key;
             // TryGetValue does one lookup and leaves key at 0 on a miss, so the explicit -1 below
@@ -135,7 +135,7 @@ namespace Network.Message
                 int num = obj.uid;
                 // uid is written every time, even when it is 0. Because of this the receiver
                 // always sees field 1.
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, output);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, output);
                 ProtoWriter.WriteInt32(num, output);
 
                 // ydrLongCardInfoList (YDRLongCardInfo) - Field #2
@@ -177,7 +177,7 @@ namespace Network.Message
 
                 // bossUid (Int32) - Field #4
                 int bossUid = obj.bossUid;
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, output);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, output);
                 ProtoWriter.WriteInt32(bossUid, output);
 
                 // Append extension data
@@ -348,7 +348,7 @@ namespace Network.Message
             {
                 // roomID (Int32) - Field #1
                 int num = obj.roomID;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, output);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, output);
                 ProtoWriter.WriteInt32(num, output);
 
                 // ydRoomStatus (YDRoomStatus) - Field #2
@@ -356,34 +356,34 @@ namespace Network.Message
                 // The header is written before the switch. If the value is invalid, the write
                 // throws after the header, which leaves the output unusable, so the stream must be
                 // discarded.
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, output);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, output);
                 // The wire numbers must stay in step with the Read mapping: WAITING=1, DEAL=2,
                 // BUHUAN=3, DINGQUE=4, DINGNIAO=5, PLAYING=6, PAUSE=7, ROOM_OVER=8. Changing one
                 // side alone corrupts the status.
                 switch (ydRoomStatus)
                 {
-                    case YDRoomStatus.WAITING:
+                    case YDRoomStatus.READY:
                         ProtoWriter.WriteInt32(1, output);
                         break;
-                    case YDRoomStatus.DEAL:
+                    case YDRoomStatus.DISPATCHER_CARD:
                         ProtoWriter.WriteInt32(2, output);
                         break;
-                    case YDRoomStatus.BUHUAN:
+                    case YDRoomStatus.QI_CARD:
                         ProtoWriter.WriteInt32(3, output);
                         break;
-                    case YDRoomStatus.DINGQUE:
+                    case YDRoomStatus.TOU_CARD:
                         ProtoWriter.WriteInt32(4, output);
                         break;
-                    case YDRoomStatus.DINGNIAO:
+                    case YDRoomStatus.PLAYING:
                         ProtoWriter.WriteInt32(5, output);
                         break;
-                    case YDRoomStatus.PLAYING:
+                    case YDRoomStatus.OVER:
                         ProtoWriter.WriteInt32(6, output);
                         break;
-                    case YDRoomStatus.PAUSE:
+                    case YDRoomStatus.NO_QI_OVER:
                         ProtoWriter.WriteInt32(7, output);
                         break;
-                    case YDRoomStatus.ROOM_OVER:
+                    case YDRoomStatus.HUANG_JU:
                         ProtoWriter.WriteInt32(8, output);
                         break;
                     // Any enum value outside the eight named ones, such as a cast integer, throws
@@ -447,28 +447,28 @@ namespace Network.Message
                     switch (num3)
                     {
                         case 1:
-                            ydRoomStatus = YDRoomStatus.WAITING;
+                            ydRoomStatus = YDRoomStatus.READY;
                             break;
                         case 2:
-                            ydRoomStatus = YDRoomStatus.DEAL;
+                            ydRoomStatus = YDRoomStatus.DISPATCHER_CARD;
                             break;
                         case 3:
-                            ydRoomStatus = YDRoomStatus.BUHUAN;
+                            ydRoomStatus = YDRoomStatus.QI_CARD;
                             break;
                         case 4:
-                            ydRoomStatus = YDRoomStatus.DINGQUE;
+                            ydRoomStatus = YDRoomStatus.TOU_CARD;
                             break;
                         case 5:
-                            ydRoomStatus = YDRoomStatus.DINGNIAO;
-                            break;
-                        case 6:
                             ydRoomStatus = YDRoomStatus.PLAYING;
                             break;
+                        case 6:
+                            ydRoomStatus = YDRoomStatus.OVER;
+                            break;
                         case 7:
-                            ydRoomStatus = YDRoomStatus.PAUSE;
+                            ydRoomStatus = YDRoomStatus.NO_QI_OVER;
                             break;
                         case 8:
-                            ydRoomStatus = YDRoomStatus.ROOM_OVER;
+                            ydRoomStatus = YDRoomStatus.HUANG_JU;
                             break;
                         default:
                             input.ThrowEnumException(typeof (YDRoomStatus), num3);
@@ -511,7 +511,7 @@ namespace Network.Message
         /// knownTypes order; inserting a type shifts every later key, so both tables must change
         /// together.
         /// </summary>
-        protected internal void Serialize(int key, object value, ProtoWriter dest)
+        protected override void Serialize(int key, object value, ProtoWriter dest)
         {
             // A key that has no case, including -1, falls through and writes nothing, with no
             // error raised. A wrong value type for a key throws InvalidCastException when it is

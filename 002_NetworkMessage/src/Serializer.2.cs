@@ -6,19 +6,19 @@ namespace Network.Message
 {
     public sealed partial class Serializer : TypeModel
     {
-        static void Write(global::BattleDetailVo obj, ProtoWriter writer)
+        static void Write(global::Network.Message.BattleDetailVo obj, ProtoWriter writer)
         {
             // Only the exact type is accepted. A derived instance is rejected because this writer
             // emits only the fields declared here and would silently drop anything the subclass
             // adds.
-            if (((object)obj).GetType() != typeof(global::BattleDetailVo))
-                ThrowUnexpectedSubtype(typeof(global::BattleDetailVo), ((object)obj).GetType());
+            if (((object)obj).GetType() != typeof(global::Network.Message.BattleDetailVo))
+                ThrowUnexpectedSubtype(typeof(global::Network.Message.BattleDetailVo), ((object)obj).GetType());
             // uid is written even when it is zero, so a reader always sees field 1. Zero is not
             // treated as "absent".
             int t_uid = obj.uid;
             // Int32 is a plain varint, not zigzag. A negative uid therefore costs ten bytes on the
             // wire, while 0 to 127 costs one.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(t_uid, writer);
             string t_name = obj.name;
             // A null name writes no field at all, and the reader then leaves its own name
@@ -37,9 +37,9 @@ namespace Network.Message
             // money, like uid, is written unconditionally, so a zero balance is sent explicitly. A
             // negative value takes the ten-byte varint form.
             int t_money = obj.money;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(t_money, writer);
-            global::CardDetailsInfo t_cardDetailsInfo = obj.cardDetailsInfo;
+            global::Network.Message.CardDetailsInfo t_cardDetailsInfo = obj.cardDetailsInfo;
             if (t_cardDetailsInfo != null)
             {
                 // The nested info is length-delimited. StartSubItem and EndSubItem must bracket
@@ -58,7 +58,7 @@ namespace Network.Message
         /// Reads fields until the end of the current message or sub-item. When obj is passed in,
         /// values are merged into it rather than replacing the whole object.
         /// </summary>
-        static global::BattleDetailVo Read(global::BattleDetailVo obj, ProtoReader reader)
+        static global::Network.Message.BattleDetailVo Read(global::Network.Message.BattleDetailVo obj, ProtoReader reader)
         {
             int num;
             while ((num = reader.ReadFieldHeader()) > 0)
@@ -72,18 +72,18 @@ namespace Network.Message
                         // The object is created lazily on the first field. NoteObject registers it
                         // with the reader before any nested data is read.
                         if (obj == null)
-                            ProtoReader.NoteObject(obj = new global::BattleDetailVo(), reader);
+                            ProtoReader.NoteObject(obj = new global::Network.Message.BattleDetailVo(), reader);
                         reader.AppendExtensionData((IExtensible)obj);
                         break;
                     case 1:
                         if (obj == null)
-                            ProtoReader.NoteObject(obj = new global::BattleDetailVo(), reader);
+                            ProtoReader.NoteObject(obj = new global::Network.Message.BattleDetailVo(), reader);
                         t_uid = reader.ReadInt32();
                         obj.uid = t_uid;
                         break;
                     case 2:
                         if (obj == null)
-                            ProtoReader.NoteObject(obj = new global::BattleDetailVo(), reader);
+                            ProtoReader.NoteObject(obj = new global::Network.Message.BattleDetailVo(), reader);
                         // A repeated field 2 overwrites the earlier value, so the last occurrence
                         // on the wire wins.
                         string t_name = reader.ReadString();
@@ -92,14 +92,14 @@ namespace Network.Message
                         break;
                     case 3:
                         if (obj == null)
-                            ProtoReader.NoteObject(obj = new global::BattleDetailVo(), reader);
+                            ProtoReader.NoteObject(obj = new global::Network.Message.BattleDetailVo(), reader);
                         string t_headUrl = reader.ReadString();
                         if (t_headUrl != null)
                             obj.headUrl = t_headUrl;
                         break;
                     case 4:
                         if (obj == null)
-                            ProtoReader.NoteObject(obj = new global::BattleDetailVo(), reader);
+                            ProtoReader.NoteObject(obj = new global::Network.Message.BattleDetailVo(), reader);
                         // The uid local is reused as scratch for money. The value still lands in
                         // obj.money.
                         t_uid = reader.ReadInt32();
@@ -108,17 +108,17 @@ namespace Network.Message
                     case 5:
                         {
                             if (obj == null)
-                                ProtoReader.NoteObject(obj = new global::BattleDetailVo(), reader);
+                                ProtoReader.NoteObject(obj = new global::Network.Message.BattleDetailVo(), reader);
                             // Passing the current value makes a second field 5 merge into the same
                             // CardDetailsInfo instead of replacing it. This follows protobuf merge
                             // rules for embedded messages.
-                            global::CardDetailsInfo current = obj.cardDetailsInfo;
+                            global::Network.Message.CardDetailsInfo current = obj.cardDetailsInfo;
                             // The token limits Read to this sub-item's length. EndSubItem then
                             // checks that the nested read consumed exactly that many bytes.
                             SubItemToken token = ProtoReader.StartSubItem(reader);
-                            global::CardDetailsInfo readInfo = Read(current, reader);
+                            global::Network.Message.CardDetailsInfo readInfo = Read(current, reader);
                             ProtoReader.EndSubItem(token, reader);
-                            global::CardDetailsInfo t_cardDetailsInfo = readInfo;
+                            global::Network.Message.CardDetailsInfo t_cardDetailsInfo = readInfo;
                             // A null result keeps whatever cardDetailsInfo the object already had.
                             if (t_cardDetailsInfo != null)
                                 obj.cardDetailsInfo = t_cardDetailsInfo;
@@ -129,19 +129,19 @@ namespace Network.Message
             // An empty message, with no fields at all, still yields a non-null instance with
             // default values.
             if (obj == null)
-                ProtoReader.NoteObject(obj = new global::BattleDetailVo(), reader);
+                ProtoReader.NoteObject(obj = new global::Network.Message.BattleDetailVo(), reader);
             return obj;
         }
         /// <summary>
         /// Only the bind flag is sent, always as field 1, so false is written explicitly as 0
         /// rather than omitted.
         /// </summary>
-        static void Write(global::BindGameAccountNotify obj, ProtoWriter writer)
+        static void Write(global::Network.Message.BindGameAccountNotify obj, ProtoWriter writer)
         {
-            if (((object)obj).GetType() != typeof(global::BindGameAccountNotify))
-                ThrowUnexpectedSubtype(typeof(global::BindGameAccountNotify), ((object)obj).GetType());
+            if (((object)obj).GetType() != typeof(global::Network.Message.BindGameAccountNotify))
+                ThrowUnexpectedSubtype(typeof(global::Network.Message.BindGameAccountNotify), ((object)obj).GetType());
             bool t_bind = obj.bind;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             // A boolean is encoded as a one-byte varint, 0 or 1.
             ProtoWriter.WriteBoolean(t_bind, writer);
             ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
@@ -150,7 +150,7 @@ namespace Network.Message
         /// The reader mirrors the writer. Field 1 sets bind; everything else is kept as extension
         /// data for re-sending.
         /// </summary>
-        static global::BindGameAccountNotify Read(global::BindGameAccountNotify obj, ProtoReader reader)
+        static global::Network.Message.BindGameAccountNotify Read(global::Network.Message.BindGameAccountNotify obj, ProtoReader reader)
         {
             int num;
             while ((num = reader.ReadFieldHeader()) > 0)
@@ -159,31 +159,31 @@ namespace Network.Message
                 {
                     case 1:
                         if (obj == null)
-                            ProtoReader.NoteObject(obj = new global::BindGameAccountNotify(), reader);
+                            ProtoReader.NoteObject(obj = new global::Network.Message.BindGameAccountNotify(), reader);
                         bool t_bind = reader.ReadBoolean();
                         obj.bind = t_bind;
                         break;
                     default:
                         if (obj == null)
-                            ProtoReader.NoteObject(obj = new global::BindGameAccountNotify(), reader);
+                            ProtoReader.NoteObject(obj = new global::Network.Message.BindGameAccountNotify(), reader);
                         reader.AppendExtensionData((IExtensible)obj);
                         break;
                 }
             }
             if (obj == null)
-                ProtoReader.NoteObject(obj = new global::BindGameAccountNotify(), reader);
+                ProtoReader.NoteObject(obj = new global::Network.Message.BindGameAccountNotify(), reader);
             return obj;
         }
         /// <summary>
         /// The result code is always written, including 0, so the receiver cannot mistake a zero
         /// result for a missing field.
         /// </summary>
-        static void Write(global::BuyGoodsAnswer obj, ProtoWriter writer)
+        static void Write(global::Network.Message.BuyGoodsAnswer obj, ProtoWriter writer)
         {
-            if (((object)obj).GetType() != typeof(global::BuyGoodsAnswer))
-                ThrowUnexpectedSubtype(typeof(global::BuyGoodsAnswer), ((object)obj).GetType());
+            if (((object)obj).GetType() != typeof(global::Network.Message.BuyGoodsAnswer))
+                ThrowUnexpectedSubtype(typeof(global::Network.Message.BuyGoodsAnswer), ((object)obj).GetType());
             int t_result = obj.result;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(t_result, writer);
             ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
         }
@@ -191,7 +191,7 @@ namespace Network.Message
         /// Any field other than 1 is preserved rather than discarded. A newer answer layout
         /// therefore survives being re-serialised.
         /// </summary>
-        static global::BuyGoodsAnswer Read(global::BuyGoodsAnswer obj, ProtoReader reader)
+        static global::Network.Message.BuyGoodsAnswer Read(global::Network.Message.BuyGoodsAnswer obj, ProtoReader reader)
         {
             int num;
             while ((num = reader.ReadFieldHeader()) > 0)
@@ -200,29 +200,29 @@ namespace Network.Message
                 {
                     case 1:
                         if (obj == null)
-                            ProtoReader.NoteObject(obj = new global::BuyGoodsAnswer(), reader);
+                            ProtoReader.NoteObject(obj = new global::Network.Message.BuyGoodsAnswer(), reader);
                         int t_result = reader.ReadInt32();
                         obj.result = t_result;
                         break;
                     default:
                         if (obj == null)
-                            ProtoReader.NoteObject(obj = new global::BuyGoodsAnswer(), reader);
+                            ProtoReader.NoteObject(obj = new global::Network.Message.BuyGoodsAnswer(), reader);
                         reader.AppendExtensionData((IExtensible)obj);
                         break;
                 }
             }
             if (obj == null)
-                ProtoReader.NoteObject(obj = new global::BuyGoodsAnswer(), reader);
+                ProtoReader.NoteObject(obj = new global::Network.Message.BuyGoodsAnswer(), reader);
             return obj;
         }
         /// <summary>
         /// The goods code is optional on the wire: null omits field 1. count is always sent, even
         /// when it is 0 or negative.
         /// </summary>
-        static void Write(global::BuyGoodsRequest obj, ProtoWriter writer)
+        static void Write(global::Network.Message.BuyGoodsRequest obj, ProtoWriter writer)
         {
-            if (((object)obj).GetType() != typeof(global::BuyGoodsRequest))
-                ThrowUnexpectedSubtype(typeof(global::BuyGoodsRequest), ((object)obj).GetType());
+            if (((object)obj).GetType() != typeof(global::Network.Message.BuyGoodsRequest))
+                ThrowUnexpectedSubtype(typeof(global::Network.Message.BuyGoodsRequest), ((object)obj).GetType());
             string t_code = obj.code;
             if (t_code != null)
             {
@@ -230,7 +230,7 @@ namespace Network.Message
                 ProtoWriter.WriteString(t_code, writer);
             }
             int t_count = obj.count;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(t_count, writer);
             ProtoWriter.AppendExtensionData((IExtensible)obj, writer);
         }
@@ -238,7 +238,7 @@ namespace Network.Message
         /// Field order on the wire does not matter here. Each case assigns its own member, and a
         /// later duplicate overwrites an earlier one.
         /// </summary>
-        static global::BuyGoodsRequest Read(global::BuyGoodsRequest obj, ProtoReader reader)
+        static global::Network.Message.BuyGoodsRequest Read(global::Network.Message.BuyGoodsRequest obj, ProtoReader reader)
         {
             int num;
             while ((num = reader.ReadFieldHeader()) > 0)
@@ -247,26 +247,26 @@ namespace Network.Message
                 {
                     default:
                         if (obj == null)
-                            ProtoReader.NoteObject(obj = new global::BuyGoodsRequest(), reader);
+                            ProtoReader.NoteObject(obj = new global::Network.Message.BuyGoodsRequest(), reader);
                         reader.AppendExtensionData((IExtensible)obj);
                         break;
                     case 1:
                         if (obj == null)
-                            ProtoReader.NoteObject(obj = new global::BuyGoodsRequest(), reader);
+                            ProtoReader.NoteObject(obj = new global::Network.Message.BuyGoodsRequest(), reader);
                         string t_code = reader.ReadString();
                         if (t_code != null)
                             obj.code = t_code;
                         break;
                     case 2:
                         if (obj == null)
-                            ProtoReader.NoteObject(obj = new global::BuyGoodsRequest(), reader);
+                            ProtoReader.NoteObject(obj = new global::Network.Message.BuyGoodsRequest(), reader);
                         int t_count = reader.ReadInt32();
                         obj.count = t_count;
                         break;
                 }
             }
             if (obj == null)
-                ProtoReader.NoteObject(obj = new global::BuyGoodsRequest(), reader);
+                ProtoReader.NoteObject(obj = new global::Network.Message.BuyGoodsRequest(), reader);
             return obj;
         }
         /// <summary>
@@ -274,15 +274,15 @@ namespace Network.Message
         /// number. A packed block is not used for these lists. An empty or null list produces no
         /// bytes, so the reader cannot tell the two apart.
         /// </summary>
-        static void Write(global::CardDetailsInfo obj, ProtoWriter writer)
+        static void Write(global::Network.Message.CardDetailsInfo obj, ProtoWriter writer)
         {
-            if (((object)obj).GetType() != typeof(global::CardDetailsInfo))
-                ThrowUnexpectedSubtype(typeof(global::CardDetailsInfo), ((object)obj).GetType());
+            if (((object)obj).GetType() != typeof(global::Network.Message.CardDetailsInfo))
+                ThrowUnexpectedSubtype(typeof(global::Network.Message.CardDetailsInfo), ((object)obj).GetType());
             // Lists are emitted in field order 1 to 6. The order is not required for decoding, but
             // it keeps output stable for identical input.
-            List<global::MJCardInfo> a_holdsCardList = obj.holdsCardList;
+            List<global::Network.Message.MJCardInfo> a_holdsCardList = obj.holdsCardList;
             if (a_holdsCardList != null)
-                foreach (global::MJCardInfo t_holdsCardList in a_holdsCardList)
+                foreach (global::Network.Message.MJCardInfo t_holdsCardList in a_holdsCardList)
                 {
                     ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
                     // Every element gets its own sub-item token. Nesting them across iterations
@@ -291,45 +291,45 @@ namespace Network.Message
                     Write(t_holdsCardList, writer);
                     ProtoWriter.EndSubItem(token, writer);
                 }
-            List<global::MJCardInfo> a_pengCardList = obj.pengCardList;
+            List<global::Network.Message.MJCardInfo> a_pengCardList = obj.pengCardList;
             if (a_pengCardList != null)
-                foreach (global::MJCardInfo t_pengCardList in a_pengCardList)
+                foreach (global::Network.Message.MJCardInfo t_pengCardList in a_pengCardList)
                 {
                     ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
                     SubItemToken token2 = ProtoWriter.StartSubItem(t_pengCardList, writer);
                     Write(t_pengCardList, writer);
                     ProtoWriter.EndSubItem(token2, writer);
                 }
-            List<global::MJCardInfo> a_anGangCardList = obj.anGangCardList;
+            List<global::Network.Message.MJCardInfo> a_anGangCardList = obj.anGangCardList;
             if (a_anGangCardList != null)
-                foreach (global::MJCardInfo t_anGangCardList in a_anGangCardList)
+                foreach (global::Network.Message.MJCardInfo t_anGangCardList in a_anGangCardList)
                 {
                     ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
                     SubItemToken token3 = ProtoWriter.StartSubItem(t_anGangCardList, writer);
                     Write(t_anGangCardList, writer);
                     ProtoWriter.EndSubItem(token3, writer);
                 }
-            List<global::MJCardInfo> a_mingGangCardList = obj.mingGangCardList;
+            List<global::Network.Message.MJCardInfo> a_mingGangCardList = obj.mingGangCardList;
             if (a_mingGangCardList != null)
-                foreach (global::MJCardInfo t_mingGangCardList in a_mingGangCardList)
+                foreach (global::Network.Message.MJCardInfo t_mingGangCardList in a_mingGangCardList)
                 {
                     ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
                     SubItemToken token4 = ProtoWriter.StartSubItem(t_mingGangCardList, writer);
                     Write(t_mingGangCardList, writer);
                     ProtoWriter.EndSubItem(token4, writer);
                 }
-            List<global::MJCardInfo> a_baGangCardList = obj.baGangCardList;
+            List<global::Network.Message.MJCardInfo> a_baGangCardList = obj.baGangCardList;
             if (a_baGangCardList != null)
-                foreach (global::MJCardInfo t_baGangCardList in a_baGangCardList)
+                foreach (global::Network.Message.MJCardInfo t_baGangCardList in a_baGangCardList)
                 {
                     ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
                     SubItemToken token5 = ProtoWriter.StartSubItem(t_baGangCardList, writer);
                     Write(t_baGangCardList, writer);
                     ProtoWriter.EndSubItem(token5, writer);
                 }
-            List<global::MJCardInfo> a_huCardList = obj.huCardList;
+            List<global::Network.Message.MJCardInfo> a_huCardList = obj.huCardList;
             if (a_huCardList != null)
-                foreach (global::MJCardInfo t_huCardList in a_huCardList)
+                foreach (global::Network.Message.MJCardInfo t_huCardList in a_huCardList)
                 {
                     ProtoWriter.WriteFieldHeader(6, WireType.String, writer);
                     SubItemToken token6 = ProtoWriter.StartSubItem(t_huCardList, writer);
@@ -343,39 +343,39 @@ namespace Network.Message
         /// Repeated fields are appended to, not replaced. Reading into an existing object adds the
         /// new cards after those already present.
         /// </summary>
-        static global::CardDetailsInfo Read(global::CardDetailsInfo obj, ProtoReader reader)
+        static global::Network.Message.CardDetailsInfo Read(global::Network.Message.CardDetailsInfo obj, ProtoReader reader)
         {
             int num;
             while ((num = reader.ReadFieldHeader()) > 0)
             {
-                List<global::MJCardInfo> t_holdsCardList;
+                List<global::Network.Message.MJCardInfo> t_holdsCardList;
                 switch (num)
                 {
                     // Unknown fields inside card details are kept on this object, not on the
                     // enclosing BattleDetailVo.
                     default:
                         if (obj == null)
-                            ProtoReader.NoteObject(obj = new global::CardDetailsInfo(), reader);
+                            ProtoReader.NoteObject(obj = new global::Network.Message.CardDetailsInfo(), reader);
                         reader.AppendExtensionData((IExtensible)obj);
                         break;
                     case 1:
                         {
                             if (obj == null)
-                                ProtoReader.NoteObject(obj = new global::CardDetailsInfo(), reader);
+                                ProtoReader.NoteObject(obj = new global::Network.Message.CardDetailsInfo(), reader);
                             t_holdsCardList = obj.holdsCardList;
                             if (t_holdsCardList == null)
-                                t_holdsCardList = new List<global::MJCardInfo>();
+                                t_holdsCardList = new List<global::Network.Message.MJCardInfo>();
                             // The current field number is captured so the loop below can keep
                             // consuming consecutive entries of the same field without going back
                             // through the switch.
                             int field_one = reader.FieldNumber;
                             do
                             {
-                                List<global::MJCardInfo> list = t_holdsCardList;
+                                List<global::Network.Message.MJCardInfo> list = t_holdsCardList;
                                 SubItemToken token = ProtoReader.StartSubItem(reader);
                                 // Each element is read from null, so every card becomes a fresh
                                 // instance and never merges into a previous element.
-                                global::MJCardInfo item_one = Read((global::MJCardInfo)null, reader);
+                                global::Network.Message.MJCardInfo item_one = Read((global::Network.Message.MJCardInfo)null, reader);
                                 ProtoReader.EndSubItem(token, reader);
                                 list.Add(item_one);
                             }
@@ -385,18 +385,18 @@ namespace Network.Message
                     case 2:
                         {
                             if (obj == null)
-                                ProtoReader.NoteObject(obj = new global::CardDetailsInfo(), reader);
+                                ProtoReader.NoteObject(obj = new global::Network.Message.CardDetailsInfo(), reader);
                             // The t_holdsCardList local is reused for every list field. Here it
                             // holds pengCardList.
                             t_holdsCardList = obj.pengCardList;
                             if (t_holdsCardList == null)
-                                t_holdsCardList = new List<global::MJCardInfo>();
+                                t_holdsCardList = new List<global::Network.Message.MJCardInfo>();
                             int field_two = reader.FieldNumber;
                             do
                             {
-                                List<global::MJCardInfo> list = t_holdsCardList;
+                                List<global::Network.Message.MJCardInfo> list = t_holdsCardList;
                                 SubItemToken token2 = ProtoReader.StartSubItem(reader);
-                                global::MJCardInfo item_two = Read((global::MJCardInfo)null, reader);
+                                global::Network.Message.MJCardInfo item_two = Read((global::Network.Message.MJCardInfo)null, reader);
                                 ProtoReader.EndSubItem(token2, reader);
                                 list.Add(item_two);
                             }
@@ -406,16 +406,16 @@ namespace Network.Message
                     case 3:
                         {
                             if (obj == null)
-                                ProtoReader.NoteObject(obj = new global::CardDetailsInfo(), reader);
+                                ProtoReader.NoteObject(obj = new global::Network.Message.CardDetailsInfo(), reader);
                             t_holdsCardList = obj.anGangCardList;
                             if (t_holdsCardList == null)
-                                t_holdsCardList = new List<global::MJCardInfo>();
+                                t_holdsCardList = new List<global::Network.Message.MJCardInfo>();
                             int field_three = reader.FieldNumber;
                             do
                             {
-                                List<global::MJCardInfo> list = t_holdsCardList;
+                                List<global::Network.Message.MJCardInfo> list = t_holdsCardList;
                                 SubItemToken token3 = ProtoReader.StartSubItem(reader);
-                                global::MJCardInfo item_three = Read((global::MJCardInfo)null, reader);
+                                global::Network.Message.MJCardInfo item_three = Read((global::Network.Message.MJCardInfo)null, reader);
                                 ProtoReader.EndSubItem(token3, reader);
                                 list.Add(item_three);
                             }
@@ -425,16 +425,16 @@ namespace Network.Message
                     case 4:
                         {
                             if (obj == null)
-                                ProtoReader.NoteObject(obj = new global::CardDetailsInfo(), reader);
+                                ProtoReader.NoteObject(obj = new global::Network.Message.CardDetailsInfo(), reader);
                             t_holdsCardList = obj.mingGangCardList;
                             if (t_holdsCardList == null)
-                                t_holdsCardList = new List<global::MJCardInfo>();
+                                t_holdsCardList = new List<global::Network.Message.MJCardInfo>();
                             int field_four = reader.FieldNumber;
                             do
                             {
-                                List<global::MJCardInfo> list = t_holdsCardList;
+                                List<global::Network.Message.MJCardInfo> list = t_holdsCardList;
                                 SubItemToken token4 = ProtoReader.StartSubItem(reader);
-                                global::MJCardInfo item_four = Read((global::MJCardInfo)null, reader);
+                                global::Network.Message.MJCardInfo item_four = Read((global::Network.Message.MJCardInfo)null, reader);
                                 ProtoReader.EndSubItem(token4, reader);
                                 list.Add(item_four);
                             }
@@ -444,16 +444,16 @@ namespace Network.Message
                     case 5:
                         {
                             if (obj == null)
-                                ProtoReader.NoteObject(obj = new global::CardDetailsInfo(), reader);
+                                ProtoReader.NoteObject(obj = new global::Network.Message.CardDetailsInfo(), reader);
                             t_holdsCardList = obj.baGangCardList;
                             if (t_holdsCardList == null)
-                                t_holdsCardList = new List<global::MJCardInfo>();
+                                t_holdsCardList = new List<global::Network.Message.MJCardInfo>();
                             int field_five = reader.FieldNumber;
                             do
                             {
-                                List<global::MJCardInfo> list = t_holdsCardList;
+                                List<global::Network.Message.MJCardInfo> list = t_holdsCardList;
                                 SubItemToken token5 = ProtoReader.StartSubItem(reader);
-                                global::MJCardInfo item_five = Read((global::MJCardInfo)null, reader);
+                                global::Network.Message.MJCardInfo item_five = Read((global::Network.Message.MJCardInfo)null, reader);
                                 ProtoReader.EndSubItem(token5, reader);
                                 list.Add(item_five);
                             }
@@ -463,16 +463,16 @@ namespace Network.Message
                     case 6:
                         {
                             if (obj == null)
-                                ProtoReader.NoteObject(obj = new global::CardDetailsInfo(), reader);
+                                ProtoReader.NoteObject(obj = new global::Network.Message.CardDetailsInfo(), reader);
                             t_holdsCardList = obj.huCardList;
                             if (t_holdsCardList == null)
-                                t_holdsCardList = new List<global::MJCardInfo>();
+                                t_holdsCardList = new List<global::Network.Message.MJCardInfo>();
                             int field_six = reader.FieldNumber;
                             do
                             {
-                                List<global::MJCardInfo> list = t_holdsCardList;
+                                List<global::Network.Message.MJCardInfo> list = t_holdsCardList;
                                 SubItemToken token6 = ProtoReader.StartSubItem(reader);
-                                global::MJCardInfo item_six = Read((global::MJCardInfo)null, reader);
+                                global::Network.Message.MJCardInfo item_six = Read((global::Network.Message.MJCardInfo)null, reader);
                                 ProtoReader.EndSubItem(token6, reader);
                                 list.Add(item_six);
                             }
@@ -483,7 +483,7 @@ namespace Network.Message
             }
             // Input with no list entries still returns a non-null CardDetailsInfo.
             if (obj == null)
-                ProtoReader.NoteObject(obj = new global::CardDetailsInfo(), reader);
+                ProtoReader.NoteObject(obj = new global::Network.Message.CardDetailsInfo(), reader);
             return obj;
         }
         /// <summary>
@@ -495,7 +495,7 @@ namespace Network.Message
         {
             // The header is written before the value is validated. An unlisted value therefore
             // reaches ThrowEnumException with the header already emitted.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             if (obj == (CommandID)1)
             {
                 ProtoWriter.WriteInt32(1, writer);

@@ -20,82 +20,82 @@ namespace Network.Message
         // number must still appear only once, because duplicate case labels do not compile.
         switch(key)
         {
-        case 1: result = CommandID.kCommandOrderInfo; break;
-        case 2: result = CommandID.kCommandOrderResult; break;
-        case 3: result = CommandID.kCommandOrderCancel; break;
-        case 4: result = CommandID.kCommandOrderCancelRespone; break;
-        case 5: result = CommandID.kCommandOrderPayComplete; break;
-        case 6: result = CommandID.kCommandOrderDetailGet; break;
-        case 7: result = CommandID.kCommandOrderDetail; break;
-        case 8: result = CommandID.kCommandOrderDelete; break;
-        case 9: result = CommandID.kCommandOrderDeleteRes; break;
-        case 256: result = CommandID.kCommandLobbyLogin; break;
-        case 257: result = CommandID.kCommandLobbyDataReady; break;
-        case 258: result = CommandID.kCommandLobbyEventUpdate; break;
-        case 259: result = CommandID.kCommandGetLobbyEvent; break;
-        case 260: result = CommandID.kCommandGetEvent; break;
-        case 261: result = CommandID.kCommandSubmitEvent; break;
-        case 262: result = CommandID.kCommandGetConreward; break;
-        case 263: result = CommandID.kCommandGetConrewardAnswer; break;
-        case 264: result = CommandID.kCommandGetEventRespone; break;
-        case 265: result = CommandID.kCommandGetLobbyEventRespone; break;
-        case 266: result = CommandID.kCommandEventUpdate; break;
-        case 269: result = CommandID.kCommandGetTaskTypes; break;
-        case 270: result = CommandID.kCommandGetTaskTypesRespone; break;
-        case 272: result = CommandID.kCommandGetAchieventForType; break;
-        case 273: result = CommandID.kCommandGetAchieventForTypeRespone; break;
-        case 274: result = CommandID.kCommandGetShowAchievent; break;
-        case 275: result = CommandID.kCommandGetShowAchieventRespone; break;
-        case 276: result = CommandID.kCommandSetShowAchievent; break;
-        case 277: result = CommandID.kCommandSetShowAchieventRespone; break;
-        case 278: result = CommandID.kCommandGetNewPlayerTask; break;
-        case 279: result = CommandID.kCommandGetNewPlayerTaskGetgift; break;
-        case 280: result = CommandID.kCommandGetGoldTime; break;
-        case 281: result = CommandID.kCommandGetGoldTimeAnwser; break;
-        case 288: result = CommandID.kCommandGetLvbu; break;
-        case 289: result = CommandID.kCommandGetLvbuRespone; break;
-        case 775: result = CommandID.kCommandGetTmfLvbu; break;
-        case 776: result = CommandID.kCommandGetTmfLvbuRespone; break;
-        case 290: result = CommandID.kCommandEventWebPageRed; break;
-        case 291: result = CommandID.kCommandEventWebPageRedRespone; break;
-        case 512: result = CommandID.kCommandEmailGet; break;
-        case 513: result = CommandID.kCommandEmailResult; break;
-        case 769: result = CommandID.kCommandEmailGetWithContent; break;
-        case 770: result = CommandID.kCommandEmailGetWithContentRes; break;
-        case 771: result = CommandID.kCommandEmailGetItem; break;
-        case 772: result = CommandID.kCommandEmailGetItemRes; break;
-        case 773: result = CommandID.kCommandEmailDelete; break;
-        case 774: result = CommandID.kCommandEmailDeleteRes; break;
-        case 777: result = CommandID.kCommandTMFGetAllChangeCardData; break;
-        case 778: result = CommandID.kCommandTMFGetAllChangeCardDataRespone; break;
-        case 779: result = CommandID.kCommandTMFBuyChangeCardItem; break;
-        case 780: result = CommandID.kCommandTMFBuyChangeCardItemRespone; break;
-        case 781: result = CommandID.kCommandTMFGetMySendChangeCardData; break;
-        case 782: result = CommandID.kCommandTMFGetMySendChangeCardDataRespone; break;
-        case 783: result = CommandID.kCommandTMFGetMyReceivedChangeCardData; break;
-        case 784: result = CommandID.kCommandTMFGetMyReceivedChangeCardDataRespone; break;
-        case 785: result = CommandID.kCommandTMFGetChangeCardItemFriendList; break;
-        case 786: result = CommandID.kCommandTMFGetChangeCardItemFriendListRespone; break;
-        case 787: result = CommandID.kCommandTMFGetChangeCardHas; break;
-        case 788: result = CommandID.kCommandTMFGetChangeCardHasRespone; break;
-        case 789: result = CommandID.kCommandTMFReceivedCardItem; break;
-        case 1042: result = CommandID.kCommandSysGetGroupMsg; break;
-        case 1043: result = CommandID.kCommandSysGetGroupMsgResponse; break;
-        case 1044: result = CommandID.kCommandSysDismissGroup; break;
-        case 1045: result = CommandID.kCommandSysDismissGroupResponse; break;
-        case 1046: result = CommandID.kCommandSysSetGroupInfo; break;
-        case 1047: result = CommandID.kCommandSysSetGroupInfoResponse; break;
-        case 1048: result = CommandID.kCommandSysRemoveGroupMember; break;
-        case 1049: result = CommandID.kCommandSysRemoveGroupMemberResponse; break;
-        case 1050: result = CommandID.kCommandSysInviteGroupMember; break;
-        case 1051: result = CommandID.kCommandSysInviteGroupMemberResponse; break;
-        case 1052: result = CommandID.kCommandSysTurnMaster; break;
-        case 1053: result = CommandID.kCommandSysTurnMasterResponse; break;
-        case 1054: result = CommandID.kCommandSysQuitGroup; break;
-        case 1056: result = CommandID.kCommandSysRequestCreateGroup; break;
-        case 1057: result = CommandID.kCommandSysRequestJoinGroup; break;
-        case 1058: result = CommandID.kCommandSysAnwserJoinGroup; break;
-        case 1059: result = CommandID.kCommandSysKickoffGroupMember; break;
+        case 1: result = CommandID.WELCOME_NOTIFY; break;
+        case 2: result = CommandID.LOGIN_REQUEST; break;
+        case 3: result = CommandID.LOGIN_ANSWER; break;
+        case 4: result = CommandID.SERVER_NOMINATE_REQUEST; break;
+        case 5: result = CommandID.SERVER_NOMINATE_ANSWER; break;
+        case 6: result = CommandID.GAME_SYSTEM_MSG_NOTIFY; break;
+        case 7: result = CommandID.ALERT_NOTIFY; break;
+        case 8: result = CommandID.UNBIND_GAME_ACCOUNT_NOTIFY; break;
+        case 9: result = CommandID.BIND_GAME_ACCOUNT_NOTIFY; break;
+        case 256: result = CommandID.GAME_PING_ECHO; break;
+        case 257: result = CommandID.GAME_LOGIN_REQUEST; break;
+        case 258: result = CommandID.GAME_LOGIN_ANSWER; break;
+        case 259: result = CommandID.CREATE_ROLE_REQUEST; break;
+        case 260: result = CommandID.CREATE_ROLE_ANSWER; break;
+        case 261: result = CommandID.ENTER_GAMEHALL_REQUEST; break;
+        case 262: result = CommandID.ENTER_GAMEHALL_ANSWER; break;
+        case 263: result = CommandID.CREATE_ROOM_REQUEST; break;
+        case 264: result = CommandID.CREATE_ROOM_ANSWER; break;
+        case 265: result = CommandID.ENTER_ROOM_REQUEST; break;
+        case 266: result = CommandID.ENTER_ROOM_ANSWER; break;
+        case 269: result = CommandID.PLAYER_ENTER_ROOM_NOTIFY; break;
+        case 270: result = CommandID.PLAYER_EXIT_ROOM_NOTIFY; break;
+        case 272: result = CommandID.PLAYER_MODIFY_ATTRIB_VALUE; break;
+        case 273: result = CommandID.ENTER_ROUND_NOTIFY; break;
+        case 274: result = CommandID.PLAYER_EXIT_ROOM_REQUEST; break;
+        case 275: result = CommandID.PLAYER_DISMISS_ROOM_REQUEST; break;
+        case 276: result = CommandID.PLAYER_DISMISS_ROOM_NOTITY; break;
+        case 277: result = CommandID.PLAYER_DISMISS_ROOM_REPLY_REQUEST; break;
+        case 278: result = CommandID.PLAYER_DISMISS_ROOM_REPLY_NOTITY; break;
+        case 279: result = CommandID.DISMISS_ROOM_NOTITY; break;
+        case 280: result = CommandID.DISMISS_ROOM_VOTE_RESULT_NOTIFY; break;
+        case 281: result = CommandID.PLAYER_ALL_DISMISS_ROOM_VOTE_RESULT_NOTIFY; break;
+        case 288: result = CommandID.SEND_QUICK_MESSAGE_REQUEST; break;
+        case 289: result = CommandID.QUICK_MESSAGE_NOTITY; break;
+        case 775: result = CommandID.FIND_ROLE_BY_NAME_REQUEST; break;
+        case 776: result = CommandID.FIND_ROLE_BY_NAME_ANSWER; break;
+        case 290: result = CommandID.PLAY_GAME_LOG_REQEUST; break;
+        case 291: result = CommandID.PLAY_GAME_LOG_ANSWER; break;
+        case 512: result = CommandID.BUY_GOODS_REQUEST; break;
+        case 513: result = CommandID.BUY_GOODS_ANSWER; break;
+        case 769: result = CommandID.GET_FRIENDS_REQUEST; break;
+        case 770: result = CommandID.GET_FRIENDS_ANSWER; break;
+        case 771: result = CommandID.ADD_FRIEND_REQUEST; break;
+        case 772: result = CommandID.ADD_FRIEND_ANSWER; break;
+        case 773: result = CommandID.DEL_FRIEND_REQUEST; break;
+        case 774: result = CommandID.DEL_FRIEND_ANSWER; break;
+        case 777: result = CommandID.ANSWER_ADD_FRIEND_REQUEST; break;
+        case 778: result = CommandID.ANSWER_ADD_FRIEND_ANSWER; break;
+        case 779: result = CommandID.SEND_ADD_FRIEND_BEG_NOTIFY; break;
+        case 780: result = CommandID.GET_STRANGERS_REQUEST; break;
+        case 781: result = CommandID.GET_STRANGERS_ANSWER; break;
+        case 782: result = CommandID.DEL_FRIEND_NOTIFY; break;
+        case 783: result = CommandID.GET_FRIEND_DATA_REQUEST; break;
+        case 784: result = CommandID.GET_FRIEND_DATA_ANSWER; break;
+        case 785: result = CommandID.ANSWER_ADD_FRIEND_NOTIFY; break;
+        case 786: result = CommandID.GIFT_FIREND_GOLD_REQUEST; break;
+        case 787: result = CommandID.GIFT_FIREND_GOLD_ANSWER; break;
+        case 788: result = CommandID.GIFT_LOG_REQEUST; break;
+        case 789: result = CommandID.GIFT_LOG_ANSWER; break;
+        case 1042: result = CommandID.CREATE_GROUP_REQUEST; break;
+        case 1043: result = CommandID.CREATE_GROUP_ANSWER; break;
+        case 1044: result = CommandID.GROUP_LIST_REQUEST; break;
+        case 1045: result = CommandID.GROUP_LIST_ANSWER; break;
+        case 1046: result = CommandID.GROUP_INFO_REQUEST; break;
+        case 1047: result = CommandID.GROUP_INFO_ANSWER; break;
+        case 1048: result = CommandID.INVITE_JION_GROUP_REQUEST; break;
+        case 1049: result = CommandID.INVITE_JION_GROUP_ANSWER; break;
+        case 1050: result = CommandID.NEW_MEMBER_JOIN_GROUP_NOTIFY; break;
+        case 1051: result = CommandID.KICK_GROUP_MEMBER_REQUEST; break;
+        case 1052: result = CommandID.KICK_GROUP_MEMBER_NOTIFY; break;
+        case 1053: result = CommandID.GROUP_MEMBER_EXIT_REQUEST; break;
+        case 1054: result = CommandID.GROUP_MEMBER_EXIT_NOTIFY; break;
+        case 1056: result = CommandID.GROUP_CREATE_ROOM_INFO_NOTIFY; break;
+        case 1057: result = CommandID.CREATE_ROOM_INFO_GROUP_NOTIFY; break;
+        case 1058: result = CommandID.REMOTE_PLAYER_MEMBER_EXIT_NOTIFY; break;
+        case 1059: result = CommandID.PLAYER_JOIN_GROUP_NOTIFY; break;
         // The throw stops the whole message from decoding. Adding a new CommandID member without a
         // case here makes that command unreadable even though writing it may still work.
         default: source.ThrowEnumException(typeof(CommandID), key); break;
@@ -115,7 +115,7 @@ namespace Network.Message
         // result is always written, even when it is 0, so a reader sees an explicit value on the
         // wire.
         int num = obj.result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         GroupBaseData value = obj.groupInfo;
         // A null groupInfo writes nothing, so the reader leaves that field as it was.
@@ -262,7 +262,7 @@ namespace Network.Message
             ThrowUnexpectedSubtype(typeof(CreateRoleAnswer), obj.GetType());
         // uid is written even when it is 0.
         int num = obj.uid;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -387,12 +387,12 @@ namespace Network.Message
         if(obj.GetType() != typeof(CreateRoomAnswer))
             ThrowUnexpectedSubtype(typeof(CreateRoomAnswer), obj.GetType());
         int num1 = obj.result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num1, dest);
         int num2 = obj.roomId;
         if(num2 != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num2, dest);
         }
         RemoteRoomInfo value = obj.roomInfo;
@@ -408,7 +408,7 @@ namespace Network.Message
         bool newValue = obj.needEnterRoom;
         if(newValue)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(newValue, dest);
         }
         ProtoWriter.AppendExtensionData(obj, dest);
@@ -499,10 +499,10 @@ namespace Network.Message
         if(obj.GetType() != typeof(CreateRoomInfoGroupNotify))
             ThrowUnexpectedSubtype(typeof(CreateRoomInfoGroupNotify), obj.GetType());
         int num1 = obj.type;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num1, dest);
         int num2 = obj.subtype;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
         // Each element gets its own field-3 header, so the list goes out unpacked. A null or empty
         // list writes no field 3 at all. For example, [2, 5] becomes two separate field-3 varints.
@@ -512,21 +512,21 @@ namespace Network.Message
             List<int> intList = playtype;
             foreach(int num3 in intList)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num3, dest);
             }
         }
         int num4 = obj.basescore;
         if(num4 != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num4, dest);
         }
         int num5 = obj.maxplayer;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num5, dest);
         int num6 = obj.roomId;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num6, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -593,7 +593,7 @@ namespace Network.Message
                     // varints. HasSubValue stops at the block's end, and EndSubItem checks that
                     // the whole length was consumed.
                     SubItemToken token = ProtoReader.StartSubItem(source);
-                    while(ProtoReader.HasSubValue(WireType.Varint, source))
+                    while(ProtoReader.HasSubValue(WireType.Variant, source))
                         intList2.Add(source.ReadInt32());
                     ProtoReader.EndSubItem(token, source);
                 }
@@ -661,10 +661,10 @@ namespace Network.Message
         if(obj.GetType() != typeof(CreateRoomRequest))
             ThrowUnexpectedSubtype(typeof(CreateRoomRequest), obj.GetType());
         int num1 = obj.type;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num1, dest);
         int num2 = obj.subtype;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
         // Playtype is written unpacked, one header per element, exactly as in
         // CreateRoomInfoGroupNotify.
@@ -674,18 +674,18 @@ namespace Network.Message
             List<int> intList = playtype;
             foreach(int num3 in intList)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num3, dest);
             }
         }
         int num4 = obj.basescore;
         if(num4 != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num4, dest);
         }
         int num5 = obj.maxplayer;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num5, dest);
         string str = obj.gId;
         // Null and empty gId are both omitted.
@@ -748,7 +748,7 @@ namespace Network.Message
                 else
                 {
                     SubItemToken token = ProtoReader.StartSubItem(source);
-                    while(ProtoReader.HasSubValue(WireType.Varint, source))
+                    while(ProtoReader.HasSubValue(WireType.Variant, source))
                         intList2.Add(source.ReadInt32());
                     ProtoReader.EndSubItem(token, source);
                 }
@@ -816,7 +816,7 @@ namespace Network.Message
         if(obj.GetType() != typeof(DeleteFriendAnswer))
             ThrowUnexpectedSubtype(typeof(DeleteFriendAnswer), obj.GetType());
         int num = obj.uid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }

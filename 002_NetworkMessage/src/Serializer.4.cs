@@ -18,7 +18,7 @@ namespace Network.Message
 			int uid = obj.uid;
 			// The uid field is always written, even when it is 0. The header is (1 << 3) | 0 = 8.
 			// A uid of 300 then takes two varint bytes, 0xAC 0x02. A negative uid takes ten bytes.
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(uid, writer);
 			// Fields that were read but not known to this model are written back after the known
 			// ones, so a message passed through keeps fields added by a newer peer.
@@ -80,7 +80,7 @@ namespace Network.Message
 			}
 			// roomId is always written, so a room id of 0 is sent explicitly.
 			int roomId = obj.roomId;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(roomId, writer);
 			ProtoWriter.AppendExtensionData(obj, writer);
 		}
@@ -130,10 +130,10 @@ namespace Network.Message
 			int uid = obj.uid;
 			// Both uid and result are always written, so a false vote is sent as field 2 with
 			// value 0, not left out.
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(uid, writer);
 			bool result = obj.result;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(result, writer);
 			ProtoWriter.AppendExtensionData(obj, writer);
 		}
@@ -202,7 +202,7 @@ namespace Network.Message
 			// instance already had, which is its default for a new instance.
 			if (result)
 			{
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				ProtoWriter.WriteBoolean(result, writer);
 			}
 			ProtoWriter.AppendExtensionData(obj, writer);
@@ -433,7 +433,7 @@ namespace Network.Message
 			bool isWaiting = obj.isWaiting;
 			if (isWaiting)
 			{
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 				ProtoWriter.WriteBoolean(isWaiting, writer);
 			}
 			int waitingTotal = obj.waitingTotal;
@@ -441,13 +441,13 @@ namespace Network.Message
 			// keeps its existing value.
 			if (waitingTotal != 0)
 			{
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(waitingTotal, writer);
 			}
 			int waitingIndex = obj.waitingIndex;
 			if (waitingIndex != 0)
 			{
-				ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(waitingIndex, writer);
 			}
 			ProtoWriter.AppendExtensionData(obj, writer);
@@ -597,7 +597,7 @@ namespace Network.Message
 			}
 			// result is always written, even when 0.
 			int result = obj.result;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(result, writer);
 			ServerInfo severInfo = obj.severInfo;
 			if (severInfo != null)
@@ -820,12 +820,12 @@ namespace Network.Message
 			// roomId is always written. type is written only when it is non-zero, so a reader that
 			// sees no field 2 keeps its existing type.
 			int roomId = obj.roomId;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(roomId, writer);
 			int type = obj.type;
 			if (type != 0)
 			{
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(type, writer);
 			}
 			ProtoWriter.AppendExtensionData(obj, writer);

@@ -145,12 +145,12 @@ namespace Network.Message {
             if ((uid != 0)) {
                 // The header for field 3 as a varint is (3 << 3) | 0 = 0x18. A uid of 300 then
                 // follows as the two bytes 0xAC 0x02.
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(uid, writer);
             }
             int creatorid = obj.creatorid;
             if ((creatorid != 0)) {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(creatorid, writer);
             }
             string notice = obj.notice;
@@ -164,7 +164,7 @@ namespace Network.Message {
             }
             int count = obj.count;
             if ((count != 0)) {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(count, writer);
             }
             // Extension data is appended after all known fields, so unknown fields that Read
@@ -382,7 +382,7 @@ namespace Network.Message {
                 TypeModel.ThrowUnexpectedSubtype(typeof(GroupInfoRequest), obj.GetType());
             }
             int gid = obj.gid;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(gid, writer);
             ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -443,7 +443,7 @@ namespace Network.Message {
             }
             int count = obj.count;
             if ((count != 0)) {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(count, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);
@@ -541,7 +541,7 @@ namespace Network.Message {
                 TypeModel.ThrowUnexpectedSubtype(typeof(GroupMemberData), obj.GetType());
             }
             int uid = obj.uid;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(uid, writer);
             string name = obj.name;
             if ((name != null)) {
@@ -559,19 +559,19 @@ namespace Network.Message {
             }
             int sex = obj.sex;
             if ((sex != 0)) {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(sex, writer);
             }
             int online = obj.online;
             if ((online != 0)) {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoWriter.WriteInt32(online, writer);
             }
             long joinTime = obj.joinTime;
             // joinTime is written with Int64 and read with ReadInt64, so values outside the Int32
             // range keep their full width on both sides.
             if ((joinTime != ((long)(0)))) {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                 ProtoWriter.WriteInt64(joinTime, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);
@@ -668,7 +668,7 @@ namespace Network.Message {
                 TypeModel.ThrowUnexpectedSubtype(typeof(HoldCardsVo), obj.GetType());
             }
             int uid = obj.uid;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(uid, writer);
             List<Network.Message.MJCardInfo> cardInfo = obj.cardInfo;
             if ((cardInfo != null)) {
@@ -751,10 +751,10 @@ namespace Network.Message {
                 TypeModel.ThrowUnexpectedSubtype(typeof(IntIntME), obj.GetType());
             }
             int key = obj.key;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(key, writer);
             int value = obj.value;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(value, writer);
             ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -806,7 +806,7 @@ namespace Network.Message {
                 TypeModel.ThrowUnexpectedSubtype(typeof(IntStrME), obj.GetType());
             }
             int key = obj.key;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(key, writer);
             string value = obj.value;
             if ((value != null)) {
@@ -870,7 +870,7 @@ namespace Network.Message {
                 ProtoWriter.WriteString(groupid, writer);
             }
             int uid = obj.uid;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(uid, writer);
             ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -923,10 +923,10 @@ namespace Network.Message {
                 TypeModel.ThrowUnexpectedSubtype(typeof(InviteJoinGroupRequestAnswer), obj.GetType());
             }
             int uid = obj.uid;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(uid, writer);
             int result = obj.result;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(result, writer);
             ProtoWriter.AppendExtensionData(obj, writer);
         }

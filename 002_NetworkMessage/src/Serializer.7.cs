@@ -100,7 +100,7 @@ namespace Network.Message
             // An int field has no null state, so a zero uid is still sent and the reader cannot
             // tell it apart from an explicit zero.
             int val0 = instance.uid;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2,ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(val0, dest);
             ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -141,7 +141,7 @@ namespace Network.Message
             if(instance.GetType()!=typeof(LocalPlayerInfo))
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(LocalPlayerInfo), instance.GetType());
             int val = instance.uid;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             string val0 = instance.name;
             if(val0 != null)
@@ -150,7 +150,7 @@ namespace Network.Message
                 ProtoBuf.ProtoWriter.WriteString(val0, dest);
             }
             int val1 = instance.sex;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(val1, dest);
             string val2 = instance.portrait;
             if(val2 != null)
@@ -159,25 +159,25 @@ namespace Network.Message
                 ProtoBuf.ProtoWriter.WriteString(val2, dest);
             }
             int val3 = instance.gold;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5,ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5,ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(val3, dest);
             int val4 = instance.money;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6,ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6,ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(val4, dest);
             int val5 = instance.roomcard;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(7,ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(7,ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(val5, dest);
             // createTime is the only 64-bit field in this message and must be read with ReadInt64;
             // a 32-bit read would fail or overflow on large values.
             long val6 = instance.createTime;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(8,ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(8,ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt64(val6, dest);
             int val7 = instance.roomId;
             // A roomId of 0 is not sent, so 0 must mean no room on both sides; a real room with id
             // 0 could not be told apart.
             if(val7 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(9,ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(9,ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(val7, dest);
             }
             string val8 = instance.platAcctId;
@@ -194,13 +194,13 @@ namespace Network.Message
             // 12 as zero only if its own default is zero.
             if(val9 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(11,ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(11,ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(val9, dest);
             }
             int val10 = instance.commission_money;
             if(val10 != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(12,ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(12,ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(val10, dest);
             }
             string val11 = instance.accid;
@@ -319,7 +319,7 @@ namespace Network.Message
             if(instance.GetType()!=typeof(LoginAnswer))
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(LoginAnswer), instance.GetType());
             int val = instance.state;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             string val0 = instance.sessionId;
             if(val0 != default(string) && val0!="")
@@ -332,7 +332,7 @@ namespace Network.Message
             // and otherwise keeps its default.
             if(val1 != default(bool))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3,ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteBoolean(val1, dest);
             }
             string val2 = instance.gameUser;
@@ -470,90 +470,90 @@ namespace Network.Message
         /// </summary>
         private static void Write(MaJiangCommandID val, ProtoBuf.ProtoWriter dest)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1,ProtoBuf.WireType.Variant, dest);
             switch (val)
             {
-                case MaJiangCommandID.RECONNECT:
+                case MaJiangCommandID.MJ_READY_REQUEST:
                     // Codes run in hexadecimal-aligned blocks: 4608 to 4617, then 4624 to 4633,
                     // then 4640 to 4646, with unused numbers between the blocks.
                     ProtoBuf.ProtoWriter.WriteInt32(4608, dest);
                     break;
-                case MaJiangCommandID.PINGS:
+                case MaJiangCommandID.MJ_STATUS_NOTIFY:
                     ProtoBuf.ProtoWriter.WriteInt32(4609, dest);
                     break;
-                case MaJiangCommandID.PONGS:
+                case MaJiangCommandID.MJ_HOLD_CARDS_NOTIFY:
                     ProtoBuf.ProtoWriter.WriteInt32(4610, dest);
                     break;
-                case MaJiangCommandID.MISC_TASK_COMPLETED:
+                case MaJiangCommandID.MJ_SYNC_CRRENT_JU_NOTIFY:
                     ProtoBuf.ProtoWriter.WriteInt32(4611, dest);
                     break;
-                case MaJiangCommandID.CARD_REVIEW_REQ:
+                case MaJiangCommandID.MJ_SYNC_CARD_NUMBER_NOTIFY:
                     ProtoBuf.ProtoWriter.WriteInt32(4612, dest);
                     break;
-                case MaJiangCommandID.CARD_REVIEW_RESP:
+                case MaJiangCommandID.MJ_SYNC_ROOM_STATUS_NOTIFY:
                     ProtoBuf.ProtoWriter.WriteInt32(4613, dest);
                     break;
-                case MaJiangCommandID.HISTORY_REVIEW_REQ:
+                case MaJiangCommandID.MJ_CHANGE_CARD_REQUEST:
                     ProtoBuf.ProtoWriter.WriteInt32(4614, dest);
                     break;
-                case MaJiangCommandID.HISTORY_REVIEW_RESP:
+                case MaJiangCommandID.MJ_CHANGE_CARD_NOTIFY:
                     ProtoBuf.ProtoWriter.WriteInt32(4615, dest);
                     break;
-                case MaJiangCommandID.TASK_REVIEW_REQ:
+                case MaJiangCommandID.MJ_SURE_QUE_REQUEST:
                     ProtoBuf.ProtoWriter.WriteInt32(4616, dest);
                     break;
-                case MaJiangCommandID.TASK_REVIEW_RESP:
+                case MaJiangCommandID.MJ_SURE_QUE_NOTIFY:
                     ProtoBuf.ProtoWriter.WriteInt32(4617, dest);
                     break;
-                case MaJiangCommandID.SERVER_ANNOUNCEMENT:
+                case MaJiangCommandID.MJ_ACTIVITY_NOTIFY:
                     ProtoBuf.ProtoWriter.WriteInt32(4624, dest);
                     break;
-                case MaJiangCommandID.SERVER_WARN:
+                case MaJiangCommandID.MJ_CLIENT_ACTIVITY_REQUEST:
                     ProtoBuf.ProtoWriter.WriteInt32(4625, dest);
                     break;
-                case MaJiangCommandID.SERVER_EXIT:
+                case MaJiangCommandID.MJ_CLIENT_ACTIVITY_NOTIFY:
                     ProtoBuf.ProtoWriter.WriteInt32(4626, dest);
                     break;
-                case MaJiangCommandID.URL:
+                case MaJiangCommandID.MJ_OUT_CARD_ACTIVITY_REQUEST:
                     ProtoBuf.ProtoWriter.WriteInt32(4627, dest);
                     break;
-                case MaJiangCommandID.ServerBrowser:
+                case MaJiangCommandID.MJ_SETTLEMENT_NOTIFY:
                     ProtoBuf.ProtoWriter.WriteInt32(4628, dest);
                     break;
-                case MaJiangCommandID.CHAT:
+                case MaJiangCommandID.MJ_BATTLE_BILLING_DETAIL_REQUEST:
                     ProtoBuf.ProtoWriter.WriteInt32(4629, dest);
                     break;
-                case MaJiangCommandID.EMOJI:
+                case MaJiangCommandID.MJ_BATTLE_BILLING_DETAIL_NOTIFY:
                     ProtoBuf.ProtoWriter.WriteInt32(4630, dest);
                     break;
-                case MaJiangCommandID.BandDevicesReq:
+                case MaJiangCommandID.MJ_BATTLE_RESULTS_REQUEST:
                     ProtoBuf.ProtoWriter.WriteInt32(4631, dest);
                     break;
-                case MaJiangCommandID.BandDevicesResp:
+                case MaJiangCommandID.MJ_BATTLE_RESULTS_NOTIFY:
                     ProtoBuf.ProtoWriter.WriteInt32(4632, dest);
                     break;
-                case MaJiangCommandID.BandDevicesNotify:
+                case MaJiangCommandID.MJ_READY_ALL_INFO_NOTIFY:
                     ProtoBuf.ProtoWriter.WriteInt32(4633, dest);
                     break;
-                case MaJiangCommandID.VOICE_MESSAGE_DATA:
+                case MaJiangCommandID.MJ_SCENES_INFO_NOTIFY:
                     ProtoBuf.ProtoWriter.WriteInt32(4640, dest);
                     break;
-                case MaJiangCommandID.VOICE_MESSAGE_OUTE:
+                case MaJiangCommandID.MJ_CHANGE_CARD_INFO_NOTIFY:
                     ProtoBuf.ProtoWriter.WriteInt32(4641, dest);
                     break;
-                case MaJiangCommandID.VOICE_MESSAGE_EMOJI:
+                case MaJiangCommandID.MJ_SURE_QUE_INFO_NOTIFY:
                     ProtoBuf.ProtoWriter.WriteInt32(4642, dest);
                     break;
-                case MaJiangCommandID.VOICE_MESSAGE_BADGE:
+                case MaJiangCommandID.MJ_BATTLE_RECORD_REQUEST:
                     ProtoBuf.ProtoWriter.WriteInt32(4643, dest);
                     break;
-                case MaJiangCommandID.VOICE_MESSAGE_CHAT:
+                case MaJiangCommandID.MJ_BATTLE_RECORD_ANSWER:
                     ProtoBuf.ProtoWriter.WriteInt32(4644, dest);
                     break;
-                case MaJiangCommandID.VOICE_MESSAGE_ANND:
+                case MaJiangCommandID.MJ_CLIENT_HURTINFO_NOTIFY:
                     ProtoBuf.ProtoWriter.WriteInt32(4645, dest);
                     break;
-                case MaJiangCommandID.VOICE_MESSAGE_PROPS:
+                case MaJiangCommandID.MJ_PLAYER_LOSE_NOTIFY:
                     ProtoBuf.ProtoWriter.WriteInt32(4646, dest);
                     break;
                 // An enum value with no case here, including a member added to the enum but not to
@@ -576,85 +576,85 @@ namespace Network.Message
             switch (val)
             {
                 case 4608:
-                    result = MaJiangCommandID.RECONNECT;
+                    result = MaJiangCommandID.MJ_READY_REQUEST;
                     break;
                 case 4609:
-                    result = MaJiangCommandID.PINGS;
+                    result = MaJiangCommandID.MJ_STATUS_NOTIFY;
                     break;
                 case 4610:
-                    result = MaJiangCommandID.PONGS;
+                    result = MaJiangCommandID.MJ_HOLD_CARDS_NOTIFY;
                     break;
                 case 4611:
-                    result = MaJiangCommandID.MISC_TASK_COMPLETED;
+                    result = MaJiangCommandID.MJ_SYNC_CRRENT_JU_NOTIFY;
                     break;
                 case 4612:
-                    result = MaJiangCommandID.CARD_REVIEW_REQ;
+                    result = MaJiangCommandID.MJ_SYNC_CARD_NUMBER_NOTIFY;
                     break;
                 case 4613:
-                    result = MaJiangCommandID.CARD_REVIEW_RESP;
+                    result = MaJiangCommandID.MJ_SYNC_ROOM_STATUS_NOTIFY;
                     break;
                 case 4614:
-                    result = MaJiangCommandID.HISTORY_REVIEW_REQ;
+                    result = MaJiangCommandID.MJ_CHANGE_CARD_REQUEST;
                     break;
                 case 4615:
-                    result = MaJiangCommandID.HISTORY_REVIEW_RESP;
+                    result = MaJiangCommandID.MJ_CHANGE_CARD_NOTIFY;
                     break;
                 case 4616:
-                    result = MaJiangCommandID.TASK_REVIEW_REQ;
+                    result = MaJiangCommandID.MJ_SURE_QUE_REQUEST;
                     break;
                 case 4617:
-                    result = MaJiangCommandID.TASK_REVIEW_RESP;
+                    result = MaJiangCommandID.MJ_SURE_QUE_NOTIFY;
                     break;
                 case 4624:
-                    result = MaJiangCommandID.SERVER_ANNOUNCEMENT;
+                    result = MaJiangCommandID.MJ_ACTIVITY_NOTIFY;
                     break;
                 case 4625:
-                    result = MaJiangCommandID.SERVER_WARN;
+                    result = MaJiangCommandID.MJ_CLIENT_ACTIVITY_REQUEST;
                     break;
                 case 4626:
-                    result = MaJiangCommandID.SERVER_EXIT;
+                    result = MaJiangCommandID.MJ_CLIENT_ACTIVITY_NOTIFY;
                     break;
                 case 4627:
-                    result = MaJiangCommandID.URL;
+                    result = MaJiangCommandID.MJ_OUT_CARD_ACTIVITY_REQUEST;
                     break;
                 case 4628:
-                    result = MaJiangCommandID.ServerBrowser;
+                    result = MaJiangCommandID.MJ_SETTLEMENT_NOTIFY;
                     break;
                 case 4629:
-                    result = MaJiangCommandID.CHAT;
+                    result = MaJiangCommandID.MJ_BATTLE_BILLING_DETAIL_REQUEST;
                     break;
                 case 4630:
-                    result = MaJiangCommandID.EMOJI;
+                    result = MaJiangCommandID.MJ_BATTLE_BILLING_DETAIL_NOTIFY;
                     break;
                 case 4631:
-                    result = MaJiangCommandID.BandDevicesReq;
+                    result = MaJiangCommandID.MJ_BATTLE_RESULTS_REQUEST;
                     break;
                 case 4632:
-                    result = MaJiangCommandID.BandDevicesResp;
+                    result = MaJiangCommandID.MJ_BATTLE_RESULTS_NOTIFY;
                     break;
                 case 4633:
-                    result = MaJiangCommandID.BandDevicesNotify;
+                    result = MaJiangCommandID.MJ_READY_ALL_INFO_NOTIFY;
                     break;
                 case 4640:
-                    result = MaJiangCommandID.VOICE_MESSAGE_DATA;
+                    result = MaJiangCommandID.MJ_SCENES_INFO_NOTIFY;
                     break;
                 case 4641:
-                    result = MaJiangCommandID.VOICE_MESSAGE_OUTE;
+                    result = MaJiangCommandID.MJ_CHANGE_CARD_INFO_NOTIFY;
                     break;
                 case 4642:
-                    result = MaJiangCommandID.VOICE_MESSAGE_EMOJI;
+                    result = MaJiangCommandID.MJ_SURE_QUE_INFO_NOTIFY;
                     break;
                 case 4643:
-                    result = MaJiangCommandID.VOICE_MESSAGE_BADGE;
+                    result = MaJiangCommandID.MJ_BATTLE_RECORD_REQUEST;
                     break;
                 case 4644:
-                    result = MaJiangCommandID.VOICE_MESSAGE_CHAT;
+                    result = MaJiangCommandID.MJ_BATTLE_RECORD_ANSWER;
                     break;
                 case 4645:
-                    result = MaJiangCommandID.VOICE_MESSAGE_ANND;
+                    result = MaJiangCommandID.MJ_CLIENT_HURTINFO_NOTIFY;
                     break;
                 case 4646:
-                    result = MaJiangCommandID.VOICE_MESSAGE_PROPS;
+                    result = MaJiangCommandID.MJ_PLAYER_LOSE_NOTIFY;
                     break;
                 default:
                     // Codes with no mapping, such as 4618 to 4623 or 4634 to 4639 which fall in

@@ -20,12 +20,12 @@ namespace Network.Message {
             // on the wire. A header byte is (field << 3) | wire type, for example 0x08 for field 1
             // varint and 0x10 for field 2 varint.
             int uid = value.uid;
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(uid, writer);
             int activity = value.activity;
-            ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(activity, writer);
-            global::MJCardInfo cardInfo = value.cardInfo;
+            global::Network.Message.MJCardInfo cardInfo = value.cardInfo;
             if(cardInfo != null) {
                 // Field 3 with the length-delimited String wire type gives header byte 0x1A. The
                 // token from StartSubItem must go to the matching EndSubItem after the nested
@@ -36,12 +36,12 @@ namespace Network.Message {
                 Write(cardInfo, writer);
                 ProtoWriter.EndSubItem(token, writer);
             }
-            global::System.Collections.Generic.List<global::MJCardInfo> gangCardList = value.gangCardList;
+            global::System.Collections.Generic.List<global::Network.Message.MJCardInfo> gangCardList = value.gangCardList;
             // A null list writes nothing, and so does an empty list, so the wire cannot tell the
             // two apart.
             if(gangCardList != null) {
-                global::System.Collections.Generic.List<global::MJCardInfo> list = gangCardList;
-                foreach(global::MJCardInfo card in list) {
+                global::System.Collections.Generic.List<global::Network.Message.MJCardInfo> list = gangCardList;
+                foreach(global::Network.Message.MJCardInfo card in list) {
                     ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
                     SubItemToken token = ProtoWriter.StartSubItem(((object)card), writer);
                     Write(card, writer);
@@ -53,7 +53,7 @@ namespace Network.Message {
             // reaches the wire, and the reader then leaves the field as the instance already holds
             // it, which is zero for a freshly created instance.
             if(activityIndex != 0) {
-                ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteInt32(activityIndex, writer);
             }
             // Unknown fields gathered on read are emitted here, after all known fields, so a read
@@ -66,7 +66,7 @@ namespace Network.Message {
         /// sub-item. A non-null value is merged into. A null value gets an instance created on the
         /// first field.
         /// </summary>
-        private static global::MJActivityNotify Read(global::MJActivityNotify value, ProtoReader reader) {
+        private static global::Network.Message.MJActivityNotify Read(global::Network.Message.MJActivityNotify value, ProtoReader reader) {
             int fieldNumber;
             while((fieldNumber = reader.ReadFieldHeader()) > 0) {
                 switch(fieldNumber) {
@@ -75,7 +75,7 @@ namespace Network.Message {
                         // registered with the reader through NoteObject before any field is
                         // assigned to it.
                         if((object)value == null) {
-                            global::MJActivityNotify created = new global::MJActivityNotify();
+                            global::Network.Message.MJActivityNotify created = new global::Network.Message.MJActivityNotify();
                             ProtoReader.NoteObject(((object)created), reader);
                             value = created;
                         }
@@ -85,7 +85,7 @@ namespace Network.Message {
                     }
                     case 2: {
                         if((object)value == null) {
-                            global::MJActivityNotify created = new global::MJActivityNotify();
+                            global::Network.Message.MJActivityNotify created = new global::Network.Message.MJActivityNotify();
                             ProtoReader.NoteObject(((object)created), reader);
                             value = created;
                         }
@@ -95,18 +95,18 @@ namespace Network.Message {
                     }
                     case 3: {
                         if((object)value == null) {
-                            global::MJActivityNotify created = new global::MJActivityNotify();
+                            global::Network.Message.MJActivityNotify created = new global::Network.Message.MJActivityNotify();
                             ProtoReader.NoteObject(((object)created), reader);
                             value = created;
                         }
-                        global::MJCardInfo existing = value.cardInfo;
+                        global::Network.Message.MJCardInfo existing = value.cardInfo;
                         SubItemToken token = ProtoReader.StartSubItem(reader);
                         // The existing cardInfo is passed in, so a second field 3 in the same
                         // stream merges into the instance already read instead of replacing it.
                         // Fields absent from the later copy keep their earlier values.
-                        global::MJCardInfo read = Read(existing, reader);
+                        global::Network.Message.MJCardInfo read = Read(existing, reader);
                         ProtoReader.EndSubItem(token, reader);
-                        global::MJCardInfo cardInfo = read;
+                        global::Network.Message.MJCardInfo cardInfo = read;
                         if((object)cardInfo != null) {
                             value.cardInfo = cardInfo;
                         }
@@ -114,13 +114,13 @@ namespace Network.Message {
                     }
                     case 4: {
                         if((object)value == null) {
-                            global::MJActivityNotify created = new global::MJActivityNotify();
+                            global::Network.Message.MJActivityNotify created = new global::Network.Message.MJActivityNotify();
                             ProtoReader.NoteObject(((object)created), reader);
                             value = created;
                         }
-                        global::System.Collections.Generic.List<global::MJCardInfo> list = value.gangCardList;
+                        global::System.Collections.Generic.List<global::Network.Message.MJCardInfo> list = value.gangCardList;
                         if(list == null) {
-                            list = new global::System.Collections.Generic.List<global::MJCardInfo>();
+                            list = new global::System.Collections.Generic.List<global::Network.Message.MJCardInfo>();
                         }
                         // A repeated field arrives as one header per element, not packed.
                         // TryReadFieldHeader consumes the next header only when it carries this
@@ -129,11 +129,11 @@ namespace Network.Message {
                         // and a later, non-adjacent run of field 4 enters this case again.
                         int field = reader.FieldNumber;
                         do {
-                            global::System.Collections.Generic.List<global::MJCardInfo> target = list;
+                            global::System.Collections.Generic.List<global::Network.Message.MJCardInfo> target = list;
                             SubItemToken token = ProtoReader.StartSubItem(reader);
                             // Each element is read from null, so every element is a fresh instance
                             // and is never merged into an earlier one.
-                            global::MJCardInfo item = Read(((global::MJCardInfo)null), reader);
+                            global::Network.Message.MJCardInfo item = Read(((global::Network.Message.MJCardInfo)null), reader);
                             ProtoReader.EndSubItem(token, reader);
                             target.Add(item);
                         } while(reader.TryReadFieldHeader(field));
@@ -141,7 +141,7 @@ namespace Network.Message {
                     }
                     case 5: {
                         if((object)value == null) {
-                            global::MJActivityNotify created = new global::MJActivityNotify();
+                            global::Network.Message.MJActivityNotify created = new global::Network.Message.MJActivityNotify();
                             ProtoReader.NoteObject(((object)created), reader);
                             value = created;
                         }
@@ -153,7 +153,7 @@ namespace Network.Message {
                 // Field numbers with no case fall through to here. AppendExtensionData stores the
                 // raw field on the instance, and Write emits it again unchanged.
                 if((object)value == null) {
-                    global::MJActivityNotify created = new global::MJActivityNotify();
+                    global::Network.Message.MJActivityNotify created = new global::Network.Message.MJActivityNotify();
                     ProtoReader.NoteObject(((object)created), reader);
                     value = created;
                 }
@@ -162,7 +162,7 @@ namespace Network.Message {
             // Covers input with no fields at all. The result is then a new instance with default
             // values, so this method never returns null.
             if((object)value == null) {
-                global::MJActivityNotify created = new global::MJActivityNotify();
+                global::Network.Message.MJActivityNotify created = new global::Network.Message.MJActivityNotify();
                 ProtoReader.NoteObject(((object)created), reader);
                 value = created;
             }
@@ -173,19 +173,19 @@ namespace Network.Message {
         /// Writes uid as field 1 and then each hurt entry as its own length-delimited field 2
         /// element, in list order.
         /// </summary>
-        private static void Write(global::MJBattleBillingDetailNotify value, ProtoWriter writer) {
-            if((object)((object)value).GetType() != (object)typeof(global::MJBattleBillingDetailNotify)) {
-                ThrowUnexpectedSubtype(typeof(global::MJBattleBillingDetailNotify), ((object)value).GetType());
+        private static void Write(global::Network.Message.MJBattleBillingDetailNotify value, ProtoWriter writer) {
+            if((object)((object)value).GetType() != (object)typeof(global::Network.Message.MJBattleBillingDetailNotify)) {
+                ThrowUnexpectedSubtype(typeof(global::Network.Message.MJBattleBillingDetailNotify), ((object)value).GetType());
             }
             int uid = value.uid;
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(uid, writer);
-            global::System.Collections.Generic.List<global::MJHurtVo> hurtVoList = value.hurtVoList;
+            global::System.Collections.Generic.List<global::Network.Message.MJHurtVo> hurtVoList = value.hurtVoList;
             if(hurtVoList != null) {
-                global::System.Collections.Generic.List<global::MJHurtVo> list = hurtVoList;
+                global::System.Collections.Generic.List<global::Network.Message.MJHurtVo> list = hurtVoList;
                 // Every element gets its own header and length prefix, so an entry costs its
                 // encoded size plus at least two bytes.
-                foreach(global::MJHurtVo hurt in list) {
+                foreach(global::Network.Message.MJHurtVo hurt in list) {
                     ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
                     SubItemToken token = ProtoWriter.StartSubItem(((object)hurt), writer);
                     Write(hurt, writer);
@@ -199,13 +199,13 @@ namespace Network.Message {
         /// Same merge pattern as the other Read methods: field 1 is uid, field 2 repeats once per
         /// hurt entry, and anything else is kept as extension data.
         /// </summary>
-        private static global::MJBattleBillingDetailNotify Read(global::MJBattleBillingDetailNotify value, ProtoReader reader) {
+        private static global::Network.Message.MJBattleBillingDetailNotify Read(global::Network.Message.MJBattleBillingDetailNotify value, ProtoReader reader) {
             int fieldNumber;
             while((fieldNumber = reader.ReadFieldHeader()) > 0) {
                 switch(fieldNumber) {
                     case 1: {
                         if((object)value == null) {
-                            global::MJBattleBillingDetailNotify created = new global::MJBattleBillingDetailNotify();
+                            global::Network.Message.MJBattleBillingDetailNotify created = new global::Network.Message.MJBattleBillingDetailNotify();
                             ProtoReader.NoteObject(((object)created), reader);
                             value = created;
                         }
@@ -215,19 +215,19 @@ namespace Network.Message {
                     }
                     case 2: {
                         if((object)value == null) {
-                            global::MJBattleBillingDetailNotify created = new global::MJBattleBillingDetailNotify();
+                            global::Network.Message.MJBattleBillingDetailNotify created = new global::Network.Message.MJBattleBillingDetailNotify();
                             ProtoReader.NoteObject(((object)created), reader);
                             value = created;
                         }
-                        global::System.Collections.Generic.List<global::MJHurtVo> list = value.hurtVoList;
+                        global::System.Collections.Generic.List<global::Network.Message.MJHurtVo> list = value.hurtVoList;
                         if(list == null) {
-                            list = new global::System.Collections.Generic.List<global::MJHurtVo>();
+                            list = new global::System.Collections.Generic.List<global::Network.Message.MJHurtVo>();
                         }
                         int field = reader.FieldNumber;
                         do {
-                            global::System.Collections.Generic.List<global::MJHurtVo> target = list;
+                            global::System.Collections.Generic.List<global::Network.Message.MJHurtVo> target = list;
                             SubItemToken token = ProtoReader.StartSubItem(reader);
-                            global::MJHurtVo item = Read(((global::MJHurtVo)null), reader);
+                            global::Network.Message.MJHurtVo item = Read(((global::Network.Message.MJHurtVo)null), reader);
                             ProtoReader.EndSubItem(token, reader);
                             target.Add(item);
                         } while(reader.TryReadFieldHeader(field));
@@ -235,14 +235,14 @@ namespace Network.Message {
                     }
                 }
                 if((object)value == null) {
-                    global::MJBattleBillingDetailNotify created = new global::MJBattleBillingDetailNotify();
+                    global::Network.Message.MJBattleBillingDetailNotify created = new global::Network.Message.MJBattleBillingDetailNotify();
                     ProtoReader.NoteObject(((object)created), reader);
                     value = created;
                 }
                 reader.AppendExtensionData(((global::ProtoBuf.IExtensible)value));
             }
             if((object)value == null) {
-                global::MJBattleBillingDetailNotify created = new global::MJBattleBillingDetailNotify();
+                global::Network.Message.MJBattleBillingDetailNotify created = new global::Network.Message.MJBattleBillingDetailNotify();
                 ProtoReader.NoteObject(((object)created), reader);
                 value = created;
             }
@@ -253,23 +253,23 @@ namespace Network.Message {
         /// Only field 1 is known for this request. Everything else on the wire passes through
         /// extension data.
         /// </summary>
-        private static void Write(global::MJBattleBillingDetailRequest value, ProtoWriter writer) {
-            if((object)((object)value).GetType() != (object)typeof(global::MJBattleBillingDetailRequest)) {
-                ThrowUnexpectedSubtype(typeof(global::MJBattleBillingDetailRequest), ((object)value).GetType());
+        private static void Write(global::Network.Message.MJBattleBillingDetailRequest value, ProtoWriter writer) {
+            if((object)((object)value).GetType() != (object)typeof(global::Network.Message.MJBattleBillingDetailRequest)) {
+                ThrowUnexpectedSubtype(typeof(global::Network.Message.MJBattleBillingDetailRequest), ((object)value).GetType());
             }
             int uid = value.uid;
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(uid, writer);
             ProtoWriter.AppendExtensionData(((global::ProtoBuf.IExtensible)value), writer);
         }
         
-        private static global::MJBattleBillingDetailRequest Read(global::MJBattleBillingDetailRequest value, ProtoReader reader) {
+        private static global::Network.Message.MJBattleBillingDetailRequest Read(global::Network.Message.MJBattleBillingDetailRequest value, ProtoReader reader) {
             int fieldNumber;
             while((fieldNumber = reader.ReadFieldHeader()) > 0) {
                 switch(fieldNumber) {
                     case 1: {
                         if((object)value == null) {
-                            global::MJBattleBillingDetailRequest created = new global::MJBattleBillingDetailRequest();
+                            global::Network.Message.MJBattleBillingDetailRequest created = new global::Network.Message.MJBattleBillingDetailRequest();
                             ProtoReader.NoteObject(((object)created), reader);
                             value = created;
                         }
@@ -279,14 +279,14 @@ namespace Network.Message {
                     }
                 }
                 if((object)value == null) {
-                    global::MJBattleBillingDetailRequest created = new global::MJBattleBillingDetailRequest();
+                    global::Network.Message.MJBattleBillingDetailRequest created = new global::Network.Message.MJBattleBillingDetailRequest();
                     ProtoReader.NoteObject(((object)created), reader);
                     value = created;
                 }
                 reader.AppendExtensionData(((global::ProtoBuf.IExtensible)value));
             }
             if((object)value == null) {
-                global::MJBattleBillingDetailRequest created = new global::MJBattleBillingDetailRequest();
+                global::Network.Message.MJBattleBillingDetailRequest created = new global::Network.Message.MJBattleBillingDetailRequest();
                 ProtoReader.NoteObject(((object)created), reader);
                 value = created;
             }
@@ -297,12 +297,12 @@ namespace Network.Message {
         /// Writes one player's line of a battle result. uid, deltaMoney and bigWinner are always
         /// present, while the two strings are present only when non-null.
         /// </summary>
-        private static void Write(global::MJBattleOfItem value, ProtoWriter writer) {
-            if((object)((object)value).GetType() != (object)typeof(global::MJBattleOfItem)) {
-                ThrowUnexpectedSubtype(typeof(global::MJBattleOfItem), ((object)value).GetType());
+        private static void Write(global::Network.Message.MJBattleOfItem value, ProtoWriter writer) {
+            if((object)((object)value).GetType() != (object)typeof(global::Network.Message.MJBattleOfItem)) {
+                ThrowUnexpectedSubtype(typeof(global::Network.Message.MJBattleOfItem), ((object)value).GetType());
             }
             int uid = value.uid;
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(uid, writer);
             string name = value.name;
             // A null name or headUrl is skipped entirely. An empty string is still written as a
@@ -320,12 +320,12 @@ namespace Network.Message {
             // negative value takes 10 bytes. For example, -5 takes 10 bytes, while 300 takes 2
             // (0xAC 0x02).
             int deltaMoney = value.deltaMoney;
-            ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(deltaMoney, writer);
             // bigWinner is always written as a varint 0 or 1, so false is still present on the
             // wire.
             bool bigWinner = value.bigWinner;
-            ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteBoolean(bigWinner, writer);
             ProtoWriter.AppendExtensionData(((global::ProtoBuf.IExtensible)value), writer);
         }
@@ -334,13 +334,13 @@ namespace Network.Message {
         /// Missing fields leave the existing value untouched, so merging into a non-null instance
         /// can mix values from two messages.
         /// </summary>
-        private static global::MJBattleOfItem Read(global::MJBattleOfItem value, ProtoReader reader) {
+        private static global::Network.Message.MJBattleOfItem Read(global::Network.Message.MJBattleOfItem value, ProtoReader reader) {
             int fieldNumber;
             while((fieldNumber = reader.ReadFieldHeader()) > 0) {
                 switch(fieldNumber) {
                     case 1: {
                         if((object)value == null) {
-                            global::MJBattleOfItem created = new global::MJBattleOfItem();
+                            global::Network.Message.MJBattleOfItem created = new global::Network.Message.MJBattleOfItem();
                             ProtoReader.NoteObject(((object)created), reader);
                             value = created;
                         }
@@ -350,7 +350,7 @@ namespace Network.Message {
                     }
                     case 2: {
                         if((object)value == null) {
-                            global::MJBattleOfItem created = new global::MJBattleOfItem();
+                            global::Network.Message.MJBattleOfItem created = new global::Network.Message.MJBattleOfItem();
                             ProtoReader.NoteObject(((object)created), reader);
                             value = created;
                         }
@@ -364,7 +364,7 @@ namespace Network.Message {
                     }
                     case 3: {
                         if((object)value == null) {
-                            global::MJBattleOfItem created = new global::MJBattleOfItem();
+                            global::Network.Message.MJBattleOfItem created = new global::Network.Message.MJBattleOfItem();
                             ProtoReader.NoteObject(((object)created), reader);
                             value = created;
                         }
@@ -376,7 +376,7 @@ namespace Network.Message {
                     }
                     case 4: {
                         if((object)value == null) {
-                            global::MJBattleOfItem created = new global::MJBattleOfItem();
+                            global::Network.Message.MJBattleOfItem created = new global::Network.Message.MJBattleOfItem();
                             ProtoReader.NoteObject(((object)created), reader);
                             value = created;
                         }
@@ -386,7 +386,7 @@ namespace Network.Message {
                     }
                     case 5: {
                         if((object)value == null) {
-                            global::MJBattleOfItem created = new global::MJBattleOfItem();
+                            global::Network.Message.MJBattleOfItem created = new global::Network.Message.MJBattleOfItem();
                             ProtoReader.NoteObject(((object)created), reader);
                             value = created;
                         }
@@ -396,14 +396,14 @@ namespace Network.Message {
                     }
                 }
                 if((object)value == null) {
-                    global::MJBattleOfItem created = new global::MJBattleOfItem();
+                    global::Network.Message.MJBattleOfItem created = new global::Network.Message.MJBattleOfItem();
                     ProtoReader.NoteObject(((object)created), reader);
                     value = created;
                 }
                 reader.AppendExtensionData(((global::ProtoBuf.IExtensible)value));
             }
             if((object)value == null) {
-                global::MJBattleOfItem created = new global::MJBattleOfItem();
+                global::Network.Message.MJBattleOfItem created = new global::Network.Message.MJBattleOfItem();
                 ProtoReader.NoteObject(((object)created), reader);
                 value = created;
             }
@@ -414,20 +414,20 @@ namespace Network.Message {
         /// countHurt is written as its own field 2, separate from the hurt list in field 3, and
         /// nothing here checks it against the list length.
         /// </summary>
-        private static void Write(global::MJBattleRecordAnswer value, ProtoWriter writer) {
-            if((object)((object)value).GetType() != (object)typeof(global::MJBattleRecordAnswer)) {
-                ThrowUnexpectedSubtype(typeof(global::MJBattleRecordAnswer), ((object)value).GetType());
+        private static void Write(global::Network.Message.MJBattleRecordAnswer value, ProtoWriter writer) {
+            if((object)((object)value).GetType() != (object)typeof(global::Network.Message.MJBattleRecordAnswer)) {
+                ThrowUnexpectedSubtype(typeof(global::Network.Message.MJBattleRecordAnswer), ((object)value).GetType());
             }
             int uid = value.uid;
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(uid, writer);
             int countHurt = value.countHurt;
-            ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(countHurt, writer);
-            global::System.Collections.Generic.List<global::MJHurtVo> hurtVoList = value.hurtVoList;
+            global::System.Collections.Generic.List<global::Network.Message.MJHurtVo> hurtVoList = value.hurtVoList;
             if(hurtVoList != null) {
-                global::System.Collections.Generic.List<global::MJHurtVo> list = hurtVoList;
-                foreach(global::MJHurtVo hurt in list) {
+                global::System.Collections.Generic.List<global::Network.Message.MJHurtVo> list = hurtVoList;
+                foreach(global::Network.Message.MJHurtVo hurt in list) {
                     ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
                     SubItemToken token = ProtoWriter.StartSubItem(((object)hurt), writer);
                     Write(hurt, writer);
@@ -437,13 +437,13 @@ namespace Network.Message {
             ProtoWriter.AppendExtensionData(((global::ProtoBuf.IExtensible)value), writer);
         }
         
-        private static global::MJBattleRecordAnswer Read(global::MJBattleRecordAnswer value, ProtoReader reader) {
+        private static global::Network.Message.MJBattleRecordAnswer Read(global::Network.Message.MJBattleRecordAnswer value, ProtoReader reader) {
             int fieldNumber;
             while((fieldNumber = reader.ReadFieldHeader()) > 0) {
                 switch(fieldNumber) {
                     case 1: {
                         if((object)value == null) {
-                            global::MJBattleRecordAnswer created = new global::MJBattleRecordAnswer();
+                            global::Network.Message.MJBattleRecordAnswer created = new global::Network.Message.MJBattleRecordAnswer();
                             ProtoReader.NoteObject(((object)created), reader);
                             value = created;
                         }
@@ -453,7 +453,7 @@ namespace Network.Message {
                     }
                     case 2: {
                         if((object)value == null) {
-                            global::MJBattleRecordAnswer created = new global::MJBattleRecordAnswer();
+                            global::Network.Message.MJBattleRecordAnswer created = new global::Network.Message.MJBattleRecordAnswer();
                             ProtoReader.NoteObject(((object)created), reader);
                             value = created;
                         }
@@ -463,19 +463,19 @@ namespace Network.Message {
                     }
                     case 3: {
                         if((object)value == null) {
-                            global::MJBattleRecordAnswer created = new global::MJBattleRecordAnswer();
+                            global::Network.Message.MJBattleRecordAnswer created = new global::Network.Message.MJBattleRecordAnswer();
                             ProtoReader.NoteObject(((object)created), reader);
                             value = created;
                         }
-                        global::System.Collections.Generic.List<global::MJHurtVo> list = value.hurtVoList;
+                        global::System.Collections.Generic.List<global::Network.Message.MJHurtVo> list = value.hurtVoList;
                         if(list == null) {
-                            list = new global::System.Collections.Generic.List<global::MJHurtVo>();
+                            list = new global::System.Collections.Generic.List<global::Network.Message.MJHurtVo>();
                         }
                         int field = reader.FieldNumber;
                         do {
-                            global::System.Collections.Generic.List<global::MJHurtVo> target = list;
+                            global::System.Collections.Generic.List<global::Network.Message.MJHurtVo> target = list;
                             SubItemToken token = ProtoReader.StartSubItem(reader);
-                            global::MJHurtVo item = Read(((global::MJHurtVo)null), reader);
+                            global::Network.Message.MJHurtVo item = Read(((global::Network.Message.MJHurtVo)null), reader);
                             ProtoReader.EndSubItem(token, reader);
                             target.Add(item);
                         } while(reader.TryReadFieldHeader(field));
@@ -483,37 +483,37 @@ namespace Network.Message {
                     }
                 }
                 if((object)value == null) {
-                    global::MJBattleRecordAnswer created = new global::MJBattleRecordAnswer();
+                    global::Network.Message.MJBattleRecordAnswer created = new global::Network.Message.MJBattleRecordAnswer();
                     ProtoReader.NoteObject(((object)created), reader);
                     value = created;
                 }
                 reader.AppendExtensionData(((global::ProtoBuf.IExtensible)value));
             }
             if((object)value == null) {
-                global::MJBattleRecordAnswer created = new global::MJBattleRecordAnswer();
+                global::Network.Message.MJBattleRecordAnswer created = new global::Network.Message.MJBattleRecordAnswer();
                 ProtoReader.NoteObject(((object)created), reader);
                 value = created;
             }
             return value;
         }
         
-        private static void Write(global::MJBattleRecordRequest value, ProtoWriter writer) {
-            if((object)((object)value).GetType() != (object)typeof(global::MJBattleRecordRequest)) {
-                ThrowUnexpectedSubtype(typeof(global::MJBattleRecordRequest), ((object)value).GetType());
+        private static void Write(global::Network.Message.MJBattleRecordRequest value, ProtoWriter writer) {
+            if((object)((object)value).GetType() != (object)typeof(global::Network.Message.MJBattleRecordRequest)) {
+                ThrowUnexpectedSubtype(typeof(global::Network.Message.MJBattleRecordRequest), ((object)value).GetType());
             }
             int uid = value.uid;
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(uid, writer);
             ProtoWriter.AppendExtensionData(((global::ProtoBuf.IExtensible)value), writer);
         }
         
-        private static global::MJBattleRecordRequest Read(global::MJBattleRecordRequest value, ProtoReader reader) {
+        private static global::Network.Message.MJBattleRecordRequest Read(global::Network.Message.MJBattleRecordRequest value, ProtoReader reader) {
             int fieldNumber;
             while((fieldNumber = reader.ReadFieldHeader()) > 0) {
                 switch(fieldNumber) {
                     case 1: {
                         if((object)value == null) {
-                            global::MJBattleRecordRequest created = new global::MJBattleRecordRequest();
+                            global::Network.Message.MJBattleRecordRequest created = new global::Network.Message.MJBattleRecordRequest();
                             ProtoReader.NoteObject(((object)created), reader);
                             value = created;
                         }
@@ -523,14 +523,14 @@ namespace Network.Message {
                     }
                 }
                 if((object)value == null) {
-                    global::MJBattleRecordRequest created = new global::MJBattleRecordRequest();
+                    global::Network.Message.MJBattleRecordRequest created = new global::Network.Message.MJBattleRecordRequest();
                     ProtoReader.NoteObject(((object)created), reader);
                     value = created;
                 }
                 reader.AppendExtensionData(((global::ProtoBuf.IExtensible)value));
             }
             if((object)value == null) {
-                global::MJBattleRecordRequest created = new global::MJBattleRecordRequest();
+                global::Network.Message.MJBattleRecordRequest created = new global::Network.Message.MJBattleRecordRequest();
                 ProtoReader.NoteObject(((object)created), reader);
                 value = created;
             }
@@ -541,17 +541,17 @@ namespace Network.Message {
         /// Writes uid and then each MJBattleOfItem as a repeated field 2, with each element framed
         /// by its own sub-item.
         /// </summary>
-        private static void Write(global::MJBattleResultsNotify value, ProtoWriter writer) {
-            if((object)((object)value).GetType() != (object)typeof(global::MJBattleResultsNotify)) {
-                ThrowUnexpectedSubtype(typeof(global::MJBattleResultsNotify), ((object)value).GetType());
+        private static void Write(global::Network.Message.MJBattleResultsNotify value, ProtoWriter writer) {
+            if((object)((object)value).GetType() != (object)typeof(global::Network.Message.MJBattleResultsNotify)) {
+                ThrowUnexpectedSubtype(typeof(global::Network.Message.MJBattleResultsNotify), ((object)value).GetType());
             }
             int uid = value.uid;
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(uid, writer);
-            global::System.Collections.Generic.List<global::MJBattleOfItem> battleOfItem = value.battleOfItem;
+            global::System.Collections.Generic.List<global::Network.Message.MJBattleOfItem> battleOfItem = value.battleOfItem;
             if(battleOfItem != null) {
-                global::System.Collections.Generic.List<global::MJBattleOfItem> list = battleOfItem;
-                foreach(global::MJBattleOfItem item in list) {
+                global::System.Collections.Generic.List<global::Network.Message.MJBattleOfItem> list = battleOfItem;
+                foreach(global::Network.Message.MJBattleOfItem item in list) {
                     ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
                     SubItemToken token = ProtoWriter.StartSubItem(((object)item), writer);
                     Write(item, writer);
@@ -561,13 +561,13 @@ namespace Network.Message {
             ProtoWriter.AppendExtensionData(((global::ProtoBuf.IExtensible)value), writer);
         }
         
-        private static global::MJBattleResultsNotify Read(global::MJBattleResultsNotify value, ProtoReader reader) {
+        private static global::Network.Message.MJBattleResultsNotify Read(global::Network.Message.MJBattleResultsNotify value, ProtoReader reader) {
             int fieldNumber;
             while((fieldNumber = reader.ReadFieldHeader()) > 0) {
                 switch(fieldNumber) {
                     case 1: {
                         if((object)value == null) {
-                            global::MJBattleResultsNotify created = new global::MJBattleResultsNotify();
+                            global::Network.Message.MJBattleResultsNotify created = new global::Network.Message.MJBattleResultsNotify();
                             ProtoReader.NoteObject(((object)created), reader);
                             value = created;
                         }
@@ -577,21 +577,21 @@ namespace Network.Message {
                     }
                     case 2: {
                         if((object)value == null) {
-                            global::MJBattleResultsNotify created = new global::MJBattleResultsNotify();
+                            global::Network.Message.MJBattleResultsNotify created = new global::Network.Message.MJBattleResultsNotify();
                             ProtoReader.NoteObject(((object)created), reader);
                             value = created;
                         }
-                        global::System.Collections.Generic.List<global::MJBattleOfItem> list = value.battleOfItem;
+                        global::System.Collections.Generic.List<global::Network.Message.MJBattleOfItem> list = value.battleOfItem;
                         if(list == null) {
-                            list = new global::System.Collections.Generic.List<global::MJBattleOfItem>();
+                            list = new global::System.Collections.Generic.List<global::Network.Message.MJBattleOfItem>();
                         }
                         int field = reader.FieldNumber;
                         do {
-                            global::System.Collections.Generic.List<global::MJBattleOfItem> target = list;
+                            global::System.Collections.Generic.List<global::Network.Message.MJBattleOfItem> target = list;
                             SubItemToken token = ProtoReader.StartSubItem(reader);
                             // Each result item is decoded from scratch, so two items with the same
                             // uid stay two entries.
-                            global::MJBattleOfItem item = Read(((global::MJBattleOfItem)null), reader);
+                            global::Network.Message.MJBattleOfItem item = Read(((global::Network.Message.MJBattleOfItem)null), reader);
                             ProtoReader.EndSubItem(token, reader);
                             target.Add(item);
                         } while(reader.TryReadFieldHeader(field));
@@ -599,38 +599,38 @@ namespace Network.Message {
                     }
                 }
                 if((object)value == null) {
-                    global::MJBattleResultsNotify created = new global::MJBattleResultsNotify();
+                    global::Network.Message.MJBattleResultsNotify created = new global::Network.Message.MJBattleResultsNotify();
                     ProtoReader.NoteObject(((object)created), reader);
                     value = created;
                 }
                 reader.AppendExtensionData(((global::ProtoBuf.IExtensible)value));
             }
             if((object)value == null) {
-                global::MJBattleResultsNotify created = new global::MJBattleResultsNotify();
+                global::Network.Message.MJBattleResultsNotify created = new global::Network.Message.MJBattleResultsNotify();
                 ProtoReader.NoteObject(((object)created), reader);
                 value = created;
             }
             return value;
         }
         
-        private static void Write(global::MJBattleResultsRequest value, ProtoWriter writer) {
-            if((object)((object)value).GetType() != (object)typeof(global::MJBattleResultsRequest)) {
-                ThrowUnexpectedSubtype(typeof(global::MJBattleResultsRequest), ((object)value).GetType());
+        private static void Write(global::Network.Message.MJBattleResultsRequest value, ProtoWriter writer) {
+            if((object)((object)value).GetType() != (object)typeof(global::Network.Message.MJBattleResultsRequest)) {
+                ThrowUnexpectedSubtype(typeof(global::Network.Message.MJBattleResultsRequest), ((object)value).GetType());
             }
             // This request carries roomID as field 1, where the other messages here carry uid.
             int roomID = value.roomID;
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(roomID, writer);
             ProtoWriter.AppendExtensionData(((global::ProtoBuf.IExtensible)value), writer);
         }
         
-        private static global::MJBattleResultsRequest Read(global::MJBattleResultsRequest value, ProtoReader reader) {
+        private static global::Network.Message.MJBattleResultsRequest Read(global::Network.Message.MJBattleResultsRequest value, ProtoReader reader) {
             int fieldNumber;
             while((fieldNumber = reader.ReadFieldHeader()) > 0) {
                 switch(fieldNumber) {
                     case 1: {
                         if((object)value == null) {
-                            global::MJBattleResultsRequest created = new global::MJBattleResultsRequest();
+                            global::Network.Message.MJBattleResultsRequest created = new global::Network.Message.MJBattleResultsRequest();
                             ProtoReader.NoteObject(((object)created), reader);
                             value = created;
                         }
@@ -640,14 +640,14 @@ namespace Network.Message {
                     }
                 }
                 if((object)value == null) {
-                    global::MJBattleResultsRequest created = new global::MJBattleResultsRequest();
+                    global::Network.Message.MJBattleResultsRequest created = new global::Network.Message.MJBattleResultsRequest();
                     ProtoReader.NoteObject(((object)created), reader);
                     value = created;
                 }
                 reader.AppendExtensionData(((global::ProtoBuf.IExtensible)value));
             }
             if((object)value == null) {
-                global::MJBattleResultsRequest created = new global::MJBattleResultsRequest();
+                global::Network.Message.MJBattleResultsRequest created = new global::Network.Message.MJBattleResultsRequest();
                 ProtoReader.NoteObject(((object)created), reader);
                 value = created;
             }
@@ -658,31 +658,31 @@ namespace Network.Message {
         /// All three integers are always written, zero included. gold and deltaGold are independent
         /// fields, and nothing here checks that one is consistent with the other.
         /// </summary>
-        private static void Write(global::MJCalculationResults value, ProtoWriter writer) {
-            if((object)((object)value).GetType() != (object)typeof(global::MJCalculationResults)) {
-                ThrowUnexpectedSubtype(typeof(global::MJCalculationResults), ((object)value).GetType());
+        private static void Write(global::Network.Message.MJCalculationResults value, ProtoWriter writer) {
+            if((object)((object)value).GetType() != (object)typeof(global::Network.Message.MJCalculationResults)) {
+                ThrowUnexpectedSubtype(typeof(global::Network.Message.MJCalculationResults), ((object)value).GetType());
             }
             int uid = value.uid;
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(uid, writer);
             int gold = value.gold;
-            ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(gold, writer);
             // deltaGold is written even when zero. Like deltaMoney, a negative change costs 10
             // bytes on the wire.
             int deltaGold = value.deltaGold;
-            ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(deltaGold, writer);
             ProtoWriter.AppendExtensionData(((global::ProtoBuf.IExtensible)value), writer);
         }
         
-        private static global::MJCalculationResults Read(global::MJCalculationResults value, ProtoReader reader) {
+        private static global::Network.Message.MJCalculationResults Read(global::Network.Message.MJCalculationResults value, ProtoReader reader) {
             int fieldNumber;
             while((fieldNumber = reader.ReadFieldHeader()) > 0) {
                 switch(fieldNumber) {
                     case 1: {
                         if((object)value == null) {
-                            global::MJCalculationResults created = new global::MJCalculationResults();
+                            global::Network.Message.MJCalculationResults created = new global::Network.Message.MJCalculationResults();
                             ProtoReader.NoteObject(((object)created), reader);
                             value = created;
                         }
@@ -692,7 +692,7 @@ namespace Network.Message {
                     }
                     case 2: {
                         if((object)value == null) {
-                            global::MJCalculationResults created = new global::MJCalculationResults();
+                            global::Network.Message.MJCalculationResults created = new global::Network.Message.MJCalculationResults();
                             ProtoReader.NoteObject(((object)created), reader);
                             value = created;
                         }
@@ -702,7 +702,7 @@ namespace Network.Message {
                     }
                     case 3: {
                         if((object)value == null) {
-                            global::MJCalculationResults created = new global::MJCalculationResults();
+                            global::Network.Message.MJCalculationResults created = new global::Network.Message.MJCalculationResults();
                             ProtoReader.NoteObject(((object)created), reader);
                             value = created;
                         }
@@ -712,14 +712,14 @@ namespace Network.Message {
                     }
                 }
                 if((object)value == null) {
-                    global::MJCalculationResults created = new global::MJCalculationResults();
+                    global::Network.Message.MJCalculationResults created = new global::Network.Message.MJCalculationResults();
                     ProtoReader.NoteObject(((object)created), reader);
                     value = created;
                 }
                 reader.AppendExtensionData(((global::ProtoBuf.IExtensible)value));
             }
             if((object)value == null) {
-                global::MJCalculationResults created = new global::MJCalculationResults();
+                global::Network.Message.MJCalculationResults created = new global::Network.Message.MJCalculationResults();
                 ProtoReader.NoteObject(((object)created), reader);
                 value = created;
             }
@@ -732,22 +732,22 @@ namespace Network.Message {
         /// inside the MJCardInfo methods, or a value written by one side decodes as a different
         /// color on the other.
         /// </summary>
-        private static void Write(global::MJCardColor value, ProtoWriter writer) {
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        private static void Write(global::Network.Message.MJCardColor value, ProtoWriter writer) {
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch(value) {
-                case global::MJCardColor.MJCC_Wanzi: {
+                case global::Network.Message.MJCardColor.MJ_COLOR_NONE: {
                     ProtoWriter.WriteInt32(0, writer);
                     break;
                 }
-                case global::MJCardColor.MJCC_Tiao: {
+                case global::Network.Message.MJCardColor.WAN: {
                     ProtoWriter.WriteInt32(1, writer);
                     break;
                 }
-                case global::MJCardColor.MJCC_Tong: {
+                case global::Network.Message.MJCardColor.TIAO: {
                     ProtoWriter.WriteInt32(2, writer);
                     break;
                 }
-                case global::MJCardColor.MJCC_Feng: {
+                case global::Network.Message.MJCardColor.TONG: {
                     ProtoWriter.WriteInt32(3, writer);
                     break;
                 }
@@ -764,28 +764,28 @@ namespace Network.Message {
         /// The incoming value is not used. The result comes only from the integer read here, and
         /// any number other than 0 to 3 throws.
         /// </summary>
-        private static global::MJCardColor Read(global::MJCardColor value, ProtoReader reader) {
-            global::MJCardColor result = default(global::MJCardColor);
+        private static global::Network.Message.MJCardColor Read(global::Network.Message.MJCardColor value, ProtoReader reader) {
+            global::Network.Message.MJCardColor result = default(global::Network.Message.MJCardColor);
             int raw = reader.ReadInt32();
             switch(raw) {
                 case 0: {
-                    result = global::MJCardColor.MJCC_Wanzi;
+                    result = global::Network.Message.MJCardColor.MJ_COLOR_NONE;
                     break;
                 }
                 case 1: {
-                    result = global::MJCardColor.MJCC_Tiao;
+                    result = global::Network.Message.MJCardColor.WAN;
                     break;
                 }
                 case 2: {
-                    result = global::MJCardColor.MJCC_Tong;
+                    result = global::Network.Message.MJCardColor.TIAO;
                     break;
                 }
                 case 3: {
-                    result = global::MJCardColor.MJCC_Feng;
+                    result = global::Network.Message.MJCardColor.TONG;
                     break;
                 }
                 default: {
-                    reader.ThrowEnumException(typeof(global::MJCardColor), raw);
+                    reader.ThrowEnumException(typeof(global::Network.Message.MJCardColor), raw);
                     break;
                 }
             }
@@ -796,34 +796,34 @@ namespace Network.Message {
         /// count, index and cardColor are always written, so an all-default card still encodes as
         /// three fields of 2 bytes each, 6 bytes in all.
         /// </summary>
-        private static void Write(global::MJCardInfo value, ProtoWriter writer) {
-            if((object)((object)value).GetType() != (object)typeof(global::MJCardInfo)) {
-                ThrowUnexpectedSubtype(typeof(global::MJCardInfo), ((object)value).GetType());
+        private static void Write(global::Network.Message.MJCardInfo value, ProtoWriter writer) {
+            if((object)((object)value).GetType() != (object)typeof(global::Network.Message.MJCardInfo)) {
+                ThrowUnexpectedSubtype(typeof(global::Network.Message.MJCardInfo), ((object)value).GetType());
             }
             int count = value.count;
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(count, writer);
             int index = value.index;
-            ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteInt32(index, writer);
             // The color uses the same inline table as Write(MJCardColor). It is always written, so
             // Wanzi appears on the wire as an explicit 0.
-            global::MJCardColor cardColor = value.cardColor;
-            ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::Network.Message.MJCardColor cardColor = value.cardColor;
+            ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             switch(cardColor) {
-                case global::MJCardColor.MJCC_Wanzi: {
+                case global::Network.Message.MJCardColor.MJ_COLOR_NONE: {
                     ProtoWriter.WriteInt32(0, writer);
                     break;
                 }
-                case global::MJCardColor.MJCC_Tiao: {
+                case global::Network.Message.MJCardColor.WAN: {
                     ProtoWriter.WriteInt32(1, writer);
                     break;
                 }
-                case global::MJCardColor.MJCC_Tong: {
+                case global::Network.Message.MJCardColor.TIAO: {
                     ProtoWriter.WriteInt32(2, writer);
                     break;
                 }
-                case global::MJCardColor.MJCC_Feng: {
+                case global::Network.Message.MJCardColor.TONG: {
                     ProtoWriter.WriteInt32(3, writer);
                     break;
                 }
@@ -835,16 +835,16 @@ namespace Network.Message {
             ProtoWriter.AppendExtensionData(((global::ProtoBuf.IExtensible)value), writer);
         }
         
-        private static global::MJCardInfo Read(global::MJCardInfo value, ProtoReader reader) {
+        private static global::Network.Message.MJCardInfo Read(global::Network.Message.MJCardInfo value, ProtoReader reader) {
             // Holds the decoded color for field 3. cardColor is assigned only when field 3 is
             // present, so without it the instance keeps the color it already had.
-            global::MJCardColor color = default(global::MJCardColor);
+            global::Network.Message.MJCardColor color = default(global::Network.Message.MJCardColor);
             int fieldNumber;
             while((fieldNumber = reader.ReadFieldHeader()) > 0) {
                 switch(fieldNumber) {
                     case 1: {
                         if((object)value == null) {
-                            global::MJCardInfo created = new global::MJCardInfo();
+                            global::Network.Message.MJCardInfo created = new global::Network.Message.MJCardInfo();
                             ProtoReader.NoteObject(((object)created), reader);
                             value = created;
                         }
@@ -854,7 +854,7 @@ namespace Network.Message {
                     }
                     case 2: {
                         if((object)value == null) {
-                            global::MJCardInfo created = new global::MJCardInfo();
+                            global::Network.Message.MJCardInfo created = new global::Network.Message.MJCardInfo();
                             ProtoReader.NoteObject(((object)created), reader);
                             value = created;
                         }
@@ -864,7 +864,7 @@ namespace Network.Message {
                     }
                     case 3: {
                         if((object)value == null) {
-                            global::MJCardInfo created = new global::MJCardInfo();
+                            global::Network.Message.MJCardInfo created = new global::Network.Message.MJCardInfo();
                             ProtoReader.NoteObject(((object)created), reader);
                             value = created;
                         }
@@ -873,25 +873,25 @@ namespace Network.Message {
                         // when adding a color.
                         switch(number) {
                             case 0: {
-                                color = global::MJCardColor.MJCC_Wanzi;
+                                color = global::Network.Message.MJCardColor.MJ_COLOR_NONE;
                                 break;
                             }
                             case 1: {
-                                color = global::MJCardColor.MJCC_Tiao;
+                                color = global::Network.Message.MJCardColor.WAN;
                                 break;
                             }
                             case 2: {
-                                color = global::MJCardColor.MJCC_Tong;
+                                color = global::Network.Message.MJCardColor.TIAO;
                                 break;
                             }
                             case 3: {
-                                color = global::MJCardColor.MJCC_Feng;
+                                color = global::Network.Message.MJCardColor.TONG;
                                 break;
                             }
                             default: {
                                 // An unknown color number fails the whole read. It is not kept as
                                 // extension data the way unknown fields are.
-                                reader.ThrowEnumException(typeof(global::MJCardColor), number);
+                                reader.ThrowEnumException(typeof(global::Network.Message.MJCardColor), number);
                                 break;
                             }
                         }
@@ -900,14 +900,14 @@ namespace Network.Message {
                     }
                 }
                 if((object)value == null) {
-                    global::MJCardInfo created = new global::MJCardInfo();
+                    global::Network.Message.MJCardInfo created = new global::Network.Message.MJCardInfo();
                     ProtoReader.NoteObject(((object)created), reader);
                     value = created;
                 }
                 reader.AppendExtensionData(((global::ProtoBuf.IExtensible)value));
             }
             if((object)value == null) {
-                global::MJCardInfo created = new global::MJCardInfo();
+                global::Network.Message.MJCardInfo created = new global::Network.Message.MJCardInfo();
                 ProtoReader.NoteObject(((object)created), reader);
                 value = created;
             }

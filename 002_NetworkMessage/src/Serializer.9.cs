@@ -153,12 +153,12 @@ namespace Network.Message {
 			// Members are mapped to wire numbers by this switch, not by casting. The wire form
 			// depends only on these numbers: Self is 0 and Other is 1.
 			switch (huPosition) {
-				case Network.Message.MJHuPosition.MjHuPositionSelfE:
+				case Network.Message.MJHuPosition.MAIN:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 					break;
 				}
-				case Network.Message.MJHuPosition.MjHuPositionOtherE:
+				case Network.Message.MJHuPosition.VICE:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 					break;
@@ -228,12 +228,12 @@ namespace Network.Message {
 					switch (tmp7) {
 						case 0:
 						{
-							huPosition = Network.Message.MJHuPosition.MjHuPositionSelfE;
+							huPosition = Network.Message.MJHuPosition.MAIN;
 							break;
 						}
 						case 1:
 						{
-							huPosition = Network.Message.MJHuPosition.MjHuPositionOtherE;
+							huPosition = Network.Message.MJHuPosition.VICE;
 							break;
 						}
 						default:
@@ -281,12 +281,12 @@ namespace Network.Message {
 		private static void Write(Network.Message.MJHuPosition value, ProtoBuf.ProtoWriter writer) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			switch (value) {
-				case Network.Message.MJHuPosition.MjHuPositionSelfE:
+				case Network.Message.MJHuPosition.MAIN:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 					break;
 				}
-				case Network.Message.MJHuPosition.MjHuPositionOtherE:
+				case Network.Message.MJHuPosition.VICE:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 					break;
@@ -309,12 +309,12 @@ namespace Network.Message {
 			switch (val) {
 				case 0:
 				{
-					result = Network.Message.MJHuPosition.MjHuPositionSelfE;
+					result = Network.Message.MJHuPosition.MAIN;
 					break;
 				}
 				case 1:
 				{
-					result = Network.Message.MJHuPosition.MjHuPositionOtherE;
+					result = Network.Message.MJHuPosition.VICE;
 					break;
 				}
 				default:
@@ -619,47 +619,47 @@ namespace Network.Message {
 			// Wire numbers 0 to 8 are fixed by this switch, not by the enum's own values. Changing
 			// one breaks agreement with peers still using the old number.
 			switch (status) {
-				case Network.Message.MJPlayerStatus.MjPlayerReady:
+				case Network.Message.MJPlayerStatus.MJ_NONE:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 					break;
 				}
-				case Network.Message.MJPlayerStatus.MjPlayerRobZhuang:
+				case Network.Message.MJPlayerStatus.READY_ING:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 					break;
 				}
-				case Network.Message.MJPlayerStatus.MjPlayerCanPlay:
+				case Network.Message.MJPlayerStatus.READY_OK:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 					break;
 				}
-				case Network.Message.MJPlayerStatus.MjPlayerHu:
+				case Network.Message.MJPlayerStatus.CHANGE_CARD_ING:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 					break;
 				}
-				case Network.Message.MJPlayerStatus.MjPlayerOut4Card:
+				case Network.Message.MJPlayerStatus.CHANGE_CARD_OK:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 					break;
 				}
-				case Network.Message.MJPlayerStatus.MjPlayerPeng:
+				case Network.Message.MJPlayerStatus.SURE_QUE_ING:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 					break;
 				}
-				case Network.Message.MJPlayerStatus.MjPlayerGang:
+				case Network.Message.MJPlayerStatus.SURE_QUE_OK:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 					break;
 				}
-				case Network.Message.MJPlayerStatus.MjPlayerGiveUp:
+				case Network.Message.MJPlayerStatus.PLAYING:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 					break;
 				}
-				case Network.Message.MJPlayerStatus.MjPlayerWaitHu:
+				case Network.Message.MJPlayerStatus.LOSE:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(8, writer);
 					break;
@@ -716,47 +716,47 @@ namespace Network.Message {
 					switch (tmp10) {
 						case 0:
 						{
-							status = Network.Message.MJPlayerStatus.MjPlayerReady;
+							status = Network.Message.MJPlayerStatus.MJ_NONE;
 							break;
 						}
 						case 1:
 						{
-							status = Network.Message.MJPlayerStatus.MjPlayerRobZhuang;
+							status = Network.Message.MJPlayerStatus.READY_ING;
 							break;
 						}
 						case 2:
 						{
-							status = Network.Message.MJPlayerStatus.MjPlayerCanPlay;
+							status = Network.Message.MJPlayerStatus.READY_OK;
 							break;
 						}
 						case 3:
 						{
-							status = Network.Message.MJPlayerStatus.MjPlayerHu;
+							status = Network.Message.MJPlayerStatus.CHANGE_CARD_ING;
 							break;
 						}
 						case 4:
 						{
-							status = Network.Message.MJPlayerStatus.MjPlayerOut4Card;
+							status = Network.Message.MJPlayerStatus.CHANGE_CARD_OK;
 							break;
 						}
 						case 5:
 						{
-							status = Network.Message.MJPlayerStatus.MjPlayerPeng;
+							status = Network.Message.MJPlayerStatus.SURE_QUE_ING;
 							break;
 						}
 						case 6:
 						{
-							status = Network.Message.MJPlayerStatus.MjPlayerGang;
+							status = Network.Message.MJPlayerStatus.SURE_QUE_OK;
 							break;
 						}
 						case 7:
 						{
-							status = Network.Message.MJPlayerStatus.MjPlayerGiveUp;
+							status = Network.Message.MJPlayerStatus.PLAYING;
 							break;
 						}
 						case 8:
 						{
-							status = Network.Message.MJPlayerStatus.MjPlayerWaitHu;
+							status = Network.Message.MJPlayerStatus.LOSE;
 							break;
 						}
 						default:
@@ -928,22 +928,22 @@ namespace Network.Message {
 			// Suits map to wire numbers 0 to 3 in this switch. Any other value throws rather than
 			// being written.
 			switch (cardColor) {
-				case Network.Message.MJCardColor.MjWanzi:
+				case Network.Message.MJCardColor.MJ_COLOR_NONE:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 					break;
 				}
-				case Network.Message.MJCardColor.MjTongzi:
+				case Network.Message.MJCardColor.WAN:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 					break;
 				}
-				case Network.Message.MJCardColor.MjTiaozi:
+				case Network.Message.MJCardColor.TIAO:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 					break;
 				}
-				case Network.Message.MJCardColor.MjZiSe:
+				case Network.Message.MJCardColor.TONG:
 				{
 					ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 					break;
@@ -998,22 +998,22 @@ namespace Network.Message {
 					switch (tmp10) {
 						case 0:
 						{
-							cardColor = Network.Message.MJCardColor.MjWanzi;
+							cardColor = Network.Message.MJCardColor.MJ_COLOR_NONE;
 							break;
 						}
 						case 1:
 						{
-							cardColor = Network.Message.MJCardColor.MjTongzi;
+							cardColor = Network.Message.MJCardColor.WAN;
 							break;
 						}
 						case 2:
 						{
-							cardColor = Network.Message.MJCardColor.MjTiaozi;
+							cardColor = Network.Message.MJCardColor.TIAO;
 							break;
 						}
 						case 3:
 						{
-							cardColor = Network.Message.MJCardColor.MjZiSe;
+							cardColor = Network.Message.MJCardColor.TONG;
 							break;
 						}
 						default:

@@ -97,85 +97,85 @@ namespace Network.Message
                 // cannot be decoded.
                 switch (val)
                 {
-                    case global::Network.Message.AlertType.ALERT_PVP_REQD:
+                    case global::Network.Message.AlertType.SYSTEMEROOR:
                         global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                         break;
-                    case global::Network.Message.AlertType.ALERT_PVP_FAIL_BY_CLIENT_STATE:
+                    case global::Network.Message.AlertType.HAS_BEEN_FRIEND:
                         global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                         break;
-                    case global::Network.Message.AlertType.ALERT_PVP_FAIL_BY_OPPONENT_STATE:
+                    case global::Network.Message.AlertType.SEND_ADD_FRIEND_MSG_F:
                         global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                         break;
-                    case global::Network.Message.AlertType.ALERT_USER_NOT_ONLINE:
+                    case global::Network.Message.AlertType.SEND_ADD_FRIEND_MSG_S:
                         global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                         break;
-                    case global::Network.Message.AlertType.ALERT_PVP_OPPONENT_CANCEL:
+                    case global::Network.Message.AlertType.SEND_ADD_FRIEND_MSG_H:
                         global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                         break;
-                    case global::Network.Message.AlertType.ALERT_DIFFERENT_LOCATION_LOG:
+                    case global::Network.Message.AlertType.SYSTEM_BUSY:
                         global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                         break;
-                    case global::Network.Message.AlertType.ALERT_HAVE_PARTY:
+                    case global::Network.Message.AlertType.HAS_MAX_GROUP:
                         global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
                         break;
-                    case global::Network.Message.AlertType.ALERT_NOT_FOUND_CHARACTER:
+                    case global::Network.Message.AlertType.GROUP_NAME_NOT_VAILD:
                         global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
                         break;
-                    case global::Network.Message.AlertType.ALERT_FAIL_TO_SAVE_EQUIPMENT:
+                    case global::Network.Message.AlertType.INVITE_HAS_MAX_GROUP:
                         global::ProtoBuf.ProtoWriter.WriteInt32(9, dest);
                         break;
-                    case global::Network.Message.AlertType.ALERT_WANT_TO_RELOAD_EQUIPMENT:
+                    case global::Network.Message.AlertType.GROUP_MEMEBER_LIMIT:
                         global::ProtoBuf.ProtoWriter.WriteInt32(10, dest);
                         break;
-                    case global::Network.Message.AlertType.ALERT_WND_REQD:
+                    case global::Network.Message.AlertType.GIFT_FRIEND_GOLD_NOT_ENOUGH:
                         global::ProtoBuf.ProtoWriter.WriteInt32(11, dest);
                         break;
-                    case global::Network.Message.AlertType.ALERT_WND_FAIL_BY_CLIENT_STATE:
+                    case global::Network.Message.AlertType.ENTER_ROOM_PLAYER_IN_OTHREROOM:
                         global::ProtoBuf.ProtoWriter.WriteInt32(12, dest);
                         break;
-                    case global::Network.Message.AlertType.ALERT_WND_FAIL_BY_TARGET_STATE:
+                    case global::Network.Message.AlertType.ENTER_ROOM_NOT_EXIST:
                         global::ProtoBuf.ProtoWriter.WriteInt32(13, dest);
                         break;
-                    case global::Network.Message.AlertType.ALERT_KENTA_REQ:
+                    case global::Network.Message.AlertType.ENTER_ROOM_GOLD_NOT_ENOUGH:
                         global::ProtoBuf.ProtoWriter.WriteInt32(14, dest);
                         break;
-                    case global::Network.Message.AlertType.ALERT_KENTA_NOT_ENOUGH_USER:
+                    case global::Network.Message.AlertType.ENTER_ROOM_MONEY_NOT_ENOUGH:
                         global::ProtoBuf.ProtoWriter.WriteInt32(15, dest);
                         break;
-                    case global::Network.Message.AlertType.ALERT_KENTA_FAIL_BY_CLIENT_STATE:
+                    case global::Network.Message.AlertType.ENTER_ROOM_PLAYER_HAVE_ENOUGH:
                         global::ProtoBuf.ProtoWriter.WriteInt32(16, dest);
                         break;
-                    case global::Network.Message.AlertType.ALERT_KENTA_FAIL_BY_OWNER_STATE:
+                    case global::Network.Message.AlertType.ADD_FRIEND_PLAYER_HAS_MAX:
                         global::ProtoBuf.ProtoWriter.WriteInt32(17, dest);
                         break;
-                    case global::Network.Message.AlertType.ALERT_KENTA_FAIL_BY_TARGET_STATE:
+                    case global::Network.Message.AlertType.ADD_FRIEND_MY_FRIEND_HAS_MAX:
                         global::ProtoBuf.ProtoWriter.WriteInt32(18, dest);
                         break;
-                    case global::Network.Message.AlertType.ALERT_KENTA_NO_EXIST:
+                    case global::Network.Message.AlertType.ENTER_ROOM_DISSMISS:
                         global::ProtoBuf.ProtoWriter.WriteInt32(19, dest);
                         break;
-                    case global::Network.Message.AlertType.ALERT_KENTA_NETWORK_SUFFERING:
+                    case global::Network.Message.AlertType.GIFT_FRIEND_GOLD_TIPS:
                         global::ProtoBuf.ProtoWriter.WriteInt32(20, dest);
                         break;
-                    case global::Network.Message.AlertType.ALERT_KENTA_HAS_LEADER_BADE:
+                    case global::Network.Message.AlertType.GIFT_FRIEND_MONEY_TIPS:
                         global::ProtoBuf.ProtoWriter.WriteInt32(21, dest);
                         break;
-                    case global::Network.Message.AlertType.ALERT_KENTA_ALREADY_HAS_SAME_BADGE:
+                    case global::Network.Message.AlertType.GIFT_FRIEND_ROOMCARD_TIPS:
                         global::ProtoBuf.ProtoWriter.WriteInt32(22, dest);
                         break;
-                    case global::Network.Message.AlertType.ALERT_KENTA_NO_MAIN:
+                    case global::Network.Message.AlertType.NO_BATTLE_RECORDE_TIPS:
                         global::ProtoBuf.ProtoWriter.WriteInt32(23, dest);
                         break;
-                    case global::Network.Message.AlertType.ALERT_KENTA_CANNOT_CANCELKENTA:
+                    case global::Network.Message.AlertType.READY_GAME_MONEY_NOT_ENOUGH:
                         global::ProtoBuf.ProtoWriter.WriteInt32(24, dest);
                         break;
-                    case global::Network.Message.AlertType.ALERT_MAKE_PARTY_REQD:
+                    case global::Network.Message.AlertType.READY_GAME_GOLD_NOT_ENOUGH:
                         global::ProtoBuf.ProtoWriter.WriteInt32(25, dest);
                         break;
-                    case global::Network.Message.AlertType.ALERT_NORMAL:
+                    case global::Network.Message.AlertType.NO_EXITROOM_GAME_PLAYING:
                         global::ProtoBuf.ProtoWriter.WriteInt32(26, dest);
                         break;
-                    case global::Network.Message.AlertType.ALERT_CONNECT_STARTED:
+                    case global::Network.Message.AlertType.GROUP_NAME_IS_EXITS:
                         global::ProtoBuf.ProtoWriter.WriteInt32(27, dest);
                         break;
                     default:
@@ -233,59 +233,59 @@ namespace Network.Message
                             // int would carry, is rejected like any other unlisted number rather
                             // than mapped to some default alert.
                             if (read == 1)
-                                val = global::Network.Message.AlertType.ALERT_PVP_REQD;
+                                val = global::Network.Message.AlertType.SYSTEMEROOR;
                             else if (read == 2)
-                                val = global::Network.Message.AlertType.ALERT_PVP_FAIL_BY_CLIENT_STATE;
+                                val = global::Network.Message.AlertType.HAS_BEEN_FRIEND;
                             else if (read == 3)
-                                val = global::Network.Message.AlertType.ALERT_PVP_FAIL_BY_OPPONENT_STATE;
+                                val = global::Network.Message.AlertType.SEND_ADD_FRIEND_MSG_F;
                             else if (read == 4)
-                                val = global::Network.Message.AlertType.ALERT_USER_NOT_ONLINE;
+                                val = global::Network.Message.AlertType.SEND_ADD_FRIEND_MSG_S;
                             else if (read == 5)
-                                val = global::Network.Message.AlertType.ALERT_PVP_OPPONENT_CANCEL;
+                                val = global::Network.Message.AlertType.SEND_ADD_FRIEND_MSG_H;
                             else if (read == 6)
-                                val = global::Network.Message.AlertType.ALERT_DIFFERENT_LOCATION_LOG;
+                                val = global::Network.Message.AlertType.SYSTEM_BUSY;
                             else if (read == 7)
-                                val = global::Network.Message.AlertType.ALERT_HAVE_PARTY;
+                                val = global::Network.Message.AlertType.HAS_MAX_GROUP;
                             else if (read == 8)
-                                val = global::Network.Message.AlertType.ALERT_NOT_FOUND_CHARACTER;
+                                val = global::Network.Message.AlertType.GROUP_NAME_NOT_VAILD;
                             else if (read == 9)
-                                val = global::Network.Message.AlertType.ALERT_FAIL_TO_SAVE_EQUIPMENT;
+                                val = global::Network.Message.AlertType.INVITE_HAS_MAX_GROUP;
                             else if (read == 10)
-                                val = global::Network.Message.AlertType.ALERT_WANT_TO_RELOAD_EQUIPMENT;
+                                val = global::Network.Message.AlertType.GROUP_MEMEBER_LIMIT;
                             else if (read == 11)
-                                val = global::Network.Message.AlertType.ALERT_WND_REQD;
+                                val = global::Network.Message.AlertType.GIFT_FRIEND_GOLD_NOT_ENOUGH;
                             else if (read == 12)
-                                val = global::Network.Message.AlertType.ALERT_WND_FAIL_BY_CLIENT_STATE;
+                                val = global::Network.Message.AlertType.ENTER_ROOM_PLAYER_IN_OTHREROOM;
                             else if (read == 13)
-                                val = global::Network.Message.AlertType.ALERT_WND_FAIL_BY_TARGET_STATE;
+                                val = global::Network.Message.AlertType.ENTER_ROOM_NOT_EXIST;
                             else if (read == 14)
-                                val = global::Network.Message.AlertType.ALERT_KENTA_REQ;
+                                val = global::Network.Message.AlertType.ENTER_ROOM_GOLD_NOT_ENOUGH;
                             else if (read == 15)
-                                val = global::Network.Message.AlertType.ALERT_KENTA_NOT_ENOUGH_USER;
+                                val = global::Network.Message.AlertType.ENTER_ROOM_MONEY_NOT_ENOUGH;
                             else if (read == 16)
-                                val = global::Network.Message.AlertType.ALERT_KENTA_FAIL_BY_CLIENT_STATE;
+                                val = global::Network.Message.AlertType.ENTER_ROOM_PLAYER_HAVE_ENOUGH;
                             else if (read == 17)
-                                val = global::Network.Message.AlertType.ALERT_KENTA_FAIL_BY_OWNER_STATE;
+                                val = global::Network.Message.AlertType.ADD_FRIEND_PLAYER_HAS_MAX;
                             else if (read == 18)
-                                val = global::Network.Message.AlertType.ALERT_KENTA_FAIL_BY_TARGET_STATE;
+                                val = global::Network.Message.AlertType.ADD_FRIEND_MY_FRIEND_HAS_MAX;
                             else if (read == 19)
-                                val = global::Network.Message.AlertType.ALERT_KENTA_NO_EXIST;
+                                val = global::Network.Message.AlertType.ENTER_ROOM_DISSMISS;
                             else if (read == 20)
-                                val = global::Network.Message.AlertType.ALERT_KENTA_NETWORK_SUFFERING;
+                                val = global::Network.Message.AlertType.GIFT_FRIEND_GOLD_TIPS;
                             else if (read == 21)
-                                val = global::Network.Message.AlertType.ALERT_KENTA_HAS_LEADER_BADE;
+                                val = global::Network.Message.AlertType.GIFT_FRIEND_MONEY_TIPS;
                             else if (read == 22)
-                                val = global::Network.Message.AlertType.ALERT_KENTA_ALREADY_HAS_SAME_BADGE;
+                                val = global::Network.Message.AlertType.GIFT_FRIEND_ROOMCARD_TIPS;
                             else if (read == 23)
-                                val = global::Network.Message.AlertType.ALERT_KENTA_NO_MAIN;
+                                val = global::Network.Message.AlertType.NO_BATTLE_RECORDE_TIPS;
                             else if (read == 24)
-                                val = global::Network.Message.AlertType.ALERT_KENTA_CANNOT_CANCELKENTA;
+                                val = global::Network.Message.AlertType.READY_GAME_MONEY_NOT_ENOUGH;
                             else if (read == 25)
-                                val = global::Network.Message.AlertType.ALERT_MAKE_PARTY_REQD;
+                                val = global::Network.Message.AlertType.READY_GAME_GOLD_NOT_ENOUGH;
                             else if (read == 26)
-                                val = global::Network.Message.AlertType.ALERT_NORMAL;
+                                val = global::Network.Message.AlertType.NO_EXITROOM_GAME_PLAYING;
                             else if (read == 27)
-                                val = global::Network.Message.AlertType.ALERT_CONNECT_STARTED;
+                                val = global::Network.Message.AlertType.GROUP_NAME_IS_EXITS;
                             else
                             {
                                 // ThrowEnumException raises, so the default assignment below never
@@ -354,85 +354,85 @@ namespace Network.Message
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch (obj)
             {
-                case global::Network.Message.AlertType.ALERT_PVP_REQD:
+                case global::Network.Message.AlertType.SYSTEMEROOR:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case global::Network.Message.AlertType.ALERT_PVP_FAIL_BY_CLIENT_STATE:
+                case global::Network.Message.AlertType.HAS_BEEN_FRIEND:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
-                case global::Network.Message.AlertType.ALERT_PVP_FAIL_BY_OPPONENT_STATE:
+                case global::Network.Message.AlertType.SEND_ADD_FRIEND_MSG_F:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
-                case global::Network.Message.AlertType.ALERT_USER_NOT_ONLINE:
+                case global::Network.Message.AlertType.SEND_ADD_FRIEND_MSG_S:
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                     break;
-                case global::Network.Message.AlertType.ALERT_PVP_OPPONENT_CANCEL:
+                case global::Network.Message.AlertType.SEND_ADD_FRIEND_MSG_H:
                     global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                     break;
-                case global::Network.Message.AlertType.ALERT_DIFFERENT_LOCATION_LOG:
+                case global::Network.Message.AlertType.SYSTEM_BUSY:
                     global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                     break;
-                case global::Network.Message.AlertType.ALERT_HAVE_PARTY:
+                case global::Network.Message.AlertType.HAS_MAX_GROUP:
                     global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
                     break;
-                case global::Network.Message.AlertType.ALERT_NOT_FOUND_CHARACTER:
+                case global::Network.Message.AlertType.GROUP_NAME_NOT_VAILD:
                     global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
                     break;
-                case global::Network.Message.AlertType.ALERT_FAIL_TO_SAVE_EQUIPMENT:
+                case global::Network.Message.AlertType.INVITE_HAS_MAX_GROUP:
                     global::ProtoBuf.ProtoWriter.WriteInt32(9, dest);
                     break;
-                case global::Network.Message.AlertType.ALERT_WANT_TO_RELOAD_EQUIPMENT:
+                case global::Network.Message.AlertType.GROUP_MEMEBER_LIMIT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(10, dest);
                     break;
-                case global::Network.Message.AlertType.ALERT_WND_REQD:
+                case global::Network.Message.AlertType.GIFT_FRIEND_GOLD_NOT_ENOUGH:
                     global::ProtoBuf.ProtoWriter.WriteInt32(11, dest);
                     break;
-                case global::Network.Message.AlertType.ALERT_WND_FAIL_BY_CLIENT_STATE:
+                case global::Network.Message.AlertType.ENTER_ROOM_PLAYER_IN_OTHREROOM:
                     global::ProtoBuf.ProtoWriter.WriteInt32(12, dest);
                     break;
-                case global::Network.Message.AlertType.ALERT_WND_FAIL_BY_TARGET_STATE:
+                case global::Network.Message.AlertType.ENTER_ROOM_NOT_EXIST:
                     global::ProtoBuf.ProtoWriter.WriteInt32(13, dest);
                     break;
-                case global::Network.Message.AlertType.ALERT_KENTA_REQ:
+                case global::Network.Message.AlertType.ENTER_ROOM_GOLD_NOT_ENOUGH:
                     global::ProtoBuf.ProtoWriter.WriteInt32(14, dest);
                     break;
-                case global::Network.Message.AlertType.ALERT_KENTA_NOT_ENOUGH_USER:
+                case global::Network.Message.AlertType.ENTER_ROOM_MONEY_NOT_ENOUGH:
                     global::ProtoBuf.ProtoWriter.WriteInt32(15, dest);
                     break;
-                case global::Network.Message.AlertType.ALERT_KENTA_FAIL_BY_CLIENT_STATE:
+                case global::Network.Message.AlertType.ENTER_ROOM_PLAYER_HAVE_ENOUGH:
                     global::ProtoBuf.ProtoWriter.WriteInt32(16, dest);
                     break;
-                case global::Network.Message.AlertType.ALERT_KENTA_FAIL_BY_OWNER_STATE:
+                case global::Network.Message.AlertType.ADD_FRIEND_PLAYER_HAS_MAX:
                     global::ProtoBuf.ProtoWriter.WriteInt32(17, dest);
                     break;
-                case global::Network.Message.AlertType.ALERT_KENTA_FAIL_BY_TARGET_STATE:
+                case global::Network.Message.AlertType.ADD_FRIEND_MY_FRIEND_HAS_MAX:
                     global::ProtoBuf.ProtoWriter.WriteInt32(18, dest);
                     break;
-                case global::Network.Message.AlertType.ALERT_KENTA_NO_EXIST:
+                case global::Network.Message.AlertType.ENTER_ROOM_DISSMISS:
                     global::ProtoBuf.ProtoWriter.WriteInt32(19, dest);
                     break;
-                case global::Network.Message.AlertType.ALERT_KENTA_NETWORK_SUFFERING:
+                case global::Network.Message.AlertType.GIFT_FRIEND_GOLD_TIPS:
                     global::ProtoBuf.ProtoWriter.WriteInt32(20, dest);
                     break;
-                case global::Network.Message.AlertType.ALERT_KENTA_HAS_LEADER_BADE:
+                case global::Network.Message.AlertType.GIFT_FRIEND_MONEY_TIPS:
                     global::ProtoBuf.ProtoWriter.WriteInt32(21, dest);
                     break;
-                case global::Network.Message.AlertType.ALERT_KENTA_ALREADY_HAS_SAME_BADGE:
+                case global::Network.Message.AlertType.GIFT_FRIEND_ROOMCARD_TIPS:
                     global::ProtoBuf.ProtoWriter.WriteInt32(22, dest);
                     break;
-                case global::Network.Message.AlertType.ALERT_KENTA_NO_MAIN:
+                case global::Network.Message.AlertType.NO_BATTLE_RECORDE_TIPS:
                     global::ProtoBuf.ProtoWriter.WriteInt32(23, dest);
                     break;
-                case global::Network.Message.AlertType.ALERT_KENTA_CANNOT_CANCELKENTA:
+                case global::Network.Message.AlertType.READY_GAME_MONEY_NOT_ENOUGH:
                     global::ProtoBuf.ProtoWriter.WriteInt32(24, dest);
                     break;
-                case global::Network.Message.AlertType.ALERT_MAKE_PARTY_REQD:
+                case global::Network.Message.AlertType.READY_GAME_GOLD_NOT_ENOUGH:
                     global::ProtoBuf.ProtoWriter.WriteInt32(25, dest);
                     break;
-                case global::Network.Message.AlertType.ALERT_NORMAL:
+                case global::Network.Message.AlertType.NO_EXITROOM_GAME_PLAYING:
                     global::ProtoBuf.ProtoWriter.WriteInt32(26, dest);
                     break;
-                case global::Network.Message.AlertType.ALERT_CONNECT_STARTED:
+                case global::Network.Message.AlertType.GROUP_NAME_IS_EXITS:
                     global::ProtoBuf.ProtoWriter.WriteInt32(27, dest);
                     break;
                 default:
@@ -450,59 +450,59 @@ namespace Network.Message
             // number.
             int read = source.ReadInt32();
             if (read == 1)
-                return global::Network.Message.AlertType.ALERT_PVP_REQD;
+                return global::Network.Message.AlertType.SYSTEMEROOR;
             else if (read == 2)
-                return global::Network.Message.AlertType.ALERT_PVP_FAIL_BY_CLIENT_STATE;
+                return global::Network.Message.AlertType.HAS_BEEN_FRIEND;
             else if (read == 3)
-                return global::Network.Message.AlertType.ALERT_PVP_FAIL_BY_OPPONENT_STATE;
+                return global::Network.Message.AlertType.SEND_ADD_FRIEND_MSG_F;
             else if (read == 4)
-                return global::Network.Message.AlertType.ALERT_USER_NOT_ONLINE;
+                return global::Network.Message.AlertType.SEND_ADD_FRIEND_MSG_S;
             else if (read == 5)
-                return global::Network.Message.AlertType.ALERT_PVP_OPPONENT_CANCEL;
+                return global::Network.Message.AlertType.SEND_ADD_FRIEND_MSG_H;
             else if (read == 6)
-                return global::Network.Message.AlertType.ALERT_DIFFERENT_LOCATION_LOG;
+                return global::Network.Message.AlertType.SYSTEM_BUSY;
             else if (read == 7)
-                return global::Network.Message.AlertType.ALERT_HAVE_PARTY;
+                return global::Network.Message.AlertType.HAS_MAX_GROUP;
             else if (read == 8)
-                return global::Network.Message.AlertType.ALERT_NOT_FOUND_CHARACTER;
+                return global::Network.Message.AlertType.GROUP_NAME_NOT_VAILD;
             else if (read == 9)
-                return global::Network.Message.AlertType.ALERT_FAIL_TO_SAVE_EQUIPMENT;
+                return global::Network.Message.AlertType.INVITE_HAS_MAX_GROUP;
             else if (read == 10)
-                return global::Network.Message.AlertType.ALERT_WANT_TO_RELOAD_EQUIPMENT;
+                return global::Network.Message.AlertType.GROUP_MEMEBER_LIMIT;
             else if (read == 11)
-                return global::Network.Message.AlertType.ALERT_WND_REQD;
+                return global::Network.Message.AlertType.GIFT_FRIEND_GOLD_NOT_ENOUGH;
             else if (read == 12)
-                return global::Network.Message.AlertType.ALERT_WND_FAIL_BY_CLIENT_STATE;
+                return global::Network.Message.AlertType.ENTER_ROOM_PLAYER_IN_OTHREROOM;
             else if (read == 13)
-                return global::Network.Message.AlertType.ALERT_WND_FAIL_BY_TARGET_STATE;
+                return global::Network.Message.AlertType.ENTER_ROOM_NOT_EXIST;
             else if (read == 14)
-                return global::Network.Message.AlertType.ALERT_KENTA_REQ;
+                return global::Network.Message.AlertType.ENTER_ROOM_GOLD_NOT_ENOUGH;
             else if (read == 15)
-                return global::Network.Message.AlertType.ALERT_KENTA_NOT_ENOUGH_USER;
+                return global::Network.Message.AlertType.ENTER_ROOM_MONEY_NOT_ENOUGH;
             else if (read == 16)
-                return global::Network.Message.AlertType.ALERT_KENTA_FAIL_BY_CLIENT_STATE;
+                return global::Network.Message.AlertType.ENTER_ROOM_PLAYER_HAVE_ENOUGH;
             else if (read == 17)
-                return global::Network.Message.AlertType.ALERT_KENTA_FAIL_BY_OWNER_STATE;
+                return global::Network.Message.AlertType.ADD_FRIEND_PLAYER_HAS_MAX;
             else if (read == 18)
-                return global::Network.Message.AlertType.ALERT_KENTA_FAIL_BY_TARGET_STATE;
+                return global::Network.Message.AlertType.ADD_FRIEND_MY_FRIEND_HAS_MAX;
             else if (read == 19)
-                return global::Network.Message.AlertType.ALERT_KENTA_NO_EXIST;
+                return global::Network.Message.AlertType.ENTER_ROOM_DISSMISS;
             else if (read == 20)
-                return global::Network.Message.AlertType.ALERT_KENTA_NETWORK_SUFFERING;
+                return global::Network.Message.AlertType.GIFT_FRIEND_GOLD_TIPS;
             else if (read == 21)
-                return global::Network.Message.AlertType.ALERT_KENTA_HAS_LEADER_BADE;
+                return global::Network.Message.AlertType.GIFT_FRIEND_MONEY_TIPS;
             else if (read == 22)
-                return global::Network.Message.AlertType.ALERT_KENTA_ALREADY_HAS_SAME_BADGE;
+                return global::Network.Message.AlertType.GIFT_FRIEND_ROOMCARD_TIPS;
             else if (read == 23)
-                return global::Network.Message.AlertType.ALERT_KENTA_NO_MAIN;
+                return global::Network.Message.AlertType.NO_BATTLE_RECORDE_TIPS;
             else if (read == 24)
-                return global::Network.Message.AlertType.ALERT_KENTA_CANNOT_CANCELKENTA;
+                return global::Network.Message.AlertType.READY_GAME_MONEY_NOT_ENOUGH;
             else if (read == 25)
-                return global::Network.Message.AlertType.ALERT_MAKE_PARTY_REQD;
+                return global::Network.Message.AlertType.READY_GAME_GOLD_NOT_ENOUGH;
             else if (read == 26)
-                return global::Network.Message.AlertType.ALERT_NORMAL;
+                return global::Network.Message.AlertType.NO_EXITROOM_GAME_PLAYING;
             else if (read == 27)
-                return global::Network.Message.AlertType.ALERT_CONNECT_STARTED;
+                return global::Network.Message.AlertType.GROUP_NAME_IS_EXITS;
             else
             {
                 // The exception always escapes, and the return below only satisfies the compiler's
@@ -895,19 +895,19 @@ namespace Network.Message
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch (obj)
             {
-                case global::Network.Message.AtrribType.ATTRIB_HPRECOVERY:
+                case global::Network.Message.AtrribType.GOLD:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case global::Network.Message.AtrribType.ATTRIB_MPRECOVERY:
+                case global::Network.Message.AtrribType.MONEY:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
-                case global::Network.Message.AtrribType.ATTRIB_PHYSATTACK:
+                case global::Network.Message.AtrribType.ROOMCARD:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
-                case global::Network.Message.AtrribType.ATTRIB_MAGICATTACK:
+                case global::Network.Message.AtrribType.COMMISSION_GOLD:
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                     break;
-                case global::Network.Message.AtrribType.ATTRIB_MAGICTOLERANCE:
+                case global::Network.Message.AtrribType.COMMISSION_MONEY:
                     global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                     break;
                 default:
@@ -924,15 +924,15 @@ namespace Network.Message
             // header. A 0 or anything above 5 is rejected.
             int read = source.ReadInt32();
             if (read == 1)
-                return global::Network.Message.AtrribType.ATTRIB_HPRECOVERY;
+                return global::Network.Message.AtrribType.GOLD;
             else if (read == 2)
-                return global::Network.Message.AtrribType.ATTRIB_MPRECOVERY;
+                return global::Network.Message.AtrribType.MONEY;
             else if (read == 3)
-                return global::Network.Message.AtrribType.ATTRIB_PHYSATTACK;
+                return global::Network.Message.AtrribType.ROOMCARD;
             else if (read == 4)
-                return global::Network.Message.AtrribType.ATTRIB_MAGICATTACK;
+                return global::Network.Message.AtrribType.COMMISSION_GOLD;
             else if (read == 5)
-                return global::Network.Message.AtrribType.ATTRIB_MAGICTOLERANCE;
+                return global::Network.Message.AtrribType.COMMISSION_MONEY;
             else
             {
                 // ThrowEnumException always raises, and the return below only satisfies the

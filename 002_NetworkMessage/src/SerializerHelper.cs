@@ -130,16 +130,16 @@ namespace Network.Message
 			// back.
 			switch(num3)
 			{
-			case MJChangeCardsWay.changeCardUp:
+			case MJChangeCardsWay.MJ_CHANGE_NONE:
 				global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 				break;
-			case MJChangeCardsWay.changeCardDown:
+			case MJChangeCardsWay.CLOCK_WISE:
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 				break;
-			case MJChangeCardsWay.change_Card_Across:
+			case MJChangeCardsWay.COUNTER_CLOCK_WISE:
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 				break;
-			case MJChangeCardsWay.Change_Card_Across_Reverse:
+			case MJChangeCardsWay.IS_ON:
 				global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 				break;
 			default:
@@ -209,22 +209,22 @@ namespace Network.Message
                     switch(num2)
                     {
                         case 0:
-                            num3 = MJChangeCardsWay.changeCardUp;
+                            num3 = MJChangeCardsWay.MJ_CHANGE_NONE;
                             break;
                         case 1:
-                            num3 = MJChangeCardsWay.changeCardDown;
+                            num3 = MJChangeCardsWay.CLOCK_WISE;
                             break;
                         case 2:
-                            num3 = MJChangeCardsWay.change_Card_Across;
+                            num3 = MJChangeCardsWay.COUNTER_CLOCK_WISE;
                             break;
                         case 3:
-                            num3 = MJChangeCardsWay.Change_Card_Across_Reverse;
+                            num3 = MJChangeCardsWay.IS_ON;
                             break;
                         default:
                             // ThrowEnumException throws. The assignment after it only satisfies
                             // the compiler's definite-assignment rule.
                             reader.ThrowEnumException(typeof(MJChangeCardsWay), num2);
-                            num3 = MJChangeCardsWay.changeCardUp;
+                            num3 = MJChangeCardsWay.MJ_CHANGE_NONE;
                             break;
                     }
                     MJChangeCardsWay num4 = num3;
@@ -389,16 +389,16 @@ namespace Network.Message
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			switch(value)
 			{
-			case MJChangeCardsWay.changeCardUp:
+			case MJChangeCardsWay.MJ_CHANGE_NONE:
 				global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 				break;
-			case MJChangeCardsWay.changeCardDown:
+			case MJChangeCardsWay.CLOCK_WISE:
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 				break;
-			case MJChangeCardsWay.change_Card_Across:
+			case MJChangeCardsWay.COUNTER_CLOCK_WISE:
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 				break;
-			case MJChangeCardsWay.Change_Card_Across_Reverse:
+			case MJChangeCardsWay.IS_ON:
 				global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 				break;
 			default:
@@ -419,20 +419,20 @@ namespace Network.Message
             switch(num1)
             {
                 case 0:
-                    num2 = MJChangeCardsWay.changeCardUp;
+                    num2 = MJChangeCardsWay.MJ_CHANGE_NONE;
                     break;
                 case 1:
-                    num2 = MJChangeCardsWay.changeCardDown;
+                    num2 = MJChangeCardsWay.CLOCK_WISE;
                     break;
                 case 2:
-                    num2 = MJChangeCardsWay.change_Card_Across;
+                    num2 = MJChangeCardsWay.COUNTER_CLOCK_WISE;
                     break;
                 case 3:
-                    num2 = MJChangeCardsWay.Change_Card_Across_Reverse;
+                    num2 = MJChangeCardsWay.IS_ON;
                     break;
                 default:
                     reader.ThrowEnumException(typeof(MJChangeCardsWay), num1);
-                    num2 = MJChangeCardsWay.changeCardUp;
+                    num2 = MJChangeCardsWay.MJ_CHANGE_NONE;
                     break;
             }
             return num2;

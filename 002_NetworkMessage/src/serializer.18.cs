@@ -12,7 +12,7 @@ namespace Network.Message
     /// in that same order. A key outside the range returns null rather than throwing, so the caller
     /// must treat null as "unknown type".
     /// </summary>
-    protected internal override object Deserialize(int key, object value, ProtoBuf.ProtoReader source)
+    protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader source)
     {
       // Message cases cast value straight to the target type. A null value passes through the
       // cast, and a value of any other type throws InvalidCastException. Enumeration keys instead
