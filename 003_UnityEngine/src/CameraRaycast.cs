@@ -48,7 +48,7 @@ public class CameraRaycast : MonoBehaviour
     {
         if (Input.GetMouseButtonDown(0))
         {
-			if(roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.MJPLAYERSTATUS_HUED)
+			if(roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.LOSE)
 				return;
 
             Ray ray = camera.ScreenPointToRay(Input.mousePosition);
@@ -72,7 +72,7 @@ public class CameraRaycast : MonoBehaviour
                     SenceObjectManager.Instance.RecoverChangeCardColor(curMahjongName);
 
                 // During que selection only one tile can stay selected, matched by SortIndex.
-                if (roomState.curRoomState == MJRoomStatus.MJROOMSTATUS_DINGQUE)
+                if (roomState.curRoomState == MJRoomStatus.SURE_QUE)
                 {
                     foreach (Transform tt in myMahjongPoint.transform)
                     {

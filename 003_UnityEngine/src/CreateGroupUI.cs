@@ -1,6 +1,5 @@
 using UnityEngine;
 using Network.Message;
-using MxGame;
 using UnityEngine.UI;
 
 /// <summary>

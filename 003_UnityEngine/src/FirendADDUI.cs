@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine.UI;
 using NIM.User;
-using MxGame;
 
 /// <summary>
 /// Screen for finding a player by name and adding them as a friend.

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
 using Network.Message;
-using MxGame;
 using System;
 using NIM;
 

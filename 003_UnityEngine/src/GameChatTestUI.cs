@@ -1,6 +1,5 @@
 using NIM;
 using NIM.Messagelog;
-using NIM.Talk;
 using NIM.User;
 using System;
 using System.Collections;
@@ -10,7 +9,6 @@ using Network.Message;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using UnityEngine.UI.Extensions;
 
 /// <summary>
 /// Game聊天UI

@@ -19,7 +19,7 @@ public static class GameRequest
         CreateRoleRequest createRoleRequest = new CreateRoleRequest();
 		createRoleRequest.userInfo = userInfo;
         createRoleRequest.ssoType = ssoType;
-        networkManager.Send(CommandID.GAME_CREATE_ROLE_REQUEST, createRoleRequest, CommandID.GAME_CREATE_ROLE_ANSWER);
+        networkManager.Send(CommandID.CREATE_ROLE_REQUEST, createRoleRequest, CommandID.CREATE_ROLE_ANSWER);
     }
 
     /// <summary>

@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using MxGame;
-using Brinofen;
 using Network.Message;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using Network.Message;
 using System;
 using System.Collections;
-using MiniJSON;
 using Network;
 using Tortaza;
 using SimpleJSON;

@@ -24,7 +24,7 @@ public class LoginHandler
     public static event Action<bool> Event_login_answer;
 
     //登陆
-    [GameNetworkHandler(CommandID.VALIDATION_ANSWER)]
+    [GameNetworkHandler(CommandID.LOGIN_ANSWER)]
     public void OnLoginAnswer(LoginAnswer msg)
     {
         var packet = msg;

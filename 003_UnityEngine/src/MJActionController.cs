@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Network.Message;
 using System.Runtime;
 using System;
-using Zaldara;
 
 public class MJActionController : MonoBehaviour
 {

@@ -52,13 +52,13 @@ public class MJActionManager : MonoBehaviour {
         var list = SenceObjectManager.Instance.regionList[pos];
         // Robbing a kong moves the marker onto the meld that already holds the robbed tile,
         // matched by color and count, instead of the region point.
-        if(vo.answer.activity == (int)MJRoomAction.MJACTION_QIANG_GANG)
+        if(vo.answer.activity == (int)MJActivityType.QiangGangHu)
         {
             foreach(var each in list)
             {
                 foreach(Transform t in each.transform)
                 {
-                    MJCardInfo eachCardInfo = t.gameObject.GetComponent<Mahjong>().data;
+                    Network.Message.MJCardInfo eachCardInfo = t.gameObject.GetComponent<Mahjong>().data;
                     if(eachCardInfo.cardColor == vo.answer.card.cardColor && eachCardInfo.count == vo.answer.card.count)
                     {
                         cardObj.transform.parent = each.transform;

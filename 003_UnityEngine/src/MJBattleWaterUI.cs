@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using System.Collections.Generic;
 using Network.Message;
 using DG.Tweening;
-using DG.Tweening.Core;
 
 /// <summary>
 /// Screen listing every scoring event of the round with the money each one moved, its total and the

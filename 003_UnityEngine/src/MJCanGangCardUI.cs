@@ -34,7 +34,7 @@ public class MJCanGangCardUI : UIBase
         MJRoomRequest.DoMJClientActivityRequest(
             GameManager.Instance.NetworkManager, 
             roomState.MJLocalPlayer.getId(),
-            (int)MJActivityID.ActPong,
+            (int)MJActivityType.AnGang,
             data,cardItem.GetOrAdd<Mahjong>().activityIndex );
         // Clears the action flag so no second claim is made before the panel closes.
         roomState.canDoAction = false;

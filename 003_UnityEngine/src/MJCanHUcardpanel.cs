@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Common.Vector;
 using Network.Message;
 
 /// <summary>

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
-using DeJson;
 using DG.Tweening;
-using Games;
-using Games.GlobalDefine;
 using NIM.Team;
 using UnityEngine;
 using UnityEngine.UI;

@@ -159,22 +159,20 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
 
     private void UpdateShowSenceObjInfo(MJRoomStatusAction action) {
         switch (action.Message.roomStatus) {
-            case MJRoomStatus.W_DEALCARD:
+            case MJRoomStatus.MJR_NONE:
                 break;
-            case MJRoomStatus.W_ENTER:
+            case MJRoomStatus.READY:
                 break;
-            case MJRoomStatus.W_READY:
+            case MJRoomStatus.DISPATCHER_CARD:
                 break;
-            case MJRoomStatus.W_HOLDCARD:
-                break;
-            case MJRoomStatus.OUCARD:
+            case MJRoomStatus.PLAY:
                 if (roomState.bossUID != 0) {
                     ShowActionDirection(roomState.bossUID, false);
                 }
                 break;
-            case MJRoomStatus.W_SKYEND:
+            case MJRoomStatus.LIU_JU:
                 break;
-            case MJRoomStatus.W_END:
+            case MJRoomStatus.OVER:
                 break;
         }
     }
@@ -385,7 +383,7 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
     void UpdateHoldCards(MJRoomHoldCardsAction action) {
         ReStartGame();
         OnInitBase();
-        if (roomState.curRoomState == MJRoomStatus.W_HOLDCARD) {
+        if (roomState.curRoomState == MJRoomStatus.DISPATCHER_CARD) {
             if (START_GAME != null) {
                 START_GAME(roomState.bossUID);
             }
@@ -408,7 +406,7 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
         for (int i = 0; i < 4; i++) {
             if (i == 3) {
                 tweener = PointList[i].transform.DOLocalMoveY(-5.85f, 0.2f, false).OnComplete(() => {
-                    if (roomState.curRoomState == MJRoomStatus.W_HOLDCARD) {
+                    if (roomState.curRoomState == MJRoomStatus.DISPATCHER_CARD) {
                         Debug.Log("*****************************开始发牌***************************************");
                         InvokeRepeating("DistributeMJ", 0.1f, 0.1f);
                     }
@@ -780,12 +778,12 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
     }
     private void DoActionByPlayerStatus(MJPlayerStatus status, int uid = 0) {
         switch (status) {
-            case MJPlayerStatus.TIPDEP_CARDS:
+            case MJPlayerStatus.CHANGE_CARD_ING:
                 if (uid == roomState.MJLocalPlayer.getId()) {
                     TipChangeMahjong();
                 }
                 break;
-            case MJPlayerStatus.DEP_CARDS:
+            case MJPlayerStatus.CHANGE_CARD_OK:
                 if (uid != roomState.MJLocalPlayer.getId()) {
                     SetMahjongInScene(roomState.getTruePoint(uid));
                 } else {
@@ -885,21 +883,21 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
     /// </summary>
     public void ChangeMahjongRuleDisplay() {
         MJChangeCardsWay changeCardsWay = roomState.changeCardsWay;
-        if (changeCardsWay == MJChangeCardsWay.ANTICLOCKWISE) {
+        if (changeCardsWay == MJChangeCardsWay.COUNTER_CLOCK_WISE) {
             tweener = CenterPoint.transform.DOLocalRotate(new Vector3(0, 90f, 0), 1.5f, RotateMode.Fast).OnComplete(() => {
                 DestroyCenterPointChild();
                 GetchangeMahjong();
                 MJRotateCardPanel.CloseUI();
             });
         }
-        if (changeCardsWay == MJChangeCardsWay.SHUNZHEN) {
+        if (changeCardsWay == MJChangeCardsWay.CLOCK_WISE) {
             tweener = CenterPoint.transform.DOLocalRotate(new Vector3(0, -90f, 0), 1.5f, RotateMode.Fast).OnComplete(() => {
                 DestroyCenterPointChild();
                 GetchangeMahjong();
                 MJRotateCardPanel.CloseUI();
             });
         }
-        if (changeCardsWay == MJChangeCardsWay.DUIHUAN) {
+        if (changeCardsWay == MJChangeCardsWay.IS_ON) {
             StartCoroutine(FacetoFaceChangeCard());
         }
     }
@@ -1212,11 +1210,11 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
         }
         int num = v ? 2 : 3;
         vo.cardNum = num + 1;
-        if (answer.activity == (int) MJOperateType.BaGang) {
+        if (answer.activity == (int) MJActivityType.BaGang) {
             num = 1;
             vo.cardNum = num;
         }
-        if (answer.activity == (int) MJOperateType.AnGang) {
+        if (answer.activity == (int) MJActivityType.AnGang) {
             num = 4;
         }
         if (dirsit == 0) {
@@ -1324,7 +1322,7 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
                 }
             }
             sort();
-        } else if (answer.activity == (int) MJResultType.GangShangHua) {
+        } else if (answer.activity == (int) MJActivityType.GangShangHua) {
             if (answer.uid == roomState.MJLocalPlayer.getId()) {
                 var outCardObj = mahjongObjList.Find(x => x.GetComponent<Mahjong>().data.cardColor == answer.card.cardColor && x.GetComponent<Mahjong>().data.count == answer.card.count);
                 var obj = outCardObj;
@@ -1367,7 +1365,7 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
     /// </summary>
     public void DestroyDiscardMj(MJClientActivityNotify answer) {
         var cardplayerdir = roomState.getTruePoint(answer.cardPlayerUid);
-        if (answer.activity == (int) MJResultType.QiangGangHu) {
+        if (answer.activity == (int) MJActivityType.QiangGangHu) {
             foreach (var mjdata in regionPointList[cardplayerdir].transform) {
                 foreach (var objdata in ((Transform) mjdata).transform) {
                     Mahjong mj = ((Transform) objdata).gameObject.GetComponent<Mahjong>();
@@ -1531,7 +1529,7 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
         sort();
         ResetHandCardState();
         CheckCanOutCard();
-        if (roomState.curRoomState == MJRoomStatus.OUCARD) {
+        if (roomState.curRoomState == MJRoomStatus.PLAY) {
             ShowActionDirection(action.Message.operablePlayerUid);
         }
         // Puts the last-discard marker back on the newest discard of the seat whose card can still
@@ -1584,7 +1582,7 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
                 tempCardObj.transform.localPosition = Vector3.zero;
                 SenceObjectManager.Instance.hupaiPointNumDic[dir]++;
                 tempCardObj.transform.localRotation = Quaternion.Euler(0, 0, 180);
-                if (huInfo.huPosition == MJHuPosition.DOUBLE_UP) {
+                if (huInfo.huPosition == MJHuPosition.VICE) {
                     var material = (tempCardObj.transform.GetComponent<MeshRenderer>()).material;
                     Color basecolor = material.color;
                     basecolor.a = 0.6f;

@@ -1,5 +1,4 @@
 using Network.Message;
-using Net.NorteRa;
 public class MJRemotePlayerInfo : MJPlayerInfo
 {
     RemotePlayer playerInfo;
@@ -8,7 +7,7 @@ public class MJRemotePlayerInfo : MJPlayerInfo
     /// <summary>
     /// Defaults to _1 until the server sets it.
     /// </summary>
-    public MJCardColor Que = MJCardColor._1;
+    public MJCardColor Que = MJCardColor.MJ_COLOR_NONE;
     public int holdCardSize;
     public int playerType;
     public int Jifen;

@@ -326,7 +326,7 @@ public class MJResultUI : UIBase
     {
         // A player who has already left the room goes back to the lobby instead of only closing
         // this screen.
-        if (roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.Exited)
+        if (roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.LOSE)
         {
             OnClickGotoHall();
         } else
@@ -360,7 +360,7 @@ public class MJResultUI : UIBase
         img_win.SetActive(isWin);
         img_lose.SetActive(!isWin);
         // An exited player gets only the back-to-lobby button, whatever the round.
-        if (roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.Exited)
+        if (roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.LOSE)
         {
             finnalBattlePanel.SetActive(false);
             btn_next.gameObject.SetActive(false);

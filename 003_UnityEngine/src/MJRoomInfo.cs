@@ -1,5 +1,4 @@
 using Network.Message;
-using Net.NorteRa;
 
 public class MJRoomInfo
 {

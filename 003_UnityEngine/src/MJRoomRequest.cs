@@ -79,7 +79,7 @@ public static class MJRoomRequest
         // request id.
         Network.Message.MJBattleBillingDetailRequest request = new Network.Message.MJBattleBillingDetailRequest();
         request.uid = uid;
-        networkManager.Send(MaJiangCommandID.MJ_BBDE_MAIL_SC_REQUEST, request);
+        networkManager.Send(MaJiangCommandID.MJ_BATTLE_BILLING_DETAIL_REQUEST, request);
     }
 
     /// <summary>

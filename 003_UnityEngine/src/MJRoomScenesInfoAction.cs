@@ -39,7 +39,7 @@ public class MJRoomScenesInfoAction : PlayAction
         }
         // canDoAction is set here only in the SEND_CARD status. It is true for the operable player
         // who has not yet clicked a card to play.
-        if (roomtstate.curRoomState == MJRoomStatus.SEND_CARD)
+        if (roomtstate.curRoomState == MJRoomStatus.PLAY)
         {
             roomtstate.canDoAction = (Message.operablePlayerUid == roomtstate.MJLocalPlayer.getId()) && (!Message.clickOutCard);
         }

@@ -190,7 +190,7 @@ public class MJRoomState : RoomState
         }
         else
         {
-            return MJPlayerStatus.UNKOWN;
+            return MJPlayerStatus.MJ_NONE;
         }
     }
 

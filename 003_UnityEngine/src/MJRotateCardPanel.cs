@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Newtonsoft.Json;
-using Sys_NiuniuMessage;
 using Network.Message;
 
 /// <summary>
@@ -45,9 +44,9 @@ public class MJRotateCardPanel : UIBase
         TitleText.gameObject.SetActive(true);
         // Only the icon matching the given direction is active; an unlisted value leaves all three
         // icons hidden.
-        clockwiseObj.SetActive(way==MJChangeCardsWay.MJ_CHANGECARDS_CLOCKWISE);
-        anticlockwiseObj.SetActive(way==MJChangeCardsWay.MJ_CHANGECARDS_ANTICLOCKWISE);
-        facetofaceObj.SetActive(way==MJChangeCardsWay.MJ_CHANGECARDS_FACETOFACE);
+        clockwiseObj.SetActive(way==MJChangeCardsWay.CLOCK_WISE);
+        anticlockwiseObj.SetActive(way==MJChangeCardsWay.COUNTER_CLOCK_WISE);
+        facetofaceObj.SetActive(way==MJChangeCardsWay.IS_ON);
         ShowRuleTextByEnum(way);
         Debug.Log("换牌方式是："+StringManager.Instance.GetChangeCardsWayStr(way));
     }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Network.Message;
-using electric;
 
 public class Mahjong : MonoBehaviour {
 	public bool isGetCard = false;

@@ -192,7 +192,7 @@ public class MahjongGameSceneUI : UIBase
     {
         // Once the local player's status is MJ_PS_End, start and share stay hidden whatever show
         // asks for.
-        if (roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.MJ_PS_End)
+        if (roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.LOSE)
         {
             btn_startGame.gameObject.SetActive(false);
             FenXiangButton.gameObject.SetActive(false);
@@ -595,11 +595,11 @@ public class MahjongGameSceneUI : UIBase
     void ExitButtonOnClick()
     {
         ///处理逻辑：需要区分是否进入游戏还是没有进入游戏，进入游戏才有权限发送投票退出请求
-        if (roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.MJ_PS_End)
+        if (roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.LOSE)
         {
             PlayerRequest.PlayerExitRoomRequest(GameManager.Network);
         }
-        else if (roomState.curRoomState == MJRoomStatus.MJ_RS_PREPARE && roomState.GetYDRRoomInfo().crrentJu == 0)
+        else if (roomState.curRoomState == MJRoomStatus.READY && roomState.GetYDRRoomInfo().crrentJu == 0)
         {
             PlayerRequest.PlayerExitRoomRequest(GameManager.Network);
         }
@@ -755,21 +755,21 @@ public class MahjongGameSceneUI : UIBase
     /// </summary>
     void DetermineDiscardwanOnClick()
     {
-        roomState.MJLocalPlayer.Que = MJCardColor.MJ_CC_WAN;
+        roomState.MJLocalPlayer.Que = MJCardColor.WAN;
         SendDetermineDiscardRequest();
         SetMyQueImage(roomState.MJLocalPlayer.Que);
     }
 
     void DetermineDiscardtiaoOnClick()
     {
-        roomState.MJLocalPlayer.Que = MJCardColor.MJ_CC_TIAO;
+        roomState.MJLocalPlayer.Que = MJCardColor.TIAO;
         SendDetermineDiscardRequest();
         SetMyQueImage(roomState.MJLocalPlayer.Que);
     }
 
     void DetermineDiscardtongOnClick()
     {
-        roomState.MJLocalPlayer.Que = MJCardColor.MJ_CC_TONG;
+        roomState.MJLocalPlayer.Que = MJCardColor.TONG;
         SendDetermineDiscardRequest();
         SetMyQueImage(roomState.MJLocalPlayer.Que);
     }
@@ -794,19 +794,19 @@ public class MahjongGameSceneUI : UIBase
         if (img != null)
         {
             img.gameObject.SetActive(true);
-            if (color == MJCardColor.MJ_CC_WAN)
+            if (color == MJCardColor.WAN)
             {
                 img.sprite = ResourceMgr.Load<Sprite>("HHMJ/RES/que_wan");
             }
-            else if (color == MJCardColor.MJ_CC_TIAO)
+            else if (color == MJCardColor.TIAO)
             {
                 img.sprite = ResourceMgr.Load<Sprite>("HHMJ/RES/que_tiao");
             }
-            else if (color == MJCardColor.MJ_CC_TONG)
+            else if (color == MJCardColor.TONG)
             {
                 img.sprite = ResourceMgr.Load<Sprite>("HHMJ/RES/que_tong");
             }
-            else if (color == MJCardColor.MJ_CC_UNKNOW)
+            else if (color == MJCardColor.MJ_COLOR_NONE)
             {
                 // Unknown hides the icon. Any colour not listed leaves the previous sprite.
                 img.transform.SetActive(false);
@@ -829,13 +829,13 @@ public class MahjongGameSceneUI : UIBase
         // only refreshes the round text.
         switch (roomState.MJLocalPlayer.gameStatus)
         {
-            case MJPlayerStatus.MJ_PS_READY:
+            case MJPlayerStatus.READY_ING:
                 RefreshStartGameButnShow(true);
                 break;
-            case MJPlayerStatus.MJ_PS_CHANGE_CARDS_P1:
+            case MJPlayerStatus.CHANGE_CARD_ING:
                 RefreshChangeCardButtonShow(true);
                 break;
-            case MJPlayerStatus.MJ_PS_SURE_QUE_P2:
+            case MJPlayerStatus.SURE_QUE_ING:
                 RefreshQueButtonShow(true);
                 break;
             default:
@@ -875,39 +875,39 @@ public class MahjongGameSceneUI : UIBase
         RoomStatusText.SetText(string.Empty);
         switch (action.Message.roomStatus)
         {
-            case MJRoomStatus.MJ_RS_PREPARE:
+            case MJRoomStatus.READY:
                 // In the prepare phase the start button shows only for a player whose status is
                 // still READY, so someone who has already pressed it does not see it again.
-                RefreshStartGameButnShow(roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.MJ_PS_READY);
+                RefreshStartGameButnShow(roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.READY_ING);
                 RefreshChangeCardButtonShow(false);
                 RefreshQueButtonShow(false);
                 RoomStatusText.SetText(string.Empty);
                 break;
-            case MJRoomStatus.MJ_RS_READY:
+            case MJRoomStatus.DISPATCHER_CARD:
                 RoomStatusText.SetText(string.Empty);
                 break;
-            case MJRoomStatus.MJ_RS_CHANGE_CARD:
+            case MJRoomStatus.CHANGE_CARD:
                 RefreshStartGameButnShow(false);
-                RefreshChangeCardButtonShow(roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.MJ_PS_CHANGE_CARDS_P1);
+                RefreshChangeCardButtonShow(roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.CHANGE_CARD_ING);
                 RefreshQueButtonShow(false);
                 RoomStatusText.SetText(string.Empty);
                 break;
-            case MJRoomStatus.MJ_RS_SURE_QUE:
+            case MJRoomStatus.SURE_QUE:
                 RefreshStartGameButnShow(false);
                 RefreshChangeCardButtonShow(false);
-                RefreshQueButtonShow(roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.MJ_PS_SURE_QUE_P2);
+                RefreshQueButtonShow(roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.SURE_QUE_ING);
                 RoomStatusText.SetText(string.Empty);
                 break;
-            case MJRoomStatus.MJ_RS_PLAYING:
+            case MJRoomStatus.PLAY:
                 RoomStatusText.SetText(string.Empty);
                 break;
-            case MJRoomStatus.MJ_RS_GAME_FINISH:
+            case MJRoomStatus.LIU_JU:
                 RoomStatusText.SetText(string.Empty);
                 RefreshStartGameButnShow(true);
                 RefreshChangeCardButtonShow(false);
                 RefreshQueButtonShow(false);
                 break;
-            case MJRoomStatus.MJ_RS_END:
+            case MJRoomStatus.OVER:
                 RoomStatusText.SetText(string.Empty);
                 RefreshStartGameButnShow(true);
                 RefreshChangeCardButtonShow(false);
@@ -978,11 +978,11 @@ public class MahjongGameSceneUI : UIBase
     /// </summary>
     void RefreshReadyButnShow()
     {
-        btn_startGame.gameObject.SetActive(roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.MJ_PS_READY);
-        btn_hsz.gameObject.SetActive(roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.MJ_PS_CHANGE_CARDS_P1);
-        btn_dingQueWan.gameObject.SetActive(roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.MJ_PS_SURE_QUE_P2);
-        btn_dingQueTiao.gameObject.SetActive(roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.MJ_PS_SURE_QUE_P2);
-        btn_dingQueTong.gameObject.SetActive(roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.MJ_PS_SURE_QUE_P2);
+        btn_startGame.gameObject.SetActive(roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.READY_ING);
+        btn_hsz.gameObject.SetActive(roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.CHANGE_CARD_ING);
+        btn_dingQueWan.gameObject.SetActive(roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.SURE_QUE_ING);
+        btn_dingQueTiao.gameObject.SetActive(roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.SURE_QUE_ING);
+        btn_dingQueTong.gameObject.SetActive(roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.SURE_QUE_ING);
     }
     #endregion
 

@@ -86,7 +86,7 @@ public class MahjongLogicManager
         list.Add(new tempData(MJCardColor.WAN, list3.Count));
         list.Sort(CompareByCount);
         //设置主导张的颜色
-        MJCardColor colorType = MJCardColor.UNKOWN;
+        MJCardColor colorType = MJCardColor.MJ_COLOR_NONE;
         // The list is walked from the largest count down and the last match wins, so this picks
         // the smallest suit that has more than 2 tiles. Example: counts 2,4,7 choose the suit with
         // 4.

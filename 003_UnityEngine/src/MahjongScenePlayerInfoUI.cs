@@ -330,33 +330,33 @@ public class MahjongScenePlayerInfoUI : UIBase
         Text_Ready.SetActive(true);
         switch (status)
         {
-            case MJPlayerStatus.None:
+            case MJPlayerStatus.MJ_NONE:
                 Text_Ready.SetText(L10N.Localize(string.Empty));
                 break;
-            case MJPlayerStatus.InTheRoom:
+            case MJPlayerStatus.READY_ING:
                 Text_Ready.SetText(L10N.Localize("准备中..."));
                 break;
-            case MJPlayerStatus.Ready:
+            case MJPlayerStatus.READY_OK:
                 Text_Ready.SetText(L10N.Localize("已准备"));
                 break;
-            case MJPlayerStatus.RecivedCards:
+            case MJPlayerStatus.CHANGE_CARD_ING:
                 Text_Ready.SetText(L10N.Localize(string.Empty));
                 break;
-            case MJPlayerStatus.ThreeCards:
+            case MJPlayerStatus.CHANGE_CARD_OK:
                 Text_Ready.SetText(L10N.Localize("已换三张"));
                 break;
-            case MJPlayerStatus.ReceiverHandCard:
+            case MJPlayerStatus.SURE_QUE_ING:
                 Text_Ready.SetText(L10N.Localize(string.Empty));
                 break;
-            case MJPlayerStatus.DingQue:
+            case MJPlayerStatus.SURE_QUE_OK:
                 Text_Ready.SetText(L10N.Localize("已定缺"));
                 break;
-            case MJPlayerStatus.Ting:
+            case MJPlayerStatus.PLAYING:
                 break;
-            case MJPlayerStatus.Again:
+            case MJPlayerStatus.LOSE:
                 break;
          }
-        TakeDefeatImage.SetActive(status == MJPlayerStatus.Again);
+        TakeDefeatImage.SetActive(status == MJPlayerStatus.LOSE);
     }
 
     /// <summary>

@@ -14,7 +14,7 @@ public class NimHandler {
     /// </summary>
     public static event Action<NimInviteTeamAnswer> Event_INVITE_TEAM_ANSWER;
 
-    [GameNetworkHandler(NimCommandID.COMMAND_INVITE_TEAM_ANSWER)]
+    [GameNetworkHandler(NimCommandID.INVITE_TEAM_ANSWER)]
     public void OnNimInviteTeamAnswer(NimInviteTeamAnswer answer)
     {
         if (Event_INVITE_TEAM_ANSWER != null)
@@ -31,7 +31,7 @@ public class NimHandler {
     /// Like the other group answers, nothing here checks the result. Subscribers must inspect the
     /// answer themselves.
     /// </summary>
-    [GameNetworkHandler(NimCommandID.COMMAND_KICK_MEMEBER_ANSWER)]
+    [GameNetworkHandler(NimCommandID.KICK_MEMEBER_ANSWER)]
     public void OnNimKickMemeberAnswer(NimKickMemeberAnswer answer)
     {
         if (Event_KICK_MEMEBER_ANSWER != null)
@@ -44,7 +44,7 @@ public class NimHandler {
 
     public static event Action<NimCreateTeamAnswer> Event_CREATE_TEAM_ANSWER;
 
-    [GameNetworkHandler(NimCommandID.COMMAND_CREATE_TEAM_ANSWER)]
+    [GameNetworkHandler(NimCommandID.CREATE_TEAM_ANSWER)]
     public void OnNimCreateTeamAnswer(NimCreateTeamAnswer answer)
     {
         if (Event_CREATE_TEAM_ANSWER != null)
@@ -61,7 +61,7 @@ public class NimHandler {
     /// Friend deletion answers come through the group command set, NimCommandID, like the team
     /// answers above.
     /// </summary>
-    [GameNetworkHandler(NimCommandID.COMMAND_DEL_FRIEND_ANSWER)]
+    [GameNetworkHandler(NimCommandID.DEL_FREINED_ANSWER)]
     public void OnNimDelFriendAnswer(NimDelFriendAnswer answer) {
 
         if (Event_DEL_FREINED_ANSWER != null)

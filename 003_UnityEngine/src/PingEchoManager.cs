@@ -103,7 +103,7 @@ public class PingEchoManager : MonoBehaviour
 				{
 					Debug.LogException(message);
 				}
-				MessageBox.MsgBox4(L10N.Localize("您的网络开了小差儿，请重新连接！"), isgray: true, delegate
+				MessageBox.MsgBox4(L10N.Localize("您的网络开了小差儿，请重新连接！"), LookOrDo: true, delegate
 				{
 					StreamingSceneManager.LoadingScene("Empty", null, delegate
 					{

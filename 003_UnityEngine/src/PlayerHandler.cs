@@ -14,7 +14,7 @@ using NIM.User;
 public class PlayerHandler
 {
 
-    [GameNetworkHandler(CommandID.GAME_ENTER_HALL_ANSWER)]
+    [GameNetworkHandler(CommandID.ENTER_GAMEHALL_ANSWER)]
     public void OnEnterGameAnswer(EnterGameHallAnswer answer)
     {
         // A waiting reply carries no player data yet, so nothing is stored and no state change
@@ -63,7 +63,7 @@ public class PlayerHandler
     }
 
     public static event Action<QuickMessageNotify> Event_QUICK_MESSAGE_NOTITY;
-    [GameNetworkHandler(CommandID.GAME_QUICK_MESSAGE_NOTIFY)]
+    [GameNetworkHandler(CommandID.QUICK_MESSAGE_NOTITY)]
     public void OnQuickMessageNotify(QuickMessageNotify answer)
     {
         if (Event_QUICK_MESSAGE_NOTITY != null)
@@ -74,7 +74,7 @@ public class PlayerHandler
 
 
     public static event Action<RemoteRoomInfo> EVENT_CREATE_ROOM_COMPLETE;
-    [GameNetworkHandler(CommandID.GAME_CREATE_ROOM_ANSWER)]
+    [GameNetworkHandler(CommandID.CREATE_ROOM_ANSWER)]
     public void OnCreateRoomAnswer(CreateRoomAnswer answer)
     {
         // Only result 0 raises the completion event; any other result is dropped silently here.
@@ -95,7 +95,7 @@ public class PlayerHandler
     }
 
 
-    [GameNetworkHandler(CommandID.GAME_ENTER_ROOM_ANSWER)]
+    [GameNetworkHandler(CommandID.ENTER_ROOM_ANSWER)]
     public void OnEnterRoomAnswer(EnterRoomAnswer answer)
     {
 
@@ -150,7 +150,7 @@ public class PlayerHandler
         }
     }
 
-    [GameNetworkHandler(CommandID.GAME_ENTER_ROOM_NOTITY)]
+    [GameNetworkHandler(CommandID.PLAYER_ENTER_ROOM_NOTIFY)]
     public void OnPlayerEnterRoomNotity(PlayerEnterRoomNotity answer)
     {
 
@@ -165,7 +165,7 @@ public class PlayerHandler
     }
 
 
-    [GameNetworkHandler(CommandID.GAME_GIFT_TO_FRIEND_ANSWER)]
+    [GameNetworkHandler(CommandID.GIFT_FIREND_GOLD_ANSWER)]
     public void OnGiftToFriendAnswer(GiftToFriendAnswer answer)
     {
         if (answer.result == 0)
@@ -174,7 +174,7 @@ public class PlayerHandler
         }
     }
 
-    [GameNetworkHandler(CommandID.GAME_ENTER_ROUND_NOTITY)]
+    [GameNetworkHandler(CommandID.ENTER_ROUND_NOTIFY)]
     public void OnPlayerEnterRoundNotify(EnterRoundNotify notify)
     {
         // The action queue starts paused while a scene is loading so queued round actions do not
@@ -191,26 +191,26 @@ public class PlayerHandler
     }
 
     public static event Action Event_UPDATE_PLAYER_DATA;
-    [GameNetworkHandler(CommandID.GAME_MODIFY_ATTRIB_ANSWER)]
+    [GameNetworkHandler(CommandID.PLAYER_MODIFY_ATTRIB_VALUE)]
     public void OnModifyAttribAnswer(ModifyAttribAnswer answer)
     {
         // Unknown attribute types change nothing, but the update event still fires.
         switch (answer.type)
         {
-            case AtrribType.AT_GOLD:
+            case AtrribType.GOLD:
                 // The cast truncates answer.data to int; values beyond int range wrap.
                 GameManager.Instance.DataPool.localPlayerInfo.gold = (int)answer.data;
                 break;
-            case AtrribType.AT_MONEY:
+            case AtrribType.MONEY:
                 GameManager.Instance.DataPool.localPlayerInfo.money = (int)answer.data;
                 break;
-            case AtrribType.AT_ROOM_CARD:
+            case AtrribType.ROOMCARD:
                 GameManager.Instance.DataPool.localPlayerInfo.roomcard = (int)answer.data;
                 break;
-            case AtrribType.AT_COMMISSION_GOLD:
+            case AtrribType.COMMISSION_GOLD:
                 GameManager.Instance.DataPool.localPlayerInfo.commission_gold = (int)answer.data;
                 break;
-            case AtrribType.AT_COMMISSION_MONEY:
+            case AtrribType.COMMISSION_MONEY:
                 GameManager.Instance.DataPool.localPlayerInfo.commission_money = (int)answer.data;
                 break;
             default:
@@ -222,7 +222,7 @@ public class PlayerHandler
         }
     }
 
-    [GameNetworkHandler(CommandID.GAME_EXIT_ROOM_NOTITY)]
+    [GameNetworkHandler(CommandID.PLAYER_EXIT_ROOM_NOTIFY)]
     public void OnPlayerExitRoomNotity(PlayerExitRoomNotity answer)
     {
         // Same null-state assumption as the enter-room notify.
@@ -251,7 +251,7 @@ public class PlayerHandler
     }
 
     public static event Action<PlayerDismissRoomNotity> Event_PLAYER_DISMISS_ROOM;
-    [GameNetworkHandler(CommandID.GAME_PLAYER_DISMISS_ROOM_NOTIFY)]
+    [GameNetworkHandler(CommandID.PLAYER_DISMISS_ROOM_NOTITY)]
     public void OnPlayerDismissRoomNotity(PlayerDismissRoomNotity answer)
     {
         // A new dismiss request starts a fresh vote table, with the requester counted as agreeing.
@@ -266,7 +266,7 @@ public class PlayerHandler
     }
 
     public static event Action<PlayerDismissRoomReplyNotity> Event_PLAYER_DISMISS_ROOM_REPLY;
-    [GameNetworkHandler(CommandID.GAME_DISMISS_ROOM_REPLY_NOTIFY)]
+    [GameNetworkHandler(CommandID.PLAYER_DISMISS_ROOM_REPLY_NOTITY)]
     public void OnPlayerDismissRoomReplyNotity(PlayerDismissRoomReplyNotity answer)
     {
         // Assumes a vote table already exists from a dismiss request or full vote info; if it is
@@ -279,7 +279,7 @@ public class PlayerHandler
         }
     }
 
-    [GameNetworkHandler(CommandID.GAME_ALL_DISMISS_ROOM_INFO_NOTIFY)]
+    [GameNetworkHandler(CommandID.PLAYER_ALL_DISMISS_ROOM_VOTE_RESULT_NOTIFY)]
     public void OnAllDismissRoomVoteInfoNotify(AllDismissRoomVoteInfoNotify answer)
     {
         // The full vote snapshot replaces any partial table; a duplicate uid keeps the last
@@ -291,7 +291,7 @@ public class PlayerHandler
         }
     }
 
-    [GameNetworkHandler(CommandID.GAME_DISMISS_ROOM_NOTIFY)]
+    [GameNetworkHandler(CommandID.DISMISS_ROOM_NOTITY)]
     public void OnDismissRoomNotity(DismissRoomNotity answer)
     {
 
@@ -303,7 +303,7 @@ public class PlayerHandler
     }
 
     public static event Action<DismissRoomVoteResultNotity> Event_DISMISS_ROOM_VOTE_RESULT_NOTIFY;
-    [GameNetworkHandler(CommandID.GAME_DISMISS_ROOM_VOTE_RESULT_NOTIFY)]
+    [GameNetworkHandler(CommandID.DISMISS_ROOM_VOTE_RESULT_NOTIFY)]
     public void OnDismissRoomVoteResultNotity(DismissRoomVoteResultNotity answer)
     {
         // The vote is over either way, so the table is cleared before acting on the result.
@@ -324,7 +324,7 @@ public class PlayerHandler
 
 
     public static event Action<BuyGoodsAnswer> Event_BUY_GOODS_ANSWER;
-    [GameNetworkHandler(CommandID.GAME_BUY_GOODS_ANSWER)]
+    [GameNetworkHandler(CommandID.BUY_GOODS_ANSWER)]
     public void OnBuyGoodsAnswer(BuyGoodsAnswer answer)
     {
         if (Event_BUY_GOODS_ANSWER != null)
@@ -334,7 +334,7 @@ public class PlayerHandler
     }
 
     public static event Action<PlayGiftLogAnswer> Event_GIFT_WATER_ANSWER;
-    [GameNetworkHandler(CommandID.GAME_PLAY_GIFT_LOG_ANSWER)]
+    [GameNetworkHandler(CommandID.GIFT_LOG_ANSWER)]
     public void OnPlayGameLogAnswer(PlayGiftLogAnswer answer)
     {
         if (Event_GIFT_WATER_ANSWER != null)
@@ -344,7 +344,7 @@ public class PlayerHandler
     }
 
     public static event Action<List<PlayGameLog>> Event_BATTLE_WATER_ANSWER;
-    [GameNetworkHandler(CommandID.GAME_PLAY_GAME_LOG_ANSWER)]
+    [GameNetworkHandler(CommandID.PLAY_GAME_LOG_ANSWER)]
     public void OnPlayGameLogAnswer(PlayGameLogAnswer answer)
     {
 
@@ -356,7 +356,7 @@ public class PlayerHandler
     }
 
     public static event Action<GetFriendListAnswer> Event_GET_FRIENDS_ANSWER;
-    [GameNetworkHandler(CommandID.GAME_GET_FRIEND_LIST_ANSWER)]
+    [GameNetworkHandler(CommandID.GET_FRIENDS_ANSWER)]
     public void OnGetFriendListAnswer(GetFriendListAnswer answer)
     {
         // The FriendInfo objects built here are not kept anywhere.
@@ -374,13 +374,13 @@ public class PlayerHandler
     }
 
     public static event Action<DeleteFriendAnswer> Event_DEL_FRIEND_ANSWER;
-    [GameNetworkHandler(CommandID.GAME_DEL_FRIEND_ANSWER)]
+    [GameNetworkHandler(CommandID.DEL_FRIEND_ANSWER)]
     public void OnDeleteFriendAnswer(DeleteFriendAnswer answer)
     {
     }
 
     public static event Action<GetFriendDataAnswer> Event_GET_FRIEND_DATA_ANSWER;
-    [GameNetworkHandler(CommandID.GAME_GET_FRIEND_DATA_ANSWER)]
+    [GameNetworkHandler(CommandID.GET_FRIEND_DATA_ANSWER)]
     public void OnGetFriendDataAnswer(GetFriendDataAnswer answer)
     {
         if (Event_GET_FRIEND_DATA_ANSWER != null)
@@ -390,7 +390,7 @@ public class PlayerHandler
     }
 
     public static event Action<GetStrangersAnswer> Event_GET_STRANGERS_ANSWER;
-    [GameNetworkHandler(CommandID.GAME_GET_STRANGERS_ANSWER)]
+    [GameNetworkHandler(CommandID.GET_STRANGERS_ANSWER)]
     public void OnGetStrangersAnswer(GetStrangersAnswer answer)
     {
 
@@ -408,24 +408,24 @@ public class PlayerHandler
     }
 
     public static event Action<CreateGroupAnswer> Event_CREATE_GROUP_ANSWER;
-    [GameNetworkHandler(CommandID.GAME_CREATE_GROUP_ANSWER)]
+    [GameNetworkHandler(CommandID.CREATE_GROUP_ANSWER)]
     public void OnCreateGroupAnswer(CreateGroupAnswer answer)
     {
     }
 
     public static event Action Event_GROUP_LIST_ANSWER;
-    [GameNetworkHandler(CommandID.GAME_GROUP_LIST_ANSWER)]
+    [GameNetworkHandler(CommandID.GROUP_LIST_ANSWER)]
     public void OnGroupListAnswer(GroupListAnswer answer)
     {
     }
 
-    [GameNetworkHandler(CommandID.GAME_GROUP_INFO_ANSWER)]
+    [GameNetworkHandler(CommandID.GROUP_INFO_ANSWER)]
     public void OnGroupInfoAnswer(GroupInfoAnswer answer)
     {
 
     }
 
-    [GameNetworkHandler(CommandID.GAME_INVITE_JOIN_GROUP_REQUEST_ANSWER)]
+    [GameNetworkHandler(CommandID.INVITE_JION_GROUP_ANSWER)]
     public void OnInviteJoinGroupRequestAnswer(InviteJoinGroupRequestAnswer answer)
     {
         if (answer.result == 0)
@@ -441,36 +441,36 @@ public class PlayerHandler
     }
 
     public static event Action<string> Event_PLAYER_JOIN_GROUP_NOTIFY;
-    [GameNetworkHandler(CommandID.GAME_PLAYER_JOIN_GROUP_NOTIFY)]
+    [GameNetworkHandler(CommandID.PLAYER_JOIN_GROUP_NOTIFY)]
     public void OnPlayerJoinGroupNotify(PlayerJoinGroupNotify answer)
     {
     }
 
     public static event Action NEW_MEMBER_JOIN_GROUP_NOTIFY;
-    [GameNetworkHandler(CommandID.GAME_NEW_MEMBER_JOIN_GROUP_NOTIFY)]
+    [GameNetworkHandler(CommandID.NEW_MEMBER_JOIN_GROUP_NOTIFY)]
     public void OnNewMemberJoinGroupNotify(NewMemberJoinGroupNotify answer)
     {
     }
 
     public static event Action<string> Event_KICK_GROUP_MEMBER_NOTIFY;
-    [GameNetworkHandler(CommandID.GAME_KICK_GROUP_MEMBER_NOTIFY)]
+    [GameNetworkHandler(CommandID.KICK_GROUP_MEMBER_NOTIFY)]
     public void OnKickGroupMemberNotify(KickGroupMemberNotify answer)
     {
     }
 
-    [GameNetworkHandler(CommandID.GAME_MEMBER_EXIT_GROUP_NOTIFY)]
+    [GameNetworkHandler(CommandID.GROUP_MEMBER_EXIT_NOTIFY)]
     public void OnMemberExitGroupNotify(MemberExitGroupNotify answer)
     {
 
     }
 
     public static event Action Event_REMOTE_PLAYER_MEMBER_EXIT_NOTIFY;
-    [GameNetworkHandler(CommandID.GAME_REMOTE_PLAYER_EXIT_GROUP_NOTIFY)]
+    [GameNetworkHandler(CommandID.REMOTE_PLAYER_MEMBER_EXIT_NOTIFY)]
     public void OnRemotePlayerExitGroupNotify(RemotePlayerExitGroupNotify answer)
     {
     }
 
-    [GameNetworkHandler(CommandID.GAME_BIND_GAME_ACCOUNT_NOTIFY)]
+    [GameNetworkHandler(CommandID.BIND_GAME_ACCOUNT_NOTIFY)]
     public void OnBindGameAccountNotify(BindGameAccountNotify notify)
     {
         if (notify.bind)

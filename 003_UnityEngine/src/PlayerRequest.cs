@@ -18,7 +18,7 @@ public static class PlayerRequest
 
 	public static void DoPlayerEnterGame(this NetworkManager networkManager)
 	{
-		networkManager.Send(CommandID.ENTER_GAME, new EnterGameHallRequest(), CommandID.ENTER_GAME_REPLY);
+		networkManager.Send(CommandID.ENTER_GAMEHALL_REQUEST, new EnterGameHallRequest(), CommandID.ENTER_GAMEHALL_ANSWER);
 	}
 
 	public static void CreateRoomRequest(this NetworkManager networkManager, int type, int subtype, List<int> playtypeList, int baseNum, int MaxManNum, string teamId, int extId = 0)
@@ -32,40 +32,40 @@ public static class PlayerRequest
 		createRoomRequest.basescore = baseNum;
 		createRoomRequest.maxplayer = MaxManNum;
 		createRoomRequest.gId = teamId;
-		networkManager.Send(CommandID.CREATE_ROOM, createRoomRequest, CommandID.CREATE_ROOM_REPLY);
+		networkManager.Send(CommandID.CREATE_ROOM_REQUEST, createRoomRequest, CommandID.CREATE_ROOM_ANSWER);
 	}
 
 	public static void EnterRoomRequest(this NetworkManager networkManager, int roomId)
 	{
 		EnterRoomRequest enterRoomRequest = new EnterRoomRequest();
 		enterRoomRequest.roomId = roomId;
-		networkManager.Send(CommandID.ENTER_ROOM, enterRoomRequest, CommandID.ENTER_ROOM_REPLY);
+		networkManager.Send(CommandID.ENTER_ROOM_REQUEST, enterRoomRequest, CommandID.ENTER_ROOM_ANSWER);
 	}
 
 	public static void SendQuickMessageRequest(this NetworkManager networkManager, int index)
 	{
 		SendQuickMessageRequest sendQuickMessageRequest = new SendQuickMessageRequest();
 		sendQuickMessageRequest.msgId = index;
-		networkManager.Send(CommandID.SEND_QUICK_MSG, sendQuickMessageRequest);
+		networkManager.Send(CommandID.SEND_QUICK_MESSAGE_REQUEST, sendQuickMessageRequest);
 	}
 
 	public static void PlayerExitRoomRequest(this NetworkManager networkManager)
 	{
 		PlayerExitRoomRequest playerExitRoomRequest = new PlayerExitRoomRequest();
-		networkManager.Send(CommandID.PLAYER_EXIT_ROOM, playerExitRoomRequest);
+		networkManager.Send(CommandID.PLAYER_EXIT_ROOM_REQUEST, playerExitRoomRequest);
 	}
 
 	public static void PlayerDismissRoomRequest(this NetworkManager networkManager)
 	{
 		PlayerDismissRoomRequest playerDismissRoomRequest = new PlayerDismissRoomRequest();
-		networkManager.Send(CommandID.PLAYER_APPLY_DISMISS, playerDismissRoomRequest);
+		networkManager.Send(CommandID.PLAYER_DISMISS_ROOM_REQUEST, playerDismissRoomRequest);
 	}
 
 	public static void PlayerDismissRoomReplyRequest(this NetworkManager networkManager, bool result)
 	{
 		PlayerDismissRoomReplyRequest playerDismissRoomReplyRequest = new PlayerDismissRoomReplyRequest();
 		playerDismissRoomReplyRequest.result = result;
-		networkManager.Send(CommandID.PLAYER_DISMISS_REPLY, playerDismissRoomReplyRequest);
+		networkManager.Send(CommandID.PLAYER_DISMISS_ROOM_REPLY_REQUEST, playerDismissRoomReplyRequest);
 	}
 
 	public static void BuyGoodsRequest(this NetworkManager networkManager, string code, int count)
@@ -73,7 +73,7 @@ public static class PlayerRequest
 		BuyGoodsRequest buyGoodsRequest = new BuyGoodsRequest();
 		buyGoodsRequest.code = code;
 		buyGoodsRequest.count = count;
-		networkManager.Send(CommandID.BUY_GOOD, buyGoodsRequest);
+		networkManager.Send(CommandID.BUY_GOODS_REQUEST, buyGoodsRequest);
 	}
 
 	public static void PlayerGetFriendListRequest(this NetworkManager networkManager)
@@ -124,7 +124,7 @@ public static class PlayerRequest
 	{
 		NimAgreeAddFriendRequest nimAgreeAddFriendRequest = new NimAgreeAddFriendRequest();
 		nimAgreeAddFriendRequest.uid = uid;
-		networkManager.Send(NimCommandID.NIM_AGREE_ADD_FRIEND, nimAgreeAddFriendRequest);
+		networkManager.Send(NimCommandID.AGREE_ADD_FREINED_REQUEST, nimAgreeAddFriendRequest);
 	}
 
 	/// <summary>
@@ -140,14 +140,14 @@ public static class PlayerRequest
 		{
 			NimDelFriendRequest nimDelFriendRequest = new NimDelFriendRequest();
 			nimDelFriendRequest.uid = uid;
-			networkManager.Send(NimCommandID.NIM_DEL_FRIEND, nimDelFriendRequest);
+			networkManager.Send(NimCommandID.DEL_FREINED_REQUEST, nimDelFriendRequest);
 		}
 	}
 
 	public static void GetStrangersRequest(this NetworkManager networkManager)
 	{
 		GetStrangersRequest getStrangersRequest = new GetStrangersRequest();
-		networkManager.Send(CommandID.GET_STRANGERS, getStrangersRequest);
+		networkManager.Send(CommandID.GET_STRANGERS_REQUEST, getStrangersRequest);
 	}
 
 	public static void GroupListRequest(this NetworkManager networkManager)
@@ -166,7 +166,7 @@ public static class PlayerRequest
 		{
 			NimCreateTeamRequest nimCreateTeamRequest = new NimCreateTeamRequest();
 			nimCreateTeamRequest.tname = name;
-			networkManager.Send(NimCommandID.NIM_CREATE_TEAM, nimCreateTeamRequest);
+			networkManager.Send(NimCommandID.CREATE_TEAM_REQUEST, nimCreateTeamRequest);
 		}
 	}
 
@@ -174,7 +174,7 @@ public static class PlayerRequest
 	{
 		GroupInfoRequest groupInfoRequest = new GroupInfoRequest();
 		groupInfoRequest.gid = gid;
-		networkManager.Send(CommandID.GROUP_INFO, groupInfoRequest, CommandID.GROUP_INFO_REPLY);
+		networkManager.Send(CommandID.GROUP_INFO_REQUEST, groupInfoRequest, CommandID.GROUP_INFO_ANSWER);
 	}
 
 	public static void InviteJoinGroupRequest(this NetworkManager networkManager, string groupid, string accid, int uid = 0)
@@ -189,7 +189,7 @@ public static class PlayerRequest
 			nimInviteTeamRequest.gid = groupid;
 			// Exactly one uid is appended, so a server invite covers a single member per call.
 			nimInviteTeamRequest.uid.Add(uid);
-			networkManager.Send(NimCommandID.NIM_INVITE_TEAM, nimInviteTeamRequest, NimCommandID.NIM_INVITE_TEAM_REPLAY);
+			networkManager.Send(NimCommandID.INVITE_TEAM_REQUEST, nimInviteTeamRequest, NimCommandID.INVITE_TEAM_ANSWER);
 		}
 	}
 
@@ -204,7 +204,7 @@ public static class PlayerRequest
 			NimKickMemeberRequest nimKickMemeberRequest = new NimKickMemeberRequest();
 			nimKickMemeberRequest.gid = groupid;
 			nimKickMemeberRequest.uid = uid;
-			networkManager.Send(NimCommandID.NIM_KICK_MEMEBER, nimKickMemeberRequest, NimCommandID.NIM_KICK_MEMEBER_REPLAY);
+			networkManager.Send(NimCommandID.KICK_MEMEBER_REQUEST, nimKickMemeberRequest, NimCommandID.KICK_MEMEBER_ANSWER);
 		}
 	}
 
@@ -218,7 +218,7 @@ public static class PlayerRequest
 		{
 			NimleaveTeamRequest nimleaveTeamRequest = new NimleaveTeamRequest();
 			nimleaveTeamRequest.gid = gid;
-			networkManager.Send(NimCommandID.NIM_LEAVE_TEAM, nimleaveTeamRequest);
+			networkManager.Send(NimCommandID.LEAVE_TEAM_REQUEST, nimleaveTeamRequest);
 		}
 	}
 
@@ -229,19 +229,19 @@ public static class PlayerRequest
 		// OverflowException before anything is sent.
 		giftToFriendRequset.sendToUid = int.Parse(sendToUid);
 		giftToFriendRequset.gold = gold;
-		networkManager.Send(CommandID.PKG_GIFT_TO_FRIEND, giftToFriendRequset, CommandID.PKG_GIFT_TO_FRIEND_RESPONSE);
+		networkManager.Send(CommandID.GIFT_FIREND_GOLD_REQUEST, giftToFriendRequset, CommandID.GIFT_FIREND_GOLD_ANSWER);
 	}
 
 	public static void PlayGameLogRequest(this NetworkManager networkManager)
 	{
 		PlayGameLogRequest playGameLogRequest = new PlayGameLogRequest();
-		networkManager.Send(CommandID.PLAYGAME_LOG, playGameLogRequest, CommandID.PLAYGAME_LOG_RESPONSE);
+		networkManager.Send(CommandID.PLAY_GAME_LOG_REQEUST, playGameLogRequest, CommandID.PLAY_GAME_LOG_ANSWER);
 	}
 
 	public static void PlayerGiftLogRequest(this NetworkManager networkManager, int type)
 	{
 		PlayerGiftLogRequest playerGiftLogRequest = new PlayerGiftLogRequest();
 		playerGiftLogRequest.type = type;
-		networkManager.Send(CommandID.PKG_GIFT_LOG, playerGiftLogRequest, CommandID.PKG_GIFT_LOG_RESPONSE);
+		networkManager.Send(CommandID.GIFT_LOG_REQEUST, playerGiftLogRequest, CommandID.GIFT_LOG_ANSWER);
 	}
 }

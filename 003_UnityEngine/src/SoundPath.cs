@@ -121,15 +121,15 @@ public class SoundPath
 
         // A colour outside these three adds no suffix, so the path ends in the folder plus the
         // point.
-        if (cardColor == Network.Message.MJCardColor.MJ_CC_COLOR_WAN)
+        if (cardColor == Network.Message.MJCardColor.WAN)
         {
             path += "wan";
         }
-        else if (cardColor == Network.Message.MJCardColor.MJ_CC_COLOR_TIAO)
+        else if (cardColor == Network.Message.MJCardColor.TIAO)
         {
             path += "tiao";
         }
-        else if (cardColor == Network.Message.MJCardColor.MJ_CC_COLOR_TONG)
+        else if (cardColor == Network.Message.MJCardColor.TONG)
         {
             path += "tong";
         }

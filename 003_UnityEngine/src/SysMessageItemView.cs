@@ -100,14 +100,14 @@ public class SysMessageItemView : MonoBehaviour
             else
             {
                 // Rows that cannot be answered are marked Read when displayed.
-                PlatformManager.Current.IMChatSDK.SetMsgStatus(info.Id, NIMSysMsgStatus.kNIMSysMsgStatusRead);
+                PlatformManager.Current.IMChatSDK.SetMsgStatus(info.Id, (int)NIMSysMsgStatus.kNIMSysMsgStatusRead);
                 OKButton.transform.SetActive(false);
                 NOButton.transform.SetActive(false);
             }
         }
         else
         {
-            PlatformManager.Current.IMChatSDK.SetMsgStatus(info.Id, NIMSysMsgStatus.kNIMSysMsgStatusRead);
+            PlatformManager.Current.IMChatSDK.SetMsgStatus(info.Id, (int)NIMSysMsgStatus.kNIMSysMsgStatusRead);
             OKButton.transform.SetActive(false);
             NOButton.transform.SetActive(false);
         }

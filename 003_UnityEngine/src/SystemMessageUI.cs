@@ -1,9 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Sproto;
 using NIM;
 using NIM.Session;
-using NIM.Chatroom;
 using NIM.Team;
 using NIM.SysMessage;
 using Network.Message;

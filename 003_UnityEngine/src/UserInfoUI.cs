@@ -2,10 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using Network.Message;
-using ScriptEvent;
 using UnityEngine.EventSystems;
 using Network;
-using NetworkMessage;
 using Newtonsoft.Json;
 
 /// <summary>

@@ -63,7 +63,7 @@ public class VersionCheck : MonoBehaviour
                         case VersionUtil.Status.Invalid:
                             // An invalid version neither enters the game nor quits. It only shows
                             // the message.
-                            MessageBox.Show("Version invalid!");
+                            MessageBox.MsgBox("Version invalid!");
                             break;
                     }
                 }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using MxGame;
 
 /// <summary>
 /// One row of the score history: group name, time, game name and signed score.
