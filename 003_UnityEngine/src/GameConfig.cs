@@ -91,6 +91,10 @@ public class GameConfig
         {
             _version = (string)config["version"];
         }
+        if (config["isPending"] != null)
+        {
+            _isPending = config["isPending"].AsBool;
+        }
         if (config["recommendServer"]!= null)
         {
             recommendServer = config["recommendServer"].Value;
