@@ -3,6 +3,8 @@
 // host's part of a touch screen:
 //   list                 the open windows with their texts, input fields, toggles and buttons
 //   click PATH           click an object (a Button, a pointer handler, or a tile for the next raycast)
+//   press PATH           put a finger on an object and hold it (pointer down), e.g. press-to-talk
+//   release PATH         lift the finger (pointer up, then click)
 //   type PATH TEXT       type TEXT into an InputField
 //   toggle PATH on|off   set a Toggle
 //   wait SECONDS         let the game run before the next command
@@ -48,6 +50,8 @@ static class Program
         {
             case "list": Console.WriteLine(EngineHost.Describe()); return;
             case "click": found = EngineHost.Click(rest); break;
+            case "press": found = EngineHost.Press(rest); break;
+            case "release": found = EngineHost.Release(rest); break;
             case "type": found = EngineHost.Type(args[0], args.Length > 1 ? args[1] : ""); break;
             case "toggle": found = EngineHost.SetToggle(args[0], args.Length > 1 && args[1] == "on"); break;
             case "quit": Application.Quit(); return;

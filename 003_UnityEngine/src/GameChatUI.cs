@@ -187,6 +187,8 @@ public class GameChatUI : UIBase
     }
     void GroupMessagefunction(NIM.Team.NIMTeamEventData data)
     {
+        // Every member hears of a leave or kick; only the one who went closes the chat.
+        if (data.TeamEvent == null || Array.IndexOf(data.TeamEvent.IdCollection ?? new string[0], GameManager.Instance.DataPool.GetPlayerNimAccid()) < 0) return;
         switch (data.NotificationId)
         {
             case NIMNotificationType.kNIMNotificationIdTeamLeave:

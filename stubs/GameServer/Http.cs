@@ -12,20 +12,25 @@ namespace GameServer;
 
 public static class Http
 {
-    public static void Start(Settings settings)
+    public static TcpListener Start(Settings settings)
     {
         TcpListener listener = new TcpListener(IPAddress.Loopback, settings.HttpPort);
         listener.Start();
         Thread thread = new Thread(() =>
         {
-            while (true)
+            try
             {
-                TcpClient client = listener.AcceptTcpClient();
-                ThreadPool.QueueUserWorkItem(_ => Serve(client, settings));
+                while (true)
+                {
+                    TcpClient client = listener.AcceptTcpClient();
+                    ThreadPool.QueueUserWorkItem(_ => Serve(client, settings));
+                }
             }
+            catch (SocketException) { } // stopped
         });
         thread.IsBackground = true;
         thread.Start();
+        return listener;
     }
 
     static void Serve(TcpClient client, Settings settings)
@@ -70,10 +75,13 @@ public static class Http
     {
         if (path.EndsWith("/GameConfig.txt", StringComparison.Ordinal))
         {
-            // The remote config: one entry per client version, pointing it at this server.
-            return "{\"" + settings.Version + "\": {\"recommendServer\": \"s1\", \"loginServerList\": [" +
-                "{\"serverId\": \"s1\", \"name\": \"本地服务器\", \"serverline\": \"1\", \"ip\": \"" + settings.Host +
-                "\", \"port\": " + settings.Port + ", \"status\": 1}]}}";
+            // The remote config: one entry per client version, pointing it at this server (the release
+            // line). A pending (review) version is marked so, and its "pending" entry (the review
+            // line) is laid over the version entry.
+            Func<string, string> servers = name => "\"recommendServer\": \"s1\", \"loginServerList\": [{\"serverId\": \"s1\", \"name\": \"" +
+                name + "\", \"serverline\": \"1\", \"ip\": \"" + settings.Host + "\", \"port\": " + settings.Port + ", \"status\": 1}]";
+            if (!settings.Pending) return "{\"" + settings.Version + "\": {" + servers("正式服") + "}}";
+            return "{\"" + settings.Version + "\": {\"isPending\": true, " + servers("正式服") + "}, \"pending\": {" + servers("审核服") + "}}";
         }
         if (path.EndsWith("/Android/resourcelist.txt", StringComparison.Ordinal))
         {

@@ -3,6 +3,7 @@
 // threads and timers only post actions to it.
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -21,6 +22,12 @@ public class Settings
     /// <summary>The client's StreamingAssets folder (storeConfig.json, systemSetting.json).</summary>
     public string Assets;
     public bool NoStdin;
+    /// <summary>The remote config marks this version pending (review build) and has a "pending" entry.</summary>
+    public bool Pending;
+    /// <summary>Answers every game login with this state when non-zero (1 online elsewhere, 2 validation timed out, 3 line crowded, 1000 not open yet).</summary>
+    public int GameLoginState;
+    /// <summary>False: pings go unanswered, as on a link that died without closing.</summary>
+    public bool EchoPings = true;
 
     public int WorldPort { get { return Port + 1; } }
     public int HttpPort { get { return Port + 2; } }
@@ -28,7 +35,9 @@ public class Settings
 
 public static class Program
 {
-    static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+    static BlockingCollection<Action> queue = new BlockingCollection<Action>();
+    static readonly List<TcpListener> listeners = new List<TcpListener>();
+    static readonly List<Connection> connections = new List<Connection>();
 
     public static void Post(Action action)
     {
@@ -37,7 +46,8 @@ public static class Program
 
     public static void Later(double seconds, Action action)
     {
-        Task.Delay(TimeSpan.FromSeconds(seconds)).ContinueWith(_ => Post(action));
+        BlockingCollection<Action> q = queue;
+        Task.Delay(TimeSpan.FromSeconds(seconds)).ContinueWith(_ => { if (q == queue) Post(action); });
     }
 
     public static void Log(string text)
@@ -58,19 +68,13 @@ public static class Program
                 case "--assets": settings.Assets = value; i++; break;
                 case "--version": settings.Version = value; i++; break;
                 case "--no-stdin": settings.NoStdin = true; break;
+                case "--pending": settings.Pending = true; break;
                 default:
-                    Console.Error.WriteLine("usage: GameServer [--port 7100] [--scenario FILE] [--assets DIR] [--version 2.0.8] [--no-stdin]");
+                    Console.Error.WriteLine("usage: GameServer [--port 7100] [--scenario FILE] [--assets DIR] [--version 2.0.8] [--pending] [--no-stdin]");
                     return 2;
             }
         }
-        if (settings.Assets == null) settings.Assets = FindAssets();
-
-        Server server = new Server(settings);
-        Listen(settings.Port, false, server);
-        Listen(settings.WorldPort, true, server);
-        Http.Start(settings);
-        Log(string.Format("game server stand-in: login {0}:{1}, world {0}:{2}, http://{0}:{3}/, scenario {4}, assets {5}",
-            settings.Host, settings.Port, settings.WorldPort, settings.HttpPort, settings.Scenario ?? "(none)", settings.Assets ?? "(none)"));
+        Open(settings);
 
         Console.CancelKeyPress += (sender, e) => { e.Cancel = true; queue.CompleteAdding(); };
         if (!settings.NoStdin)
@@ -84,7 +88,30 @@ public static class Program
             stdin.Start();
         }
 
-        foreach (Action action in queue.GetConsumingEnumerable())
+        Loop(queue);
+        return 0;
+    }
+
+    /// <summary>
+    /// Creates the server and opens its ports; the caller runs the main loop.
+    /// </summary>
+    static Server Open(Settings settings)
+    {
+        queue = new BlockingCollection<Action>();
+        if (settings.Assets == null) settings.Assets = FindAssets();
+        Server server = new Server(settings);
+        Listen(settings.Port, false, server);
+        Listen(settings.WorldPort, true, server);
+        listeners.Add(Http.Start(settings));
+        Log(string.Format("game server stand-in: login {0}:{1}, world {0}:{2}, http://{0}:{3}/, scenario {4}, assets {5}{6}",
+            settings.Host, settings.Port, settings.WorldPort, settings.HttpPort, settings.Scenario ?? "(none)", settings.Assets ?? "(none)",
+            settings.Pending ? ", pending" : string.Empty));
+        return server;
+    }
+
+    static void Loop(BlockingCollection<Action> q)
+    {
+        foreach (Action action in q.GetConsumingEnumerable())
         {
             try
             {
@@ -96,7 +123,32 @@ public static class Program
             }
         }
         Log("stopped");
-        return 0;
+    }
+
+    /// <summary>
+    /// Starts the server in this process (for tests), its main loop on a background thread.
+    /// </summary>
+    public static Server Start(Settings settings)
+    {
+        Server server = Open(settings);
+        BlockingCollection<Action> q = queue;
+        new Thread(() => Loop(q)) { IsBackground = true }.Start();
+        return server;
+    }
+
+    /// <summary>
+    /// Stops what Start started: closes the ports and every connection and ends the main loop.
+    /// </summary>
+    public static void Stop()
+    {
+        lock (listeners)
+        {
+            foreach (TcpListener l in listeners) l.Stop();
+            listeners.Clear();
+            foreach (Connection c in connections) c.Close();
+            connections.Clear();
+        }
+        queue.CompleteAdding();
     }
 
     /// <summary>
@@ -116,15 +168,25 @@ public static class Program
     {
         TcpListener listener = new TcpListener(IPAddress.Loopback, port);
         listener.Start();
+        listeners.Add(listener);
         Thread thread = new Thread(() =>
         {
-            while (true)
+            try
             {
-                TcpClient client = listener.AcceptTcpClient();
-                Connection c = new Connection(client, world);
-                Post(() => server.OnConnected(c));
-                c.StartReading(server);
+                while (true)
+                {
+                    TcpClient client = listener.AcceptTcpClient();
+                    Connection c = new Connection(client, world);
+                    lock (listeners)
+                    {
+                        connections.RemoveAll(x => x.Closed);
+                        connections.Add(c);
+                    }
+                    Post(() => server.OnConnected(c));
+                    c.StartReading(server);
+                }
             }
+            catch (SocketException) { } // stopped
         });
         thread.IsBackground = true;
         thread.Start();

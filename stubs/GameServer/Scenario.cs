@@ -10,8 +10,9 @@
 //     { "delay": 0.5, "id": "ENTER_ROUND_NOTIFY" },             wait 0.5 s, then push to everyone seated
 //     { "id": "MJ_HOLD_CARDS_NOTIFY", "to": [0], "msg": { ... } }   push to seat 0 only
 //   ],
-//   "answers": { "MJ_BATTLE_RECORD_REQUEST": [ { "id": "MJ_BATTLE_RECORD_ANSWER", "msg": { ... } } ] }
-// }
+//   "answers": { "MJ_BATTLE_RECORD_REQUEST": [ { "id": "MJ_BATTLE_RECORD_ANSWER", "msg": { ... } } ] },
+//   "hall": [ { "delay": 3, "id": "GAME_SYSTEM_MSG_NOTIFY", "msg": { "msg": "..." } } ]   pushed to each player
+// }                                                             entering the hall, each delay after the one before
 // In messages, "$room" is the room id, "$seatN" the uid in seat (direction) N, "$nameN" that
 // player's name, "$me" the requester's uid (answers only); enums take member names; lists are JSON
 // arrays; // comments are allowed. A room plays the steps from its creation; after the last one it
@@ -55,6 +56,7 @@ public class Scenario
     public int maxJu = 8;
     public List<Step> steps = new List<Step>();
     public Dictionary<string, List<Push>> answers = new Dictionary<string, List<Push>>();
+    public List<Step> hall = new List<Step>();
 
     public static Scenario Load(string path)
     {
@@ -69,6 +71,7 @@ public class Scenario
             if (step.on != null) Protocol.Id(step.on);
             if (step.id != null) Check(step);
         }
+        s.hall.ForEach(Check);
         foreach (KeyValuePair<string, List<Push>> answer in s.answers)
         {
             Protocol.Id(answer.Key);
@@ -90,6 +93,19 @@ public class Scenario
     {
         if (push.msg.ValueKind == JsonValueKind.Undefined) return Activator.CreateInstance(push.Type);
         return Fill(push.Type, push.msg, room, me);
+    }
+
+    /// <summary>
+    /// Pushes the hall steps to a player who entered the hall.
+    /// </summary>
+    public void Hall(Player p)
+    {
+        double at = 0;
+        foreach (Step step in hall)
+        {
+            at += step.delay;
+            Program.Later(at, () => p.Send(step.Id, Make(step, p.Room, p.Uid)));
+        }
     }
 
     /// <summary>

@@ -7,6 +7,8 @@ using System.IO;
 using System.Linq;
 using System.Text.Json;
 using Network.Message;
+using NIM;
+using NIM.Team;
 
 namespace GameServer;
 
@@ -16,6 +18,8 @@ public class Player
     public string Account, Name, Portrait = string.Empty;
     /// <summary>Agent (代理) accounts get a platAcctId; the client then shows their commission.</summary>
     public bool Agent, Bot;
+    /// <summary>An agent's commission, in gold.</summary>
+    public int Commission;
     public long CreateTime;
     public Connection Conn;
     public Room Room;
@@ -32,6 +36,9 @@ public class Player
 
     public void Send(int id, object message)
     {
+        // The agent notice also changes the rights the next login gets.
+        if (message is BindGameAccountNotify bind) Agent = bind.bind;
+        if (message is ModifyAttribAnswer attrib && attrib.type == AtrribType.COMMISSION_GOLD) Commission = (int)attrib.data;
         if (Conn != null) Conn.Send(id, message);
     }
 }
@@ -65,20 +72,77 @@ public class Team
 }
 
 /// <summary>
-/// The one place where the friend and team changes made here are to be written to the IM
-/// replacement's store as well (the client reads friends and teams through the IM SDK).
+/// The one place where the friend and team changes made here are written to the IM replacement's
+/// store as well (the client reads friends and teams through the IM SDK). IM accounts are the uids.
 /// </summary>
 public static class ImStore
 {
+    /// <summary>A new player's name card, and the IM login token that the hall answer gives (nimtoken).</summary>
+    public static void PlayerCreated(Player p)
+    {
+        LocalStore.Change(s => s.SetUser(p.Uid.ToString(), p.Name, p.Portrait, "token" + p.Uid));
+    }
+
+    /// <summary>True when the IM store has the account.</summary>
+    public static bool Known(int uid)
+    {
+        return LocalStore.Load().Users.ContainsKey(uid.ToString());
+    }
+
+    /// <summary>Friends in the IM store (also those made there through the IM SDK).</summary>
+    public static bool AreFriends(int uid, int other)
+    {
+        return LocalStore.Load().AreFriends(uid.ToString(), other.ToString());
+    }
+
     public static void FriendsChanged(int uid, int other, bool friends)
     {
         Program.Log(string.Format("im: {0} and {1} {2}", uid, other, friends ? "are friends" : "are no longer friends"));
+        LocalStore.Change(s =>
+        {
+            if (friends) s.AddFriend(uid.ToString(), other.ToString());
+            else s.RemoveFriend(uid.ToString(), other.ToString());
+        });
     }
 
-    public static void TeamChanged(Team team, bool removed)
+    /// <summary>A team as the IM store has it (made there through the IM SDK), or null.</summary>
+    public static Team Find(string gid)
+    {
+        LocalStore s = LocalStore.Load();
+        NIMTeamInfo info;
+        List<string> members;
+        if (gid == null || !s.Teams.TryGetValue(gid, out info) || !s.TeamMembers.TryGetValue(gid, out members)) return null;
+        Team team = new Team { Id = gid, Name = info.Name, Owner = int.Parse(info.OwnerId) };
+        team.Members.AddRange(members.Select(int.Parse));
+        return team;
+    }
+
+    /// <summary>
+    /// Brings the IM team to the server's: created when new, members added, members gone (kicked or
+    /// left: each member hears of it, the one gone too), the owner, and the team dropped when removed.
+    /// </summary>
+    public static void TeamChanged(Team team, bool removed, bool kicked = false)
     {
         Program.Log(string.Format("im: team {0} \"{1}\" owner {2} members [{3}]{4}", team.Id, team.Name, team.Owner,
             string.Join(",", team.Members), removed ? " removed" : string.Empty));
+        LocalStore.Change(s =>
+        {
+            NIMTeamInfo info;
+            if (!s.Teams.TryGetValue(team.Id, out info))
+            {
+                s.Teams[team.Id] = info = new NIMTeamInfo { TeamId = team.Id, Name = team.Name, TeamType = NIMTeamType.kNIMTeamTypeAdvanced };
+                s.TeamMembers[team.Id] = new List<string> { team.Owner.ToString() };
+            }
+            info.OwnerId = team.Owner.ToString();
+            List<string> ids = team.Members.Select(u => u.ToString()).ToList();
+            foreach (string gone in s.TeamMembers[team.Id].Except(ids).ToList()) s.RemoveTeamMember(team.Id, gone, kicked, null);
+            foreach (string id in ids) s.AddTeamMember(team.Id, id, null);
+            if (removed)
+            {
+                s.Teams.Remove(team.Id);
+                s.TeamMembers.Remove(team.Id);
+            }
+        });
     }
 }
 
@@ -93,7 +157,8 @@ public class Server
     readonly Dictionary<string, Team> teams = new Dictionary<string, Team>();
     readonly List<GiftToRoleLog> giftLogs = new List<GiftToRoleLog>();
     readonly Random random = new Random();
-    int nextUid = 10001, nextTeam = 100001;
+    // IM team ids are long numbers: the client searches a text of more than 6 characters as a team id.
+    int nextUid = 10001, nextTeam = 10000001;
 
     public Server(Settings settings)
     {
@@ -102,6 +167,23 @@ public class Server
     }
 
     static long Now { get { return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(); } }
+
+    public Settings Settings { get { return settings; } }
+
+    /// <summary>The players and rooms, for set-up and checks (read them on the main loop: Program.Post).</summary>
+    public IEnumerable<Player> Players { get { return players.Values; } }
+    public IEnumerable<Room> Rooms { get { return rooms.Values; } }
+    public List<GiftToRoleLog> GiftLogs { get { return giftLogs; } }
+
+    /// <summary>A player who signed up earlier and is offline now, for set-up (call it before the client connects).</summary>
+    public Player AddPlayer(string name)
+    {
+        Player p = NewPlayer(name);
+        p.Account = name;
+        accounts[name] = p;
+        ImStore.PlayerCreated(p);
+        return p;
+    }
 
     public void OnConnected(Connection c)
     {
@@ -133,7 +215,7 @@ public class Server
         Program.Log(c.Who + " <- " + name + " " + Protocol.Dump(message));
         switch (message)
         {
-            case GamePingEcho m: c.Send(id, new GamePingEcho { timestamp = m.timestamp }); return;
+            case GamePingEcho m: if (settings.EchoPings) c.Send(id, new GamePingEcho { timestamp = m.timestamp }); return;
             case LoginRequest m: Login(c, m); return;
             case ServerNominateRequest _: c.Send((int)CommandID.SERVER_NOMINATE_ANSWER, new ServerNominateAnswer { server = ServerInfo() }); return;
             case GameLoginRequest m: GameLogin(c, m); return;
@@ -147,7 +229,10 @@ public class Server
         }
         switch (message)
         {
-            case EnterGameHallRequest _: p.Send(CommandID.ENTER_GAMEHALL_ANSWER, new EnterGameHallAnswer { player = Local(p) }); break;
+            case EnterGameHallRequest _:
+                p.Send(CommandID.ENTER_GAMEHALL_ANSWER, new EnterGameHallAnswer { player = Local(p) });
+                if (scenario != null) scenario.Hall(p);
+                break;
             case CreateRoomRequest m: CreateRoom(p, m); break;
             case EnterRoomRequest m: EnterRoom(p, m.roomId); break;
             case PlayerExitRoomRequest _: ExitRoom(p); break;
@@ -238,7 +323,8 @@ public class Server
         string account;
         Player p = null;
         GameLoginAnswer answer = new GameLoginAnswer { nowSid = "s1" };
-        if (m.sessionId == null || !sessions.TryGetValue(m.sessionId, out account)) answer.state = 2;
+        if (settings.GameLoginState != 0) answer.state = settings.GameLoginState;
+        else if (m.sessionId == null || !sessions.TryGetValue(m.sessionId, out account)) answer.state = 2;
         else if (accounts.TryGetValue(account, out p) && p.Conn != null && p.Conn != c && !p.Conn.Closed) answer.state = 1;
         else
         {
@@ -261,6 +347,7 @@ public class Server
             p.Sex = int.TryParse(Param(m.userInfo, "sex"), out sex) ? sex : 1;
             p.Portrait = Param(m.userInfo, "headimgurl") ?? string.Empty;
             accounts[c.Account] = p;
+            ImStore.PlayerCreated(p);
         }
         c.Send((int)CommandID.CREATE_ROLE_ANSWER, new CreateRoleAnswer { uid = p != null ? Attach(c, p) : 0 });
     }
@@ -285,7 +372,7 @@ public class Server
         {
             uid = p.Uid, name = p.Name, sex = p.Sex, portrait = p.Portrait, gold = p.Gold, money = p.Money, roomcard = p.RoomCard,
             createTime = p.CreateTime, roomId = p.Room != null ? p.Room.Info.roomId : -1,
-            platAcctId = p.Agent ? "agent" + p.Uid : string.Empty, accid = p.Uid.ToString(), nimtoken = "token" + p.Uid,
+            platAcctId = p.Agent ? "agent" + p.Uid : string.Empty, commission_gold = p.Agent ? p.Commission : 0, accid = p.Uid.ToString(), nimtoken = "token" + p.Uid,
         };
     }
 
@@ -366,7 +453,8 @@ public class Server
         if (p.Room != null) SendRoom(p.Room, id, message);
     }
 
-    void CreateRoom(Player p, CreateRoomRequest m)
+    /// <summary>The answer to CREATE_ROOM_REQUEST; also for set-up (a room made by an offline player).</summary>
+    public void CreateRoom(Player p, CreateRoomRequest m)
     {
         if (p.Room != null)
         {
@@ -407,7 +495,8 @@ public class Server
         if (scenario != null) r.Run = new ScenarioRun(scenario, r, this);
     }
 
-    void EnterRoom(Player p, int roomId)
+    /// <summary>The answer to ENTER_ROOM_REQUEST; also for set-up (an offline player taking a seat).</summary>
+    public void EnterRoom(Player p, int roomId)
     {
         Room r;
         AlertType refusal = 0;
@@ -445,7 +534,7 @@ public class Server
         SendRoom(r, CommandID.PLAYER_ENTER_ROOM_NOTIFY, new PlayerEnterRoomNotity { type = 0, player = Remote(p), dir = seat }, p);
     }
 
-    void ExitRoom(Player p)
+    public void ExitRoom(Player p)
     {
         Room r = p.Room;
         PlayerExitRoomNotity exit = new PlayerExitRoomNotity { type = 0, uid = p.Uid, isTrueLeave = true };
@@ -528,6 +617,13 @@ public class Server
         return JsonDocument.Parse(File.ReadAllText(path)).RootElement;
     }
 
+    int Setting(string key, int fallback)
+    {
+        JsonElement? setting = ReadAsset("systemSetting.json");
+        JsonElement value;
+        return setting != null && setting.Value.TryGetProperty(key, out value) ? value.GetInt32() : fallback;
+    }
+
     void BuyGoods(Player p, BuyGoodsRequest m)
     {
         // The goods of the client's storeConfig (else a small table), paid in diamonds (money):
@@ -599,7 +695,7 @@ public class Server
     void DeleteFriend(Player p, int uid)
     {
         Player other;
-        bool known = p.Friends.Remove(uid);
+        bool known = p.Friends.Remove(uid) | ImStore.AreFriends(p.Uid, uid);
         if (players.TryGetValue(uid, out other)) other.Friends.Remove(p.Uid);
         if (known) ImStore.FriendsChanged(p.Uid, uid, false);
         p.Send(NimCommandID.DEL_FREINED_ANSWER, new NimDelFriendAnswer { result = known ? 0 : 1, nim_result = known ? 200 : 404 });
@@ -607,8 +703,10 @@ public class Server
 
     void CreateTeam(Player p, string name)
     {
-        AlertType refusal = string.IsNullOrWhiteSpace(name) ? AlertType.GROUP_NAME_NOT_VAILD
-            : teams.Values.Any(t => t.Name == name) ? AlertType.GROUP_NAME_IS_EXITS : 0;
+        // The limits of the client's systemSetting: name length and the teams one may own.
+        AlertType refusal = string.IsNullOrWhiteSpace(name) || name.Length > Setting("groupNameMaxLength", 10) ? AlertType.GROUP_NAME_NOT_VAILD
+            : teams.Values.Any(t => t.Name == name) ? AlertType.GROUP_NAME_IS_EXITS
+            : teams.Values.Count(t => t.Owner == p.Uid) >= Setting("maxGroupNum", 5) ? AlertType.HAS_MAX_GROUP : 0;
         if (refusal != 0)
         {
             Alert(p, refusal);
@@ -623,15 +721,22 @@ public class Server
     }
 
     /// <summary>
+    /// The team, also one made through the IM SDK (then kept here from now on), or null.
+    /// </summary>
+    Team FindTeam(string gid)
+    {
+        Team team = null;
+        if (gid != null && !teams.TryGetValue(gid, out team) && (team = ImStore.Find(gid)) != null) teams[gid] = team;
+        return team;
+    }
+
+    /// <summary>
     /// 0 when p owns the team, else the IM result code.
     /// </summary>
     int OwnerCheck(Player p, string gid, out Team team)
     {
-        if (gid == null || !teams.TryGetValue(gid, out team))
-        {
-            team = null;
-            return 803;
-        }
+        team = FindTeam(gid);
+        if (team == null) return 803;
         return team.Owner == p.Uid ? 0 : 802;
     }
 
@@ -639,7 +744,7 @@ public class Server
     {
         Team team;
         int code = OwnerCheck(p, gid, out team);
-        if (code == 0 && uids.Any(u => !players.ContainsKey(u))) code = 404;
+        if (code == 0 && uids.Any(u => !players.ContainsKey(u) && !ImStore.Known(u))) code = 404;
         if (code == 0 && uids.All(u => team.Members.Contains(u))) code = 809;
         if (code == 0)
         {
@@ -657,7 +762,7 @@ public class Server
         if (code == 0)
         {
             team.Members.Remove(uid);
-            ImStore.TeamChanged(team, false);
+            ImStore.TeamChanged(team, false, true);
         }
         p.Send(NimCommandID.KICK_MEMEBER_ANSWER, new NimKickMemeberAnswer { result = code == 0 ? 0 : 1, nim_result = code == 0 ? 200 : code });
     }
@@ -665,8 +770,8 @@ public class Server
     void LeaveTeam(Player p, string gid)
     {
         // The client has no handler for the answer, so none is sent.
-        Team team;
-        if (gid == null || !teams.TryGetValue(gid, out team) || !team.Members.Remove(p.Uid)) return;
+        Team team = FindTeam(gid);
+        if (team == null || !team.Members.Remove(p.Uid)) return;
         bool removed = team.Members.Count == 0;
         if (removed) teams.Remove(team.Id);
         else if (team.Owner == p.Uid) team.Owner = team.Members[0];

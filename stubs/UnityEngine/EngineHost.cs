@@ -109,13 +109,18 @@ namespace UnityEngine
         // ---- the touch screen ----
 
         // An active object by its path from a root ("Canvas/LoginUI(Clone)/Btn_Login"), or by the end of its path ("Btn_Login").
+        // Copies on one path are told apart as PATH#1, PATH#2, ... (as Describe lists them).
         public static GameObject Find(string path)
         {
+            int nth, hash = path.LastIndexOf('#');
+            if (hash > 0 && int.TryParse(path.Substring(hash + 1), out nth)) path = path.Substring(0, hash);
+            else nth = 1;
             GameObject found = null;
+            int exact = 0, matches = 0;
             foreach (GameObject go in Engine.AllLive(false))
             {
-                if (Engine.PathOf(go) == path.Trim('/')) return go;
-                if (found == null && Engine.PathMatches(go, path)) found = go;
+                if (Engine.PathOf(go) == path.Trim('/') && ++exact == nth) return go;
+                if (found == null && Engine.PathMatches(go, path) && ++matches == nth) found = go;
             }
             return found;
         }
@@ -138,6 +143,23 @@ namespace UnityEngine
             Send<IPointerDownHandler>(go, h => h.OnPointerDown(data));
             Send<IPointerUpHandler>(go, h => h.OnPointerUp(data));
             Send<IPointerClickHandler>(go, h => h.OnPointerClick(data));
+        }
+        // Press holds a finger on the object at path (pointer down); Release lifts it (pointer up, then click), as on a
+        // press-to-talk button. False if no active object is there.
+        public static bool Press(string path)
+        {
+            GameObject go = Find(path);
+            if (go != null) Send<IPointerDownHandler>(go, h => h.OnPointerDown(new PointerEventData(EventSystem.current) { pointerPress = go }));
+            return go != null;
+        }
+        public static bool Release(string path)
+        {
+            GameObject go = Find(path);
+            if (go == null) return false;
+            var data = new PointerEventData(EventSystem.current) { pointerPress = go };
+            Send<IPointerUpHandler>(go, h => h.OnPointerUp(data));
+            Send<IPointerClickHandler>(go, h => h.OnPointerClick(data));
+            return true;
         }
         static void Send<T>(GameObject go, Action<T> call)
         {
@@ -178,6 +200,25 @@ namespace UnityEngine
             public readonly List<KeyValuePair<string, string>> Inputs = new List<KeyValuePair<string, string>>();
             public readonly List<string> Buttons = new List<string>();
             public readonly List<KeyValuePair<string, bool>> Toggles = new List<KeyValuePair<string, bool>>();
+            // The picture on a button (its Image sprite or RawImage texture), by the button's path.
+            public readonly Dictionary<string, string> Pictures = new Dictionary<string, string>();
+        }
+
+        // Paths of the active objects; copies on one path get #1, #2, ... in the order Find counts them.
+        static Dictionary<GameObject, string> Paths()
+        {
+            var all = new List<GameObject>(Engine.AllLive(false));
+            var total = new Dictionary<string, int>();
+            foreach (GameObject go in all) { string p = Engine.PathOf(go); total[p] = total.TryGetValue(p, out int n) ? n + 1 : 1; }
+            var seen = new Dictionary<string, int>();
+            var paths = new Dictionary<GameObject, string>();
+            foreach (GameObject go in all)
+            {
+                string p = Engine.PathOf(go);
+                seen[p] = seen.TryGetValue(p, out int k) ? k + 1 : 1;
+                paths[go] = total[p] > 1 ? p + "#" + seen[p] : p;
+            }
+            return paths;
         }
 
         // The active windows: each active object carrying a game script (a component from outside the engine) that has
@@ -186,7 +227,8 @@ namespace UnityEngine
         {
             var result = new List<Window>();
             var owner = new Dictionary<GameObject, Window>();
-            foreach (GameObject go in Engine.AllLive(false))
+            Dictionary<GameObject, string> paths = Paths();
+            foreach (GameObject go in paths.Keys)
             {
                 Window w = null;
                 for (Transform t = go.transform; t != null && w == null; t = t.parent)
@@ -202,11 +244,17 @@ namespace UnityEngine
                 }
                 if (w == null) continue;
                 owner[go] = w;
-                string path = Engine.PathOf(go);
+                string path = paths[go];
                 bool used = false;
                 if (go.GetComponent<InputField>() is InputField f) { w.Inputs.Add(new KeyValuePair<string, string>(path, f.text)); used = true; }
                 else if (go.GetComponent<Text>() is Text tx && tx.enabled && go.GetComponentInParent<InputField>() == null) { w.Texts.Add(new KeyValuePair<string, string>(path, tx.text)); used = true; }
-                if (go.GetComponent<Button>() is Button b && b.interactable) { w.Buttons.Add(path); used = true; }
+                if (go.GetComponent<Button>() is Button b && b.interactable)
+                {
+                    w.Buttons.Add(path);
+                    Object picture = (Object)go.GetComponent<RawImage>()?.texture ?? go.GetComponent<Image>()?.sprite;
+                    if (picture != null) w.Pictures[path] = picture.name;
+                    used = true;
+                }
                 if (go.GetComponent<Toggle>() is Toggle tg) { w.Toggles.Add(new KeyValuePair<string, bool>(path, tg.isOn)); used = true; }
                 if (used && !result.Contains(w)) result.Add(w);
             }
@@ -222,8 +270,14 @@ namespace UnityEngine
                 foreach (var t in w.Texts) if (t.Value.Length > 0) sb.Append("  text   ").Append(t.Key).Append(" = ").Append(t.Value.Replace("\n", " / ")).Append('\n');
                 foreach (var t in w.Inputs) sb.Append("  input  ").Append(t.Key).Append(" = ").Append(t.Value).Append('\n');
                 foreach (var t in w.Toggles) sb.Append("  toggle ").Append(t.Key).Append(t.Value ? " [on]" : " [off]").Append('\n');
-                foreach (string b in w.Buttons) sb.Append("  button ").Append(b).Append('\n');
+                foreach (string b in w.Buttons) sb.Append("  button ").Append(b).Append(w.Pictures.TryGetValue(b, out string pic) ? "  (" + pic + ")" : "").Append('\n');
             }
+            // The 3-D objects a finger can tap: active meshes off the Default layer that carry a game script (the hand's tiles).
+            var objects = new StringBuilder();
+            foreach (var p in Paths())
+                if (p.Key.layer != 0 && p.Key.GetComponent<Renderer>() != null && p.Key.components.Exists(c => c is MonoBehaviour && c.GetType().Assembly != typeof(Engine).Assembly))
+                    objects.Append("  object ").Append(p.Value).Append('\n');
+            if (objects.Length > 0) sb.Append("== 3-D objects\n").Append(objects);
             return sb.ToString();
         }
     }

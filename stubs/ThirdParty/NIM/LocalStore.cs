@@ -171,10 +171,10 @@ namespace NIM
             return content;
         }
 
-        /// <summary>Creates a team owned by ownerId, who is its first member.</summary>
+        /// <summary>Creates a team owned by ownerId, who is its first member. Team ids are long numbers, as the cloud gives them.</summary>
         public NIMTeamInfo CreateTeam(string ownerId, string name)
         {
-            var info = new NIMTeamInfo { TeamId = (NextId++).ToString(), Name = name, OwnerId = ownerId, TeamType = NIMTeamType.kNIMTeamTypeAdvanced };
+            var info = new NIMTeamInfo { TeamId = (1000000000 + NextId++).ToString(), Name = name, OwnerId = ownerId, TeamType = NIMTeamType.kNIMTeamTypeAdvanced };
             Teams[info.TeamId] = info;
             Get(TeamMembers, info.TeamId).Add(ownerId);
             return info;
