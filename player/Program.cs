@@ -7,6 +7,7 @@
 //   release PATH         lift the finger (pointer up, then click)
 //   type PATH TEXT       type TEXT into an InputField
 //   toggle PATH on|off   set a Toggle
+//   slide PATH VALUE     set a Slider (0 to 1)
 //   wait SECONDS         let the game run before the next command
 //   quit                 end the program (so does the end of standard input)
 using System;
@@ -54,6 +55,7 @@ static class Program
             case "release": found = EngineHost.Release(rest); break;
             case "type": found = EngineHost.Type(args[0], args.Length > 1 ? args[1] : ""); break;
             case "toggle": found = EngineHost.SetToggle(args[0], args.Length > 1 && args[1] == "on"); break;
+            case "slide": found = EngineHost.SetSlider(args[0], args.Length > 1 ? float.Parse(args[1], CultureInfo.InvariantCulture) : 0f); break;
             case "quit": Application.Quit(); return;
             default: Console.WriteLine("unknown command: " + command); return;
         }

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Globalization;
 using System.Text;
 using System.Threading;
 using UnityEngine.EventSystems;
@@ -193,6 +194,15 @@ namespace UnityEngine
             return true;
         }
 
+        // Sets the Slider at path to value (onValueChanged fires when it changes).
+        public static bool SetSlider(string path, float value)
+        {
+            Slider slider = Find(path)?.GetComponent<Slider>();
+            if (slider == null || !slider.interactable) return false;
+            Engine.Run(() => slider.value = value);
+            return true;
+        }
+
         public sealed class Window
         {
             public string Path, Script;
@@ -200,6 +210,7 @@ namespace UnityEngine
             public readonly List<KeyValuePair<string, string>> Inputs = new List<KeyValuePair<string, string>>();
             public readonly List<string> Buttons = new List<string>();
             public readonly List<KeyValuePair<string, bool>> Toggles = new List<KeyValuePair<string, bool>>();
+            public readonly List<KeyValuePair<string, float>> Sliders = new List<KeyValuePair<string, float>>();
             // The picture on a button (its Image sprite or RawImage texture), by the button's path.
             public readonly Dictionary<string, string> Pictures = new Dictionary<string, string>();
         }
@@ -256,6 +267,7 @@ namespace UnityEngine
                     used = true;
                 }
                 if (go.GetComponent<Toggle>() is Toggle tg) { w.Toggles.Add(new KeyValuePair<string, bool>(path, tg.isOn)); used = true; }
+                if (go.GetComponent<Slider>() is Slider sl) { w.Sliders.Add(new KeyValuePair<string, float>(path, sl.value)); used = true; }
                 if (used && !result.Contains(w)) result.Add(w);
             }
             return result;
@@ -270,6 +282,7 @@ namespace UnityEngine
                 foreach (var t in w.Texts) if (t.Value.Length > 0) sb.Append("  text   ").Append(t.Key).Append(" = ").Append(t.Value.Replace("\n", " / ")).Append('\n');
                 foreach (var t in w.Inputs) sb.Append("  input  ").Append(t.Key).Append(" = ").Append(t.Value).Append('\n');
                 foreach (var t in w.Toggles) sb.Append("  toggle ").Append(t.Key).Append(t.Value ? " [on]" : " [off]").Append('\n');
+                foreach (var t in w.Sliders) sb.Append("  slider ").Append(t.Key).Append(" = ").Append(t.Value.ToString("0.##", CultureInfo.InvariantCulture)).Append('\n');
                 foreach (string b in w.Buttons) sb.Append("  button ").Append(b).Append(w.Pictures.TryGetValue(b, out string pic) ? "  (" + pic + ")" : "").Append('\n');
             }
             // The 3-D objects a finger can tap: active meshes off the Default layer that carry a game script (the hand's tiles).

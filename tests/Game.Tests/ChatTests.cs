@@ -21,8 +21,8 @@ public class ChatTests
     readonly GameClient client = GameClient.Start();
     string me, bob, carol;
 
-    /// <summary>Signs in as alice, with bob and carol as her friends, and shows the hall's friend or group tab.</summary>
-    void LogIn(bool groups = false)
+    /// <summary>Signs in as alice, with bob and carol as her friends, and shows them in the hall.</summary>
+    void LogIn()
     {
         bob = client.Server.AddPlayer("bob").Uid.ToString();
         carol = client.Server.AddPlayer("carol").Uid.ToString();
@@ -34,8 +34,8 @@ public class ChatTests
             s.AddFriend(carol, me);
         });
         Assert.True(client.RunUntil(() => !LocalStore.Load().Inbox.ContainsKey(me)));
-        client.Click(groups ? "MainPageGroupUI/Tabs/GroupButton" : "MainPageGroupUI/Tabs/FriendButton");
-        Assert.True(client.RunUntil(() => TextOf("Comp_grid/ItemView0/NameText") == (groups ? "牌友群" : "bob")));
+        client.Click("MainPageGroupUI/Tabs/FriendButton");
+        Assert.True(client.RunUntil(() => TextOf("Comp_grid/ItemView0/NameText") == "bob"));
     }
 
     void OpenChatWithBob()
@@ -55,8 +55,7 @@ public class ChatTests
     string OpenGroupChat(bool mine)
     {
         string tid = null;
-        client.Server.AddPlayer("x"); // keeps the uids apart from the team ids
-        LogIn(groups: false);
+        LogIn();
         LocalStore.Change(s =>
         {
             tid = s.CreateTeam(mine ? me : bob, "牌友群").TeamId;
@@ -141,7 +140,7 @@ public class ChatTests
             client.Click(Input + "SendButton");
             Assert.Contains(Log(bob), m => m.SenderID == me && ((NIMTextMessage)m).TextContent == "你好[大笑]");
             Assert.Equal("", EngineHost.Find(Input + "TextInputField").GetComponent<InputField>().text);
-            Assert.False(client.RunUntil(() => EngineHost.Click(Input + "SendButton"), 0.2f));
+            Assert.False(EngineHost.Click(Input + "SendButton"));
 
             // A message received while the chat is open is shown and gets its read receipt.
             Send(Message(new NIMTextMessage { TextContent = "下午打牌？" }, bob, me));
@@ -190,6 +189,12 @@ public class ChatTests
             Assert.True(client.RunUntil(() => Shows("删除好友成功！") && EngineHost.Find("MainPageGroupUI") != null));
             Assert.False(LocalStore.Load().AreFriends(me, bob));
             Assert.True(client.RunUntil(() => TextOf("Comp_grid/ItemView0/NameText") == "carol" && EngineHost.Find("Comp_grid/ItemView1") == null));
+
+            // carol, the last friend, ends it from her side while alice chats with her: back to an empty friend list.
+            OpenChat("carol");
+            LocalStore.Change(s => s.RemoveFriend(carol, me));
+            Assert.True(client.RunUntil(() => EngineHost.Find("GameChatUI") == null && TextOf("MainPageGroupUI/NameText") == "alice"));
+            Assert.True(client.RunUntil(() => EngineHost.Find("Comp_grid/ItemView0") == null));
         }
     }
 

@@ -203,13 +203,13 @@ namespace NIM.Friend
         /// <summary>Friend changes are raised from the client's inbox poll; nothing more to set up.</summary>
         public static void RegisterCallbacks() { }
 
+        /// <summary>The friends of the logged-in account; null when there is none (or no one is logged in).</summary>
         public static void GetFriendsList(Action<NIMFriends> cb)
         {
             string me = ClientAPI.Account;
-            if (me == null) { cb(null); return; }
-            List<string> ids;
-            LocalStore.Load().Friends.TryGetValue(me, out ids);
-            cb(new NIMFriends { ProfileList = (ids ?? new List<string>()).Select(id => new NIMFriendProfile { AccountId = id }).ToArray() });
+            List<string> ids = null;
+            if (me != null) LocalStore.Load().Friends.TryGetValue(me, out ids);
+            cb(ids == null || ids.Count == 0 ? null : new NIMFriends { ProfileList = ids.Select(id => new NIMFriendProfile { AccountId = id }).ToArray() });
         }
 
         public static void GetFriendProfile(string accountId, Action<string, NIMFriendProfile> cb)
