@@ -357,8 +357,8 @@ namespace Network.Message
                 // throws after the header, which leaves the output unusable, so the stream must be
                 // discarded.
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, output);
-                // The wire numbers must stay in step with the Read mapping: WAITING=1, DEAL=2,
-                // BUHUAN=3, DINGQUE=4, DINGNIAO=5, PLAYING=6, PAUSE=7, ROOM_OVER=8. Changing one
+                // The wire numbers must stay in step with the Read mapping: READY=1, DISPATCHER_CARD=2,
+                // QI_CARD=3, TOU_CARD=4, PLAYING=5, OVER=6, NO_QI_OVER=7, HUANG_JU=8. Changing one
                 // side alone corrupts the status.
                 switch (ydRoomStatus)
                 {
