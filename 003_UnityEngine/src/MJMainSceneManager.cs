@@ -78,6 +78,7 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
     /// 0 to 3.
     /// </summary>
     protected override void Awake() {
+        base.Awake();
         roomState = (MJRoomState) GameManager.Instance.currentState;
         this.transform.GetOrAdd<MJActionManager>();
         UnityEngine.GameObject.Find("PlayerCardCamera").GetOrAdd<CameraRaycast>();

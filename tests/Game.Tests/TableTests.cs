@@ -55,10 +55,7 @@ public class TableTests
     static GameClient Table(string scenario = ShortHand)
     {
         GameClient client = Hall(scenario);
-        client.Click("MainPageGroupUI/CreateRoomButton");
-        EngineHost.StepFrames(1);
-        client.Click("MJPendingCreateRoomUI/BG/CreateRoomButton");
-        Assert.True(client.RunUntil(() => Shown("GameStartButton") && Room.curRoomState == MJRoomStatus.READY), "no table");
+        CreateRoom(client);
         return client;
     }
 
@@ -229,8 +226,17 @@ public class TableTests
         Assert.True(client.RunUntil(() => Room.otherPlayers.Count == 1), "carol still seated");
     }
 
+    /// <summary>Creates a room from the hall and runs until the table shows.</summary>
+    static void CreateRoom(GameClient client)
+    {
+        client.Click("MainPageGroupUI/CreateRoomButton");
+        EngineHost.StepFrames(1);
+        client.Click("MJPendingCreateRoomUI/BG/CreateRoomButton");
+        Assert.True(client.RunUntil(() => Shown("GameStartButton") && Room.curRoomState == MJRoomStatus.READY), "no table");
+    }
+
     [Fact]
-    public void Exit_LeavesAWaitingRoom_AndAPlayingRoomByVote()
+    public void Exit_LeavesAWaitingRoom_AndAPlayingRoomByVote_AndTheNextRoomPlays()
     {
         using GameClient client = Table();
         client.Click("Buttons/Button_Exit");
@@ -238,16 +244,23 @@ public class TableTests
         Assert.Empty(OnServer(() => client.Server.Rooms.ToList()));
         EngineHost.StepFrames(1);
 
-        client.Click("MainPageGroupUI/CreateRoomButton");
-        EngineHost.StepFrames(1);
-        client.Click("MJPendingCreateRoomUI/BG/CreateRoomButton");
-        Assert.True(client.RunUntil(() => Shown("GameStartButton") && Room.curRoomState == MJRoomStatus.READY), "no table");
-        client.Click("GameStartButton");
-        Assert.True(client.RunUntil(() => Shown("ChangeMahjongButton"), 15), "no deal");
+        // A second table in the same client: the hand is dealt, a discard reaches the server and play goes on.
+        CreateRoom(client);
+        DealAndChange(client);
+        client.Click("sureQue_1");
+        Claim(client, "melds_pon");
+        Assert.True(client.RunUntil(() => Room.canDoAction && HandCount("mj15") == 0, 10), "no turn after the peng");
+        Tap(client, "mj39");
+        Tap(client, "mj39");
+        Assert.True(client.RunUntil(() => Room.canDoAction && HandCount("mj16") == 1, 15), "no draw after the discard");
         client.Click("Buttons/Button_Exit");
         EngineHost.StepFrames(1);
         client.Click("MJExitRoomRqUI/Image_Glass/Button_Send");
         Assert.True(client.RunUntil(() => Shown("MainPageGroupUI/CreateRoomButton")), "the vote did not dismiss the room");
+        EngineHost.StepFrames(1);
+
+        CreateRoom(client);
+        DealAndChange(client);
     }
 
     [Fact]
