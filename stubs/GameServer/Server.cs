@@ -38,7 +38,11 @@ public class Player
     {
         // The agent notice also changes the rights the next login gets.
         if (message is BindGameAccountNotify bind) Agent = bind.bind;
-        if (message is ModifyAttribAnswer attrib && attrib.type == AtrribType.COMMISSION_GOLD) Commission = (int)attrib.data;
+        if (message is ModifyAttribAnswer attrib)
+        {
+            if (attrib.type == AtrribType.COMMISSION_GOLD) Commission = (int)attrib.data;
+            if (attrib.type == AtrribType.GOLD) Gold = (int)attrib.data;
+        }
         if (Conn != null) Conn.Send(id, message);
     }
 }
@@ -53,6 +57,8 @@ public class Room
     /// <summary>The dismiss vote in progress, or null.</summary>
     public Dictionary<int, bool> Votes;
     public ScenarioRun Run;
+    /// <summary>The hand under way, from its deal on.</summary>
+    public Hand Hand;
     public bool Closed;
 
     public IEnumerable<Player> Seated { get { return Seats.Where(s => s != null); } }
@@ -275,6 +281,7 @@ public class Server
             case NimKickMemeberRequest m: KickTeam(p, m.gid, m.uid); break;
             case NimleaveTeamRequest m: LeaveTeam(p, m.gid); break;
         }
+        if (p.Room != null && p.Room.Hand != null) p.Room.Hand.Request(p, message);
         if (p.Room != null && p.Room.Run != null) p.Room.Run.OnRequest(name, p);
     }
 
@@ -406,8 +413,10 @@ public class Server
 
     public void SendRoom(Room r, int id, object message, Player except = null, IEnumerable<Player> to = null)
     {
+        to = (to ?? r.Humans).ToList();
         Observe(r, message);
-        foreach (Player p in (to ?? r.Humans).ToList())
+        if (r.Hand != null) r.Hand.Observe(message, to);
+        foreach (Player p in to)
         {
             if (p != except) p.Send(id, message);
         }
@@ -417,7 +426,10 @@ public class Server
     {
         switch (message)
         {
-            case MJSyncRoomStatusNotify m: r.Status = m.roomStatus; break;
+            case MJSyncRoomStatusNotify m:
+                r.Status = m.roomStatus;
+                if (m.roomStatus == MJRoomStatus.DISPATCHER_CARD) r.Hand = new Hand();
+                break;
             case MJSyncCrrentJuNotify m: r.Ju = m.crrentJu; if (m.maxJu > 0) r.MaxJu = m.maxJu; break;
             case MJStatusNotify m: SetStatus(r, m.uid, m.status); break;
             case MJReadyAllInfoNotify m:
@@ -510,7 +522,8 @@ public class Server
             return;
         }
         int seat = Array.IndexOf(r.Seats, p);
-        if (seat < 0)
+        bool back = seat >= 0;
+        if (!back)
         {
             seat = Array.IndexOf(r.Seats, null);
             r.Seats[seat] = p;
@@ -531,6 +544,7 @@ public class Server
         p.Send(MaJiangCommandID.MJ_READY_ALL_INFO_NOTIFY, all);
         p.Send(MaJiangCommandID.MJ_SYNC_ROOM_STATUS_NOTIFY, new MJSyncRoomStatusNotify { roomID = roomId, roomStatus = r.Status });
         if (r.Votes != null) p.Send(CommandID.PLAYER_ALL_DISMISS_ROOM_VOTE_RESULT_NOTIFY, VoteTable(r.Votes));
+        if (back && r.Playing && r.Hand != null) r.Hand.Resume(r, p);
         SendRoom(r, CommandID.PLAYER_ENTER_ROOM_NOTIFY, new PlayerEnterRoomNotity { type = 0, player = Remote(p), dir = seat }, p);
     }
 

@@ -149,23 +149,6 @@ public class SessionTests
     }
 
     [Fact]
-    public void DroppedLinkReconnectsAndResumesTheGameInProgress()
-    {
-        using GameClient game = GameClient.Start();
-        game.LoginToHall("alice");
-        // The client enters the room it created.
-        GameManager.Network.CreateRoomRequest(1, 10001, new List<int>(), 1, 4, string.Empty);
-        Assert.True(game.RunUntil(() => GameManager.Instance.currentState is MJRoomState));
-        State before = GameManager.Instance.currentState;
-        GameServer.Connection link = Me(game).Conn;
-
-        GameServer.Program.Post(link.Close);
-        Assert.True(game.RunUntil(() => Me(game).Conn != null && Me(game).Conn != link, 15));
-        Assert.True(game.RunUntil(() => GameManager.Instance.currentState is MJRoomState && GameManager.Instance.currentState != before));
-        Assert.NotNull(Me(game).Room);
-    }
-
-    [Fact]
     public void StoppedServerEndsInTheReconnectPromptAndBackToLogin()
     {
         using GameClient game = GameClient.Start();

@@ -93,6 +93,17 @@ public class TableTests
         Assert.Equal(0, HandCount("mj26"));
     }
 
+    /// <summary>From the table to my first discard: the deal, change three, que tiao, peng 5 wan, and 9 tong played.</summary>
+    static void DealQuePengAndDiscard(GameClient client)
+    {
+        DealAndChange(client);
+        client.Click("sureQue_1");
+        Claim(client, "melds_pon");
+        Assert.True(client.RunUntil(() => Room.canDoAction && HandCount("mj15") == 0, 10), "no turn after the peng");
+        Tap(client, "mj39");
+        Tap(client, "mj39");
+    }
+
     [Fact]
     public void CreateRoom_SendsTheChosenRules_AndSeatsMe()
     {
@@ -154,6 +165,34 @@ public class TableTests
         Assert.True(client.RunUntil(() => File.Exists(Path.Combine(Application.persistentDataPath, "share_CaptureShot.png"))), "no screenshot");
         client.Click("NonFinalBattlePanel/Button_NextBattle");
         Assert.True(client.RunUntil(() => OnServer(() => client.Server.Rooms.Single().Seats[0].Status) == MJPlayerStatus.READY_OK));
+    }
+
+    [Fact]
+    public void DroppedLinkReconnectsAndResumesTheGameInProgress()
+    {
+        using GameClient client = Table();
+        DealQuePengAndDiscard(client);
+        MJRoomState before = Room;
+        GameServer.Connection link = OnServer(() => client.Server.Players.Single(p => !p.Bot).Conn);
+        GameServer.Program.Post(link.Close);
+        Assert.True(client.RunUntil(() => OnServer(() => client.Server.Players.Single(p => !p.Bot).Conn) != link, 20), "no reconnect");
+        Assert.True(client.RunUntil(() => Room != null && Room != before && !GameSceneManager.isLoading && Shown("MahjongMainSence/discard0/mj39(Clone)"), 20),
+            "no table after the reconnect");
+        // My hand, the peng, my discard and my que, as before the drop.
+        Assert.Equal(10, EngineHost.Find("MahjongMainSence/playerMjPoint").transform.childCount);
+        Assert.Equal(0, HandCount("mj15") + HandCount("mj39"));
+        Assert.Equal(3, EngineHost.Find("MahjongMainSence/region0").transform.GetChild(0).childCount);
+        Assert.Equal("que_tiao", EngineHost.Find("PlayerPanel/player0/playerQue_0/Image").GetComponent<Image>().sprite.name);
+
+        // Play goes on: my draw, a discard, the settlement, and the hall shows the gold after the round.
+        Assert.True(client.RunUntil(() => Room.canDoAction && HandCount("mj16") == 1, 15), "no draw");
+        Tap(client, "mj14");
+        Tap(client, "mj14");
+        Assert.True(client.RunUntil(() => Shown("MJResultUI/Image/Button_Detail"), 20), "no settlement");
+        client.Click("Buttons/Button_Exit");
+        EngineHost.StepFrames(1);
+        client.Click("MJExitRoomRqUI/Image_Glass/Button_Send");
+        Assert.True(client.RunUntil(() => TextOf("MainPageGroupUI/GoldText") == StringManager.Instance.GetgoldShowStr(9998)), "no gold after the round");
     }
 
     [Fact]
@@ -246,12 +285,7 @@ public class TableTests
 
         // A second table in the same client: the hand is dealt, a discard reaches the server and play goes on.
         CreateRoom(client);
-        DealAndChange(client);
-        client.Click("sureQue_1");
-        Claim(client, "melds_pon");
-        Assert.True(client.RunUntil(() => Room.canDoAction && HandCount("mj15") == 0, 10), "no turn after the peng");
-        Tap(client, "mj39");
-        Tap(client, "mj39");
+        DealQuePengAndDiscard(client);
         Assert.True(client.RunUntil(() => Room.canDoAction && HandCount("mj16") == 1, 15), "no draw after the discard");
         client.Click("Buttons/Button_Exit");
         EngineHost.StepFrames(1);
