@@ -44,6 +44,8 @@ public class MainPageGroupUI : UIBase
 
     List<NIMTeamInfo> groupList = new List<NIMTeamInfo>();
     List<SessionInfo> sessionList = new List<SessionInfo>();
+    /// <summary>Set once InitUI has shown the first tab; a page not started yet builds its list then.</summary>
+    bool tabShown;
 
     public override void OnAwake()
     {
@@ -74,6 +76,7 @@ public class MainPageGroupUI : UIBase
         RefreshPlayerMoneyShow();
         UIHelper.GetHttpImg(player.portrait, player.uid, ref headIcon);
         ShowTab(curTab);
+        tabShown = true;
     }
 
     protected override void OnAddListener()
@@ -297,11 +300,12 @@ public class MainPageGroupUI : UIBase
     }
 
     /// <summary>
-    /// A team the player left or was removed from: the group list is asked for again.
+    /// A team the player left or was removed from: the group list is asked for again, unless the
+    /// page was just loaded and its InitUI will do it.
     /// </summary>
     public static void GroupMessagefunction(NIMTeamEventData data)
     {
-        if (thisui != null && curTab == GroupTab)
+        if (thisui != null && thisui.tabShown && curTab == GroupTab)
         {
             thisui.ShowTab(GroupTab);
         }

@@ -123,6 +123,13 @@ public static class ImStore
         return team;
     }
 
+    /// <summary>Each invitee gets the team-invite system message, with the inviter's uid in its postscript as clients send it.</summary>
+    public static void Invite(Team team, int inviter, IEnumerable<int> uids)
+    {
+        Program.Log(string.Format("im: {0} invites [{1}] to team {2}", inviter, string.Join(",", uids), team.Id));
+        LocalStore.Change(s => s.InviteToTeam(team.Id, inviter.ToString(), uids.Select(u => u.ToString()).ToArray(), "{accid:" + inviter + "}"));
+    }
+
     /// <summary>
     /// Brings the IM team to the server's: created when new, members added, members gone (kicked or
     /// left: each member hears of it, the one gone too), the owner, and the team dropped when removed.
@@ -735,12 +742,18 @@ public class Server
     }
 
     /// <summary>
-    /// The team, also one made through the IM SDK (then kept here from now on), or null.
+    /// The team, also one made through the IM SDK (then kept here from now on), or null; its
+    /// members as the IM store has them (an invitee joins there by accepting).
     /// </summary>
     Team FindTeam(string gid)
     {
-        Team team = null;
-        if (gid != null && !teams.TryGetValue(gid, out team) && (team = ImStore.Find(gid)) != null) teams[gid] = team;
+        Team team = null, stored = ImStore.Find(gid);
+        if (gid != null && !teams.TryGetValue(gid, out team) && (team = stored) != null) teams[gid] = team;
+        if (team != null && stored != null && team != stored)
+        {
+            team.Members.Clear();
+            team.Members.AddRange(stored.Members);
+        }
         return team;
     }
 
@@ -754,17 +767,14 @@ public class Server
         return team.Owner == p.Uid ? 0 : 802;
     }
 
-    void InviteTeam(Player p, string gid, List<int> uids)
+    /// <summary>The answer to NIM_INVITE_TEAM_REQUEST; also for set-up (an invite by an offline owner).</summary>
+    public void InviteTeam(Player p, string gid, List<int> uids)
     {
         Team team;
         int code = OwnerCheck(p, gid, out team);
         if (code == 0 && uids.Any(u => !players.ContainsKey(u) && !ImStore.Known(u))) code = 404;
         if (code == 0 && uids.All(u => team.Members.Contains(u))) code = 809;
-        if (code == 0)
-        {
-            team.Members.AddRange(uids.Where(u => !team.Members.Contains(u)).Distinct());
-            ImStore.TeamChanged(team, false);
-        }
+        if (code == 0) ImStore.Invite(team, p.Uid, uids.Where(u => !team.Members.Contains(u)));
         p.Send(NimCommandID.INVITE_TEAM_ANSWER, new NimInviteTeamAnswer { result = code == 0 ? 0 : 1, nim_result = code == 0 ? 200 : code });
     }
 

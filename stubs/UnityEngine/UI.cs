@@ -141,8 +141,10 @@ namespace UnityEngine.UI
 
         public OnChangeEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
         public SubmitEvent onEndEdit { get { return m_OnEndEdit; } set { m_OnEndEdit = value; } }
+        public enum ContentType { Standard = 0, IntegerNumber = 2 }
         public bool isFocused { get; internal set; }
         public int caretPosition { get; set; }
+        public ContentType contentType { get; set; }
 
         public string text
         {
@@ -150,6 +152,8 @@ namespace UnityEngine.UI
             set
             {
                 value = value ?? "";
+                // An integer field takes digits only; other characters are dropped as they are typed.
+                if (contentType == ContentType.IntegerNumber) value = new string(System.Array.FindAll(value.ToCharArray(), char.IsDigit));
                 if (m_Text == value) return;
                 m_Text = value;
                 onValueChanged.Invoke(value);

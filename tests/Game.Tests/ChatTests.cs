@@ -215,7 +215,10 @@ public class ChatTests
             Assert.Null(EngineHost.Find("SearchAndAddUI/Comp_Scroll/Comp_grid/ItemView1"));
             client.Click("SearchAndAddUI/Comp_Scroll/Comp_grid/ItemView0/AddButton");
             Assert.True(client.RunUntil(() => Shows("邀请成功！")));
-            Assert.Equal(new[] { me, bob, carol }, LocalStore.Load().TeamMembers[tid]);
+            // carol is invited and joins when she accepts (in her message centre).
+            Assert.Equal(new[] { me, bob }, LocalStore.Load().TeamMembers[tid]);
+            Assert.Contains(LocalStore.Load().SysMessages[carol], m => m.MsgType == NIM.SysMessage.NIMSysMsgType.kNIMSysMsgTypeTeamInvite && m.ReceiverId == tid);
+            LocalStore.Change(s => s.AddTeamMember(tid, carol, carol));
 
             // Kick bob.
             client.Click("TopBarUI/BackButton");

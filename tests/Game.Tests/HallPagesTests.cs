@@ -277,39 +277,47 @@ public class HallPagesTests
     }
 
     [Fact]
-    public void MessageCentreAcceptsAFriendRequestAndRejectsAGroupInvite()
+    public void MessageCentreAcceptsAFriendRequestAndAGroupInvite_RejectsAnother()
     {
         using (GameClient client = Hall(out string me))
         {
-            string bob = null, carol = null, tid = null;
+            string bob = null, carol = null, bobsGroup = null, carolsGroup = null;
+            // The owners invite through the game server (GroupDetailUI → SearchAndAddUI), into groups made through their IM SDK.
             OnServer(() =>
             {
-                bob = client.Server.AddPlayer("bob").Uid.ToString();
-                carol = client.Server.AddPlayer("carol").Uid.ToString();
+                GameServer.Player b = client.Server.AddPlayer("bob"), c = client.Server.AddPlayer("carol");
+                bob = b.Uid.ToString();
+                carol = c.Uid.ToString();
+                LocalStore.Change(s =>
+                {
+                    bobsGroup = s.CreateTeam(bob, "牌友群").TeamId;
+                    carolsGroup = s.CreateTeam(carol, "周末群").TeamId;
+                });
+                client.Server.InviteTeam(b, bobsGroup, new List<int> { int.Parse(me) });
+                client.Server.InviteTeam(c, carolsGroup, new List<int> { int.Parse(me) });
             });
-            LocalStore.Change(s =>
-            {
-                // As their clients send them: the asker's uid in the postscript.
-                s.AddSysMessage(me, NIMSysMsgType.kNIMSysMsgTypeFriendAdd, bob, me, "{accid:" + bob + "}");
-                tid = s.CreateTeam(carol, "周末群").TeamId;
-                s.InviteToTeam(tid, carol, new[] { me }, "{accid:" + carol + "}");
-            });
+            // As bob's client sends it: the asker's uid in the postscript.
+            LocalStore.Change(s => s.AddSysMessage(me, NIMSysMsgType.kNIMSysMsgTypeFriendAdd, bob, me, "{accid:" + bob + "}"));
             OpenUserInfo(client);
-            Assert.True(client.RunUntil(() => TextOf("UserInfoUI/Content/SystemMessage/SysMsgNumShow/NumText") == "2"));
+            Assert.True(client.RunUntil(() => TextOf("UserInfoUI/Content/SystemMessage/SysMsgNumShow/NumText") == "3"));
 
             client.Click("UserInfoUI/Content/SystemMessage");
             string list = "SystemMessageUI/" + Grid;
-            Assert.True(client.RunUntil(() => Column(list, "MessageText").OrderBy(x => x).SequenceEqual(new[] { "申请加你为好友", "邀请了你加入群" }.OrderBy(x => x))));
+            Assert.True(client.RunUntil(() => Column(list, "MessageText").OrderBy(x => x).SequenceEqual(new[] { "申请加你为好友", "邀请了你加入群", "邀请了你加入群" }.OrderBy(x => x))));
             EngineHost.StepFrames(1);
-            Transform friendRow = Rows(list).First(r => r.Find("SenderIdText").GetComponent<Text>().text == bob);
-            Transform teamRow = Rows(list).First(r => r.Find("SenderIdText").GetComponent<Text>().text == carol);
+            Func<string, string, Transform> row = (sender, text) =>
+                Rows(list).First(r => r.Find("SenderIdText").GetComponent<Text>().text == sender && r.Find("MessageText").GetComponent<Text>().text == text);
+            Transform friendRow = row(bob, "申请加你为好友"), bobsRow = row(bob, "邀请了你加入群"), carolsRow = row(carol, "邀请了你加入群");
             EngineHost.Click(friendRow.Find("OKButton").gameObject);
-            EngineHost.Click(teamRow.Find("NOButton").gameObject);
+            EngineHost.Click(bobsRow.Find("OKButton").gameObject);
+            EngineHost.Click(carolsRow.Find("NOButton").gameObject);
             Assert.Equal("已同意", friendRow.Find("ResultText").GetComponent<Text>().text);
-            Assert.Equal("已拒绝", teamRow.Find("ResultText").GetComponent<Text>().text);
+            Assert.Equal("已同意", bobsRow.Find("ResultText").GetComponent<Text>().text);
+            Assert.Equal("已拒绝", carolsRow.Find("ResultText").GetComponent<Text>().text);
             Assert.True(client.RunUntil(() => LocalStore.Load().AreFriends(me, bob)), "the friend request was not accepted");
             LocalStore store = LocalStore.Load();
-            Assert.DoesNotContain(me, store.TeamMembers[tid]);
+            Assert.Contains(me, store.TeamMembers[bobsGroup]);
+            Assert.DoesNotContain(me, store.TeamMembers[carolsGroup]);
             Assert.Contains(store.SysMessages[carol], m => m.MsgType == NIMSysMsgType.kNIMSysMsgTypeTeamInviteReject && m.SenderId == me);
 
             client.Click("TopBarUI/BackButton");
