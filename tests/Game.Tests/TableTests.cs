@@ -51,7 +51,16 @@ public class TableTests
         return client;
     }
 
-    /// <summary>Creates a room from the hall with the default rules and runs until the table shows.</summary>
+    /// <summary>Creates a room from the hall and runs until the table shows.</summary>
+    static void CreateRoom(GameClient client)
+    {
+        client.Click("MainPageGroupUI/CreateRoomButton");
+        EngineHost.StepFrames(1);
+        client.Click("MJPendingCreateRoomUI/BG/CreateRoomButton");
+        Assert.True(client.RunUntil(() => Shown("GameStartButton") && Room.curRoomState == MJRoomStatus.READY), "no table");
+    }
+
+    /// <summary>Signs in and creates a room with the default rules (CreateRoom).</summary>
     static GameClient Table(string scenario = ShortHand)
     {
         GameClient client = Hall(scenario);
@@ -263,15 +272,6 @@ public class TableTests
             return 0;
         });
         Assert.True(client.RunUntil(() => Room.otherPlayers.Count == 1), "carol still seated");
-    }
-
-    /// <summary>Creates a room from the hall and runs until the table shows.</summary>
-    static void CreateRoom(GameClient client)
-    {
-        client.Click("MainPageGroupUI/CreateRoomButton");
-        EngineHost.StepFrames(1);
-        client.Click("MJPendingCreateRoomUI/BG/CreateRoomButton");
-        Assert.True(client.RunUntil(() => Shown("GameStartButton") && Room.curRoomState == MJRoomStatus.READY), "no table");
     }
 
     [Fact]
