@@ -160,19 +160,25 @@ public class GameChatTestUI :UIBase
     /// </summary>
     void OnMessageReceived(NIMIMMessage msg)
     {
-        // Both branches can run if friend and groupData are both set. Each entry point sets only
-        // one of them.
-        if (friend != null)
+        // Only messages of the open conversation are shown: P2P messages to or from the open
+        // friend, and team messages addressed to the open team.
+        bool shown = false;
+        if (friend != null && msg.SessionType == NIM.Session.NIMSessionType.kNIMSessionTypeP2P
+            && (msg.SenderID == friend.AccountId || msg.ReceiverID == friend.AccountId))
         {
             ShowTheP2PChatMsg(msg);
+            shown = true;
         }
-        if (groupData != null)
+        if (groupData != null && msg.SessionType == NIM.Session.NIMSessionType.kNIMSessionTypeTeam
+            && msg.ReceiverID == groupData.TeamId)
         {
             ShowTheGroupChatMsg(msg, true);
+            shown = true;
         }
 
         //发送已读回执
-        sendMsgRecipt(msg);
+        if (shown)
+            sendMsgRecipt(msg);
     }
 
     /// <summary>
@@ -181,12 +187,19 @@ public class GameChatTestUI :UIBase
     /// <param name="data"></param>
     void GroupMessagefunction(NIM.Team.NIMTeamEventData data)
     {
+        // Every member hears of a leave or kick; only the one who went from the open team leaves
+        // the chat.
+        if (groupData == null || data.TeamEvent == null || data.TeamEvent.TeamId != groupData.TeamId
+            || Array.IndexOf(data.TeamEvent.IdCollection ?? new string[0], GameManager.Instance.DataPool.GetPlayerNimAccid()) < 0)
+        {
+            return;
+        }
         switch (data.NotificationId)
         {
             case NIM.Team.NIMNotificationType.kNIMNotificationIdTeamLeave: // 用户主动退群（自己）
                 {
-                    // Leaving or being kicked from any team returns to the group page. The team id
-                    // is not compared with the open group.
+                    // Leaving or being kicked from the open team returns to the group page. The
+                    // team id is compared with the open group above.
                     MainPageGroupUI.Show(() => { TipsUI.Show(false, L10N.Localize("你退出了群")); });
                 }
                 break;
@@ -291,9 +304,7 @@ public class GameChatTestUI :UIBase
         }
 
         TalkAPI.SendMessage(msg, OnReportUploadProgress2);
-        // The voice message is always drawn with the P2P view, even in a group session, because
-        // ShowTheP2PChatMsg does not need groupData.
-        ShowTheP2PChatMsg(msg);
+        if (friend == null) ShowTheGroupChatMsg(msg); else ShowTheP2PChatMsg(msg);
     }
 
     void OnStopVoice()
@@ -469,10 +480,9 @@ public class GameChatTestUI :UIBase
             GameObject obj = GameObject.Instantiate(ResourceMgr.Load<GameObject>("HHMJ/RoomInfoObj"));
             obj.transform.GetOrAdd<RoomInfoViewUI>().SetGameName(allGameInfo[i]);
             obj.transform.GetOrAdd<uEventListener>().PointerClicked += OnClickGameItem;
-            // Every game item is parented to the first page, so the later pages created above stay
-            // empty. With no games at all, dotCount is 0 and GameItemViewList[0] would throw, but
-            // the loop body never runs.
-            obj.transform.SetParent(GameItemViewList[0].transform);
+            // Each page holds four game items. With no games at all, dotCount is 0 and the loop
+            // body never runs.
+            obj.transform.SetParent(GameItemViewList[i / 4].transform);
             obj.transform.localScale = Vector3.one;
             RectTransform recObj = obj.transform.GetComponent<RectTransform>();
             recObj.anchoredPosition3D = new Vector3(recObj.localPosition.x, recObj.localPosition.y, 0);
@@ -528,7 +538,7 @@ public class GameChatTestUI :UIBase
         }
 
         TalkAPI.SendMessage(msg, OnReportUploadProgress2);
-        ShowTheP2PChatMsg(msg);
+        if (friend == null) ShowTheGroupChatMsg(msg); else ShowTheP2PChatMsg(msg);
         TextInputField.text = string.Empty;
         RefreshGameItemListPanel(false);
         RefreshGameEmojiPanel(false);
@@ -862,7 +872,7 @@ public class GameChatTestUI :UIBase
         {
             // The caret is kept at the end every frame so that emoji appended by
             // OnPointClickedHandler are not typed over.
-            TextInputField.MoveTextEnd(true);
+            TextInputField.MoveTextEnd(false);
             RefreshGameEmojiPanel(false);
             RefreshGameItemListPanel(false);
             if (Application.platform == RuntimePlatform.Android)
