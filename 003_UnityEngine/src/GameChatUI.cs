@@ -152,16 +152,25 @@ public class GameChatUI : UIBase
 
     void OnMessageReceived(NIMIMMessage msg)
     {
-        // Only the session type is checked, not the sender or team id. Any P2P message is rendered
-        // while a friend chat is open, and any team message while a group chat is open.
-        if (this.friend != null && msg.SessionType == NIMSessionType.kNIMSessionTypeP2P)
+        // Only messages of the open conversation are rendered: P2P messages to or from the open
+        // friend, and team messages addressed to the open team.
+        bool shown = false;
+        if (this.friend != null && msg.SessionType == NIMSessionType.kNIMSessionTypeP2P
+            && (msg.SenderID == this.friend.AccountId || msg.ReceiverID == this.friend.AccountId))
+        {
             this.ShowTheP2PChatMsg(msg);
+            shown = true;
+        }
 
-        if (this.groupData != null && msg.SessionType == NIMSessionType.kNIMSessionTypeTeam)
+        if (this.groupData != null && msg.SessionType == NIMSessionType.kNIMSessionTypeTeam
+            && msg.ReceiverID == this.groupData.TeamId)
+        {
             this.ShowTheGroupChatMsg(msg);
-        // A read receipt is sent for every incoming message, including ones not shown because they
-        // belong to another session type.
-        sendMsgRecipt(msg);
+            shown = true;
+        }
+        // A read receipt is sent only for messages shown in the open conversation.
+        if (shown)
+            sendMsgRecipt(msg);
     } 
     private void sendMsgRecipt(NIM.NIMIMMessage msg)
     {
@@ -179,7 +188,7 @@ public class GameChatUI : UIBase
 
         // The cast is only valid after the delete-type check. The && operator ensures the cast is
         // evaluated only when the change type is a deletion.
-        if (obj.ChangedInfo.ChangedType == NIMFriendChangeType.kNIMFriendChangeTypeDel
+        if (friend != null && obj.ChangedInfo.ChangedType == NIMFriendChangeType.kNIMFriendChangeTypeDel
             && ((NIM.Friend.FriendDeletedInfo)obj.ChangedInfo).AccountId == friend.AccountId)
         {
             MainPageGroupUI.Show(null, true);
@@ -187,8 +196,9 @@ public class GameChatUI : UIBase
     }
     void GroupMessagefunction(NIM.Team.NIMTeamEventData data)
     {
-        // Every member hears of a leave or kick; only the one who went closes the chat.
-        if (data.TeamEvent == null || Array.IndexOf(data.TeamEvent.IdCollection ?? new string[0], GameManager.Instance.DataPool.GetPlayerNimAccid()) < 0) return;
+        // Every member hears of a leave or kick; only the one who went from the open team closes
+        // the chat.
+        if (groupData == null || data.TeamEvent == null || data.TeamEvent.TeamId != groupData.TeamId || Array.IndexOf(data.TeamEvent.IdCollection ?? new string[0], GameManager.Instance.DataPool.GetPlayerNimAccid()) < 0) return;
         switch (data.NotificationId)
         {
             case NIMNotificationType.kNIMNotificationIdTeamLeave:
@@ -260,7 +270,7 @@ public class GameChatUI : UIBase
         NIMIMMessage msg = createIMMessage(NIMMessageType.kNIMMessageTypeAudio, string.Empty, path);
         if (msg == null) { return; }
         TalkAPI.SendMessage(msg, OnReportUploadProgress2);
-        this.ShowTheP2PChatMsg(msg);
+        if (this.friend == null) this.ShowTheGroupChatMsg(msg); else this.ShowTheP2PChatMsg(msg);
     }
     void OnStopVoice()
     {
@@ -397,9 +407,8 @@ public class GameChatUI : UIBase
             GameObject tempgo = GameObject.Instantiate(ResourceMgr.Load<GameObject>("HHMJ/RoomInfoObj"));
             tempgo.transform.GetOrAdd<RoomInfoViewUI>().SetGameName(gameListTemp[i]);
             tempgo.transform.GetOrAdd<uEventListener>().PointerClicked += OnClickGameItem;
-            // Every game entry is parented under the first page view. The other pages are created
-            // empty.
-            tempgo.transform.SetParent(GameItemViewList[0].transform);
+            // Each game entry is parented under its page view, four entries per page.
+            tempgo.transform.SetParent(GameItemViewList[i / 4].transform);
             tempgo.transform.localScale = Vector3.one;
             RectTransform rectTemp2 = tempgo.transform.GetComponent<RectTransform>();
             rectTemp2.anchoredPosition3D = new Vector3(rectTemp2.localPosition.x, rectTemp2.localPosition.y, 0);
@@ -439,7 +448,7 @@ public class GameChatUI : UIBase
         NIMIMMessage msg = createIMMessage(NIMMessageType.kNIMMessageTypeText);
         if (msg == null) { return; }
         TalkAPI.SendMessage(msg, OnReportUploadProgress2);
-        this.ShowTheP2PChatMsg(msg);
+        if (this.friend == null) this.ShowTheGroupChatMsg(msg); else this.ShowTheP2PChatMsg(msg);
         // The input is cleared after the message is built, because createIMMessage reads the text
         // from the field.
         TextInputField.text = string.Empty;
@@ -697,7 +706,7 @@ public class GameChatUI : UIBase
         // occupies the lower area.
         if (TextInputField.isFocused)
         {
-            TextInputField.MoveTextEnd(true);
+            TextInputField.MoveTextEnd(false);
             RefreshGameEmojiPanel(false);
             RefreshGameItemListPanel(false);
             if (Application.platform == RuntimePlatform.Android)
