@@ -136,7 +136,7 @@ public class MJActionController : MonoBehaviour
             Debug.Log(dir + ":ShowHandAction：正在齐牌==========================");
             if (tweener != null)
             {
-                tweener.Kill(true);
+                tweener.Kill(false);
                 tweener = null;
             }
             try
