@@ -62,9 +62,9 @@ public class MJActionManager : MonoBehaviour {
                     if(eachCardInfo.cardColor == vo.answer.card.cardColor && eachCardInfo.count == vo.answer.card.count)
                     {
                         cardObj.transform.parent = each.transform;
-                        // The meld's own localPosition is added because the marker now sits inside
-                        // that meld's space.
-                        cardObj.transform.localPosition = each.transform.localPosition + vo.info.middleV;
+                        // The marker now sits inside that meld's space, so the offset is relative
+                        // to the meld.
+                        cardObj.transform.localPosition = vo.info.middleV;
                         cardObj.transform.localScale = Vector3.one;
                         // This break leaves only the inner loop; the outer loop keeps scanning, so
                         // a later meld with the same tile would take the marker again.
