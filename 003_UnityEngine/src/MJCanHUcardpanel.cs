@@ -82,7 +82,8 @@ public class MJCanHUcardpanel : UIBase
 
             tempList.Add(itemObj);
 
-            // The temporary model is removed after its render, so only one exists per loop step.
+            // The temporary model is hidden and removed after its render, so only one is visible per loop step.
+            tempObj.SetActive(false);
             GameObject.Destroy(tempObj);
         }
     }
