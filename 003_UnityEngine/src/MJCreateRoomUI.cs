@@ -110,13 +110,13 @@ public class MJCreateRoomUI : UIBase
                 }
             }
             // A checked custom toggle overrides whichever preset toggle is on; empty text counts
-            // as 0. int.Parse throws on text that is not a whole number or does not fit an int.
+            // as 0, as does text that is not a whole number or does not fit an int.
             if (zdyToggle.isOn)
             {
                 if (ZDYInput.text == string.Empty)
                     baseScore = 0;
-                else
-                    baseScore = int.Parse(ZDYInput.text);
+                else if (!int.TryParse(ZDYInput.text, out baseScore))
+                    baseScore = 0;
             }
         } else
         {
