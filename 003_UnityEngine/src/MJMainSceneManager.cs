@@ -1173,7 +1173,7 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
         if (findQue != null) {
             foreach (var card in handcards) {
                 MJCardInfo info = card.GetComponent<Mahjong>().data;
-                card.GetComponent<Mahjong>().SetCanOut(!(info.cardColor == roomState.MJLocalPlayer.Que));
+                card.GetComponent<Mahjong>().SetCanOut(info.cardColor == roomState.MJLocalPlayer.Que);
             }
         }
     }
