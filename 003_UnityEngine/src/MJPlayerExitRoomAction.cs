@@ -64,7 +64,7 @@ public class MJPlayerExitRoomAction : PlayAction
                 }
                 else
                 {
-                    otherInfo.isTrueLeave = Message.isTrueLeave;
+                    otherInfo.isTrueLeave = true;
                 }
             }
         }
