@@ -128,6 +128,13 @@ public class MJRoomState : RoomState
     {
         foreach (PlayerRoomDirInfo one in answer.allPlayerDirs)
         {
+            if (one.uid == MJLocalPlayer.getId())
+            {
+                MJLocalPlayer.direction = one.direction;
+            }
+        }
+        foreach (PlayerRoomDirInfo one in answer.allPlayerDirs)
+        {
             for (int t = 0; t < answer.otherPlayer.Count; t++)
             {
                 MJRemotePlayerInfo otherInfo = new MJRemotePlayerInfo(answer.otherPlayer[t]);
