@@ -135,9 +135,8 @@ public class MahjongScenePlayerInfoUI : UIBase
     /// </summary>
     void RefreshPlayerMoneyShow()
     {
-        // Reads ThisPlayerInfo without a null check, so an empty seat still subscribed here would
-        // throw.
-        if (ThisPlayerInfo.getId() == GameManager.Instance.DataPool.localPlayerInfo.uid)
+        // An empty seat stays subscribed here, so it is skipped when ThisPlayerInfo is null.
+        if (ThisPlayerInfo != null && ThisPlayerInfo.getId() == GameManager.Instance.DataPool.localPlayerInfo.uid)
         {
             ShowThisPlayerInfo();
         }
@@ -171,7 +170,7 @@ public class MahjongScenePlayerInfoUI : UIBase
     void PlayQuickMessage(QuickMessageNotify answer)
     {
         //显示我的语音
-        if (answer.uid != thisPlayerInfo.getId())
+        if (thisPlayerInfo == null || answer.uid != thisPlayerInfo.getId())
             return;
 
         string quickMessage = SoundPath.GetQuickChatWord(answer.msgId);
@@ -271,7 +270,7 @@ public class MahjongScenePlayerInfoUI : UIBase
     /// </summary>
     void UpdateDirInfo(MJPlayerExitRoomAction action)
     {
-        if (action.Message.uid == thisPlayerInfo.getId())
+        if (thisPlayerInfo != null && action.Message.uid == thisPlayerInfo.getId())
         {
             if (!action.Message.isTrueLeave && action.Message.type == 0)
             {
@@ -302,7 +301,7 @@ public class MahjongScenePlayerInfoUI : UIBase
     /// </summary>
     void ShowPlayerGameStatue(MJPlayerStatusAction action)
     {
-        if (action.Message.uid == ThisPlayerInfo.getId())
+        if (ThisPlayerInfo != null && action.Message.uid == ThisPlayerInfo.getId())
         {
             RefreshPlayerGameStatusShow(action.Message.status);
         }
