@@ -200,7 +200,7 @@ public class MessageBox
         GameObject obj = GameObject.Instantiate(Resources.Load(a)) as GameObject;
 
         MessageBox_C d = obj.AddComponent<MessageBox_C>();
-        d.Init(str, string.Empty);
+        d.Init(str);
 
     }
     /// <summary>
