@@ -31,14 +31,14 @@ public class MessageView : UIBase
     }
 
     /// <summary>
-    /// The component is added to the loaded prefab asset, not to a copy in the scene, and is kept
+    /// The component is added to a scene copy of the loaded prefab, not to the asset itself, and is kept
     /// in a static field.
     /// </summary>
     public static void AddMessage(string text)
     {
         if (instance == null)
         {
-            instance = Resources.Load<GameObject>("MessageBox/Message").AddComponent<MessageView>();
+            instance = GameObject.Instantiate(Resources.Load<GameObject>("MessageBox/Message")).AddComponent<MessageView>();
         }
         instance._AddMessage(text);
     }
