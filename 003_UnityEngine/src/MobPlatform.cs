@@ -185,7 +185,7 @@ public class MobPlatform : IPlatform
 	}
 
 	/// <summary>
-	/// LoginHandler is not called on this path.
+	/// LoginHandler is called with false on this path.
 	/// </summary>
 	private void GetWxUserInfoRequestFailedHandler()
 	{
@@ -193,6 +193,10 @@ public class MobPlatform : IPlatform
 		_isReAuthenticating = false;
 		_isLogin = false;
 		Debug.Log(" GetWxUserInfoRequestFailedHandler ......");
+		if (this.LoginHandler != null)
+		{
+			this.LoginHandler(_isLogin);
+		}
 	}
 
 	public void ShowPlatformList()
