@@ -28,6 +28,8 @@ public class PopMessage : MonoBehaviour
     float moveTime = 0.2f;
     //删除时间
     public float DestroyTime = 0.5f;
+    //等待删除的协程
+    private Coroutine destroyRoutine;
 
     static PopMessage message;
     public static PopMessage ins
@@ -85,6 +87,11 @@ public class PopMessage : MonoBehaviour
         if (messageList.Count == 0)
         {
             messageList.Add(text);
+            if (destroyRoutine != null)
+            {
+                StopCoroutine(destroyRoutine);
+                destroyRoutine = null;
+            }
             StartCoroutine(CreateItem());//序列化弹文字
         }
         else
@@ -109,9 +116,9 @@ public class PopMessage : MonoBehaviour
             index++;
             messageList.RemoveAt(0);
         }
-        // A message added after the queue empties but before the destroy is queued with no
-        // coroutine to show it.
-        StartCoroutine(waitforDestroy());
+        // A message added after the queue empties but before the destroy cancels the destroy
+        // and starts the display loop again.
+        destroyRoutine = StartCoroutine(waitforDestroy());
     }
 
     private System.Collections.IEnumerator waitforDestroy()
