@@ -42,7 +42,7 @@ public class TempVoiceShow : MonoBehaviour {
 
     /// <summary>
     /// Elapsed time is split into hours, minutes and seconds, e.g. 125.4 s gives 0 h, 2 min, 5 s
-    /// and 400 ms. Only the seconds part is shown, followed by two quote marks.
+    /// and 400 ms. Only the elapsed whole seconds are shown, followed by two quote marks.
     /// </summary>
     private void Update()
     {
@@ -53,9 +53,9 @@ public class TempVoiceShow : MonoBehaviour {
             minute = ((int)timeSpend - hour * 3600) / 60;
             second = (int)timeSpend - hour * 3600 - minute * 60;
             millisecond = (int)((timeSpend - (int)timeSpend) * 1000);
-            UpdateBattleTime(string.Format("{0}''", second));
+            UpdateBattleTime(string.Format("{0}''", minute * 60 + second));
         
-            if (second >= 60)
+            if (timeSpend >= 60)
             {
                 startToTime = false;
             }
