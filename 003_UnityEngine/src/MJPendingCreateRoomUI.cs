@@ -95,14 +95,14 @@ public class MJPendingCreateRoomUI : UIBase
                     baseScore = to.BaseScore;
                 }
             }
-            // The custom toggle overrides the preset toggles; empty text gives 0, and int.Parse
-            // throws on text that is not a valid int.
+            // The custom toggle overrides the preset toggles; empty text gives 0, as does text that
+            // is not a valid int.
             if (zdyToggle.isOn)
             {
                 if (ZDYInput.text == string.Empty)
                     baseScore = 0;
-                else
-                    baseScore = int.Parse(ZDYInput.text);
+                else if (!int.TryParse(ZDYInput.text, out baseScore))
+                    baseScore = 0;
             }
         }
         else
