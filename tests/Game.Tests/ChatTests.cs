@@ -142,11 +142,13 @@ public class ChatTests
             Assert.Equal("", EngineHost.Find(Input + "TextInputField").GetComponent<InputField>().text);
             Assert.False(EngineHost.Click(Input + "SendButton"));
 
-            // A message received while the chat is open is shown and gets its read receipt.
+            // A message received while the chat is open is shown and gets its read receipt; one from another friend is not.
+            Send(Message(new NIMTextMessage { TextContent = "在吗" }, carol, me));
             Send(Message(new NIMTextMessage { TextContent = "下午打牌？" }, bob, me));
             Assert.True(client.RunUntil(() => Rows().Count == 3));
             Assert.Equal(new[] { "OthePlayerChatMsg:早上好", "MyChatMsg:你好[大笑]", "OthePlayerChatMsg:下午打牌？" }, Rows());
             Assert.True(client.RunUntil(() => Log(me).Where(m => m.SenderID == bob).All(m => m.MsgLogStatus == NIMMsgLogStatus.kNIMMsgLogStatusRead)));
+            Assert.NotEqual(NIMMsgLogStatus.kNIMMsgLogStatusRead, Log(me).Single(m => m.SenderID == carol).MsgLogStatus);
         }
     }
 
@@ -242,7 +244,11 @@ public class ChatTests
             client.Click(Input + "SendButton");
             Assert.Contains(Log(bob), m => m.SessionType == NIMSessionType.kNIMSessionTypeTeam && m is NIMTextMessage t && t.TextContent == "来了");
 
-            // Another member joining or leaving is a line in the chat, which stays open.
+            // Being removed from another group, or another member joining or leaving, leaves the chat open; the
+            // latter is a line in it.
+            string other = null;
+            LocalStore.Change(s => { other = s.CreateTeam(bob, "麻友群").TeamId; s.AddTeamMember(other, me, null); });
+            LocalStore.Change(s => s.RemoveTeamMember(other, me, true, bob));
             LocalStore.Change(s => s.AddTeamMember(tid, carol, carol));
             LocalStore.Change(s => s.RemoveTeamMember(tid, carol, false, carol));
             Assert.True(client.RunUntil(() => Shows("玩家：carol加入了该群") && Shows("玩家：carol退出了该群")));

@@ -212,6 +212,9 @@ public class TableTests
         client.Click("sureQue_2"); // tong, with 3, 4, 5 and 9 tong in hand
         Claim(client, "melds_pon");
         Assert.True(client.RunUntil(() => Room.canDoAction && HandCount("mj15") == 0, 10), "no turn after the peng");
+        // The que suit's tiles are shown playable, the others dimmed.
+        Assert.True(EngineHost.Find(Hand + "mj39(Clone)").GetComponent<Mahjong>().CanOut);
+        Assert.False(EngineHost.Find(Hand + "mj11(Clone)").GetComponent<Mahjong>().CanOut);
         Tap(client, "mj11");
         Tap(client, "mj11");
         Assert.True(Room.canDoAction);
@@ -370,10 +373,14 @@ public class TableTests
         EngineHost.StepFrames(1);
         client.Click("GameItemView(Clone)/RoomInfoObj(Clone)");
         EngineHost.StepFrames(1);
+        // A custom base score that is no whole number counts as 0.
+        Assert.True(EngineHost.SetToggle("YXMBObjC(Clone)/ZDYToggle", true));
+        client.Type("YXMBObjC(Clone)/ZDYInputField", "-");
         client.Click("MJCreateRoomUI/CreateRoomButton");
         Assert.True(client.RunUntil(() => Shown("GameStartButton") && Room.curRoomState == MJRoomStatus.READY), "no table");
         int roomId = Room.GetRoomInfo().roomId;
         Assert.Equal(tid, OnServer(() => client.Server.Rooms.Single().Info.extStrId));
+        Assert.Equal(0, OnServer(() => client.Server.Rooms.Single().Info.basescore));
         Assert.Contains("\"roomId\":" + roomId, Invites(me, tid).Single());
 
         client.Click("MahjongGameSceneUI/FenXiangButton");
