@@ -10,7 +10,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Chat, friends and groups (issue 9): each job from the hall, as the user runs it, through the IM replacement and the
+/// Chat, friends and groups: each job from the hall, as the user runs it, through the IM replacement and the
 /// server stand-in. The others (bob, carol) are players of the server whose own clients made their part of the IM
 /// state (friendships, groups, messages), here written to the IM store directly.
 /// </summary>

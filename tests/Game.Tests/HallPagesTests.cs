@@ -11,7 +11,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// The hall pages (issue 7), each run from the hall as the user runs it, against the server stand-in and the IM
+/// The hall pages, each run from the hall as the user runs it, against the server stand-in and the IM
 /// replacement. The other parties (bob, carol) are set up in the server or the IM store as their clients would have.
 /// </summary>
 public class HallPagesTests

@@ -8,7 +8,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// The start and the session (issue 6): start-up, version check, both sign-ins, the server handshake, the hall,
+/// The start and the session: start-up, version check, both sign-ins, the server handshake, the hall,
 /// reconnecting, the heartbeat, log-out, and the server's notices, run as the user runs them against the stand-in.
 /// </summary>
 public class SessionTests

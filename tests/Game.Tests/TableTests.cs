@@ -10,7 +10,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Rooms and table play (issue 8), run from the hall as the user runs them, against the server stand-in and its
+/// Rooms and table play, run from the hall as the user runs them, against the server stand-in and its
 /// scenarios: short-hand.json (deal, change three, que, peng, draws, a win of seat 1, settlement) and claims.json.
 /// </summary>
 public class TableTests
