@@ -98,12 +98,12 @@ public class Hand
 
     void Activity(Seat s, MJClientActivityNotify m)
     {
-        MJPlayerScenesInfo t = s.Table;
+        MJPlayerScenesInfo table = s.Table;
         MJRecoverCardsInfoVo meld = new MJRecoverCardsInfoVo { uid = m.cardPlayerUid, card = m.card };
         if ((m.activity & Protocol.ActivityOutCard) != 0)
         {
             s.Take(m.card, 1);
-            t.mjOutCardList.Add(m.card);
+            table.mjOutCardList.Add(m.card);
             lastOut = new MJPlayerOperableCard { uid = m.uid, operableCard = m.card };
             operable = 0;
         }
@@ -115,27 +115,27 @@ public class Hand
         if ((m.activity & (Peng | MingGang)) != 0)
         {
             s.Take(m.card, (m.activity & Peng) != 0 ? 2 : 3);
-            ((m.activity & Peng) != 0 ? t.mjPengList : t.mjMingGangList).Add(meld);
+            ((m.activity & Peng) != 0 ? table.mjPengList : table.mjMingGangList).Add(meld);
             FromDiscards(m.cardPlayerUid, m.card);
         }
         if ((m.activity & AnGang) != 0)
         {
             s.Take(m.card, 4);
-            t.mjAnGangList.Add(meld);
+            table.mjAnGangList.Add(meld);
         }
         if ((m.activity & BaGang) != 0)
         {
             s.Take(m.card, 1);
-            int at = t.mjPengList.FindIndex(p => Same(p.card, m.card));
+            int at = table.mjPengList.FindIndex(p => Same(p.card, m.card));
             if (at >= 0)
             {
-                t.mjBaGangList.Add(t.mjPengList[at]);
-                t.mjPengList.RemoveAt(at);
+                table.mjBaGangList.Add(table.mjPengList[at]);
+                table.mjPengList.RemoveAt(at);
             }
         }
         if ((m.activity & Wins) != 0)
         {
-            t.mjHuList.Add(new MJHuInfo { hu = m.card, activityType = m.activity });
+            table.mjHuList.Add(new MJHuInfo { hu = m.card, activityType = m.activity });
             if (m.cardPlayerUid == m.uid) s.Take(m.card, 1);
             else FromDiscards(m.cardPlayerUid, m.card);
         }
@@ -172,12 +172,12 @@ public class Hand
         hand.count.AddRange(deal.count);
         hand.cardInfoList.AddRange(mine.Cards);
         MJScenesInfoNotify scenes = new MJScenesInfoNotify { operablePlayerUid = operable, mjPlayerOperableCard = lastOut };
-        foreach (Player s in r.Seated)
+        foreach (Player seated in r.Seated)
         {
-            Seat seat = Of(s.Uid);
-            if (s != p) hand.mjOtherPlayerCardList.Add(new MJOtherPlayerCards { uid = s.Uid, holdCardSize = seat.Size });
+            Seat seat = Of(seated.Uid);
+            if (seated != p) hand.mjOtherPlayerCardList.Add(new MJOtherPlayerCards { uid = seated.Uid, holdCardSize = seat.Size });
             scenes.mjPlayerScenesInfos.Add(seat.Table);
-            if (seat.Que != MJCardColor.MJ_COLOR_NONE) scenes.queInfos.Add(new MJPlayerQueInfo { uid = s.Uid, cardColor = seat.Que });
+            if (seat.Que != MJCardColor.MJ_COLOR_NONE) scenes.queInfos.Add(new MJPlayerQueInfo { uid = seated.Uid, cardColor = seat.Que });
         }
         p.Send(MaJiangCommandID.MJ_HOLD_CARDS_NOTIFY, hand);
         p.Send(MaJiangCommandID.MJ_SCENES_INFO_NOTIFY, scenes);

@@ -255,17 +255,17 @@ public class Server
                 if (p.Room != null) SendRoom(p.Room, CommandID.QUICK_MESSAGE_NOTITY, new QuickMessageNotify { msgId = m.msgId, uid = p.Uid }, p);
                 break;
             case PlayGameLogRequest _:
-                PlayGameLogAnswer logs = new PlayGameLogAnswer();
-                logs.logs.AddRange(p.GameLogs);
-                p.Send(CommandID.PLAY_GAME_LOG_ANSWER, logs);
+                PlayGameLogAnswer logAnswer = new PlayGameLogAnswer();
+                logAnswer.logs.AddRange(p.GameLogs);
+                p.Send(CommandID.PLAY_GAME_LOG_ANSWER, logAnswer);
                 break;
             case BuyGoodsRequest m: BuyGoods(p, m); break;
             case GiftToFriendRequset m: Gift(p, m); break;
             case PlayerGiftLogRequest m:
                 // type 1: the gifts I sent, 2: the gifts I received.
-                PlayGiftLogAnswer gifts = new PlayGiftLogAnswer { type = m.type };
-                gifts.logs.AddRange(giftLogs.Where(g => m.type == 1 ? g.sendUid == p.Uid : g.toUid == p.Uid));
-                p.Send(CommandID.GIFT_LOG_ANSWER, gifts);
+                PlayGiftLogAnswer giftAnswer = new PlayGiftLogAnswer { type = m.type };
+                giftAnswer.logs.AddRange(giftLogs.Where(g => m.type == 1 ? g.sendUid == p.Uid : g.toUid == p.Uid));
+                p.Send(CommandID.GIFT_LOG_ANSWER, giftAnswer);
                 break;
             case MJReadyRequest _: Table(p, MaJiangCommandID.MJ_STATUS_NOTIFY, new MJStatusNotify { uid = p.Uid, status = MJPlayerStatus.READY_OK }); break;
             case MJChangeCardRequest _: Table(p, MaJiangCommandID.MJ_STATUS_NOTIFY, new MJStatusNotify { uid = p.Uid, status = MJPlayerStatus.CHANGE_CARD_OK }); break;
@@ -719,7 +719,7 @@ public class Server
         bool known = p.Friends.Remove(uid) | ImStore.AreFriends(p.Uid, uid);
         if (players.TryGetValue(uid, out other)) other.Friends.Remove(p.Uid);
         if (known) ImStore.FriendsChanged(p.Uid, uid, false);
-        p.Send(NimCommandID.DEL_FREINED_ANSWER, new NimDelFriendAnswer { result = known ? 0 : 1, nim_result = known ? 200 : 404 });
+        p.Send(NimCommandID.DEL_FREINED_ANSWER, new NimDelFriendAnswer { result = known ? 0 : 1, nim_result = known ? (int)ResponseCode.kNIMResSuccess : (int)ResponseCode.kNIMResNotExist });
     }
 
     void CreateTeam(Player p, string name)
@@ -738,7 +738,7 @@ public class Server
         team.Members.Add(p.Uid);
         teams[team.Id] = team;
         ImStore.TeamChanged(team, false);
-        p.Send(NimCommandID.CREATE_TEAM_ANSWER, new NimCreateTeamAnswer { result = 0, nim_result = 200 });
+        p.Send(NimCommandID.CREATE_TEAM_ANSWER, new NimCreateTeamAnswer { result = 0, nim_result = (int)ResponseCode.kNIMResSuccess });
     }
 
     /// <summary>
@@ -772,10 +772,10 @@ public class Server
     {
         Team team;
         int code = OwnerCheck(p, gid, out team);
-        if (code == 0 && uids.Any(u => !players.ContainsKey(u) && !ImStore.Known(u))) code = 404;
+        if (code == 0 && uids.Any(u => !players.ContainsKey(u) && !ImStore.Known(u))) code = (int)ResponseCode.kNIMResNotExist;
         if (code == 0 && uids.All(u => team.Members.Contains(u))) code = 809;
         if (code == 0) ImStore.Invite(team, p.Uid, uids.Where(u => !team.Members.Contains(u)));
-        p.Send(NimCommandID.INVITE_TEAM_ANSWER, new NimInviteTeamAnswer { result = code == 0 ? 0 : 1, nim_result = code == 0 ? 200 : code });
+        p.Send(NimCommandID.INVITE_TEAM_ANSWER, new NimInviteTeamAnswer { result = code == 0 ? 0 : 1, nim_result = code == 0 ? (int)ResponseCode.kNIMResSuccess : code });
     }
 
     void KickTeam(Player p, string gid, int uid)
@@ -788,7 +788,7 @@ public class Server
             team.Members.Remove(uid);
             ImStore.TeamChanged(team, false, true);
         }
-        p.Send(NimCommandID.KICK_MEMEBER_ANSWER, new NimKickMemeberAnswer { result = code == 0 ? 0 : 1, nim_result = code == 0 ? 200 : code });
+        p.Send(NimCommandID.KICK_MEMEBER_ANSWER, new NimKickMemeberAnswer { result = code == 0 ? 0 : 1, nim_result = code == 0 ? (int)ResponseCode.kNIMResSuccess : code });
     }
 
     void LeaveTeam(Player p, string gid)
