@@ -58,27 +58,27 @@ public class ChatMsgInfo : MonoBehaviour
         else
         {
             NameText.SetActive(true);
-            List<string> lt= new List<string>();
-            lt.Add(msg.SenderID);  
+            List<string> accountIds= new List<string>();
+            accountIds.Add(msg.SenderID);  
             // The cached name card is tried first. The online query runs only when the cache
             // returns null or empty. If the online query is also empty, the name text and avatar
             // are left as they are.
-            UserAPI.GetUserNameCard(lt,(NIM.User.UserNameCard[] list)=>
+            UserAPI.GetUserNameCard(accountIds,(NIM.User.UserNameCard[] list)=>
             {
                 if(list==null||list.Length==0)
                 {
-                    List<string> lt1= new List<string>();
-                    lt1.Add(msg.SenderID);  
-                    NIM.User.UserAPI.QueryUserNameCardOnline(lt1, (NIM.User.UserNameCard[] rect) =>
+                    List<string> onlineIds= new List<string>();
+                    onlineIds.Add(msg.SenderID);  
+                    NIM.User.UserAPI.QueryUserNameCardOnline(onlineIds, (NIM.User.UserNameCard[] cards) =>
                     {
-                        if (rect != null && rect.Length > 0)
+                        if (cards != null && cards.Length > 0)
                             {
                                 // UI changes are queued with Loom.QueueOnMainThread because this
                                 // callback is not relied on to run on Unity's main thread.
                                 Loom.QueueOnMainThread(()=>
                                 {
-                                NameText.SetText(rect[0].NickName);
-                                UIHelper.GetHttpImg(rect[0].IconUrl, 0, ref IconImage);
+                                NameText.SetText(cards[0].NickName);
+                                UIHelper.GetHttpImg(cards[0].IconUrl, 0, ref IconImage);
                            
                                 });
                                 
@@ -120,9 +120,9 @@ public class ChatMsgInfo : MonoBehaviour
         if (msg.MessageType==NIMMessageType.kNIMMessageTypeNotification)
         {
             NameText.SetActive(true);
-            var tmp = ((NIMTeamNotificationMessage)msg).NotifyMsgData.NotificationId;
+            var notificationId = ((NIMTeamNotificationMessage)msg).NotifyMsgData.NotificationId;
             
-            switch(tmp)
+            switch(notificationId)
             {
                    case NIMNotificationType.kNIMNotificationIdTeamInviteAccept:
                     NameText.SetText("玩家："+msg.SenderNickname+"加入了该群");
@@ -144,15 +144,15 @@ public class ChatMsgInfo : MonoBehaviour
         else
         {
              NameText.SetActive(true);
-            List<string> lt= new List<string>();
-            lt.Add(msg.SenderID);  
-            UserAPI.GetUserNameCard(lt,(NIM.User.UserNameCard[] list)=>
+            List<string> accountIds= new List<string>();
+            accountIds.Add(msg.SenderID);  
+            UserAPI.GetUserNameCard(accountIds,(NIM.User.UserNameCard[] list)=>
             {
                 if(list==null||list.Length==0)
                 {
-                    List<string> lt1= new List<string>();
-                    lt1.Add(msg.SenderID);  
-                    NIM.User.UserAPI.QueryUserNameCardOnline(lt1, (NIM.User.UserNameCard[] usrList) =>
+                    List<string> onlineIds= new List<string>();
+                    onlineIds.Add(msg.SenderID);  
+                    NIM.User.UserAPI.QueryUserNameCardOnline(onlineIds, (NIM.User.UserNameCard[] usrList) =>
                     {
                         if (usrList != null && usrList.Length > 0)
                             {
@@ -185,10 +185,9 @@ public class ChatMsgInfo : MonoBehaviour
         if (!string.IsNullOrEmpty(GroupMsg.ServerExtension))
         {
             InfoText.SetActive(false);
-            GameObject roomInfoItem = Instantiate(ResourceMgr.Load<GameObject>("HHMJ/RoomInfoItem")) as GameObject;
+            GameObject roomInfoItem = Instantiate(ResourceMgr.Load<GameObject>("HHMJ/RoomInfoItem"));
             roomInfoItem.transform.SetParent(ChatMsgBg);
-            var RoomInfoItemUI = roomInfoItem.GetOrAdd<RoomInfoItemUI>();
-            RoomInfoItemUI.CreateRoomObj(GroupMsg.ServerExtension);
+            roomInfoItem.GetOrAdd<RoomInfoItemUI>().CreateRoomObj(GroupMsg.ServerExtension);
 
         }
         else

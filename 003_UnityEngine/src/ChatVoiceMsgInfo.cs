@@ -74,23 +74,23 @@ public class ChatVoiceMsgInfo : MonoBehaviour, IPointerClickHandler
         {
             // Name card lookup works like the text bubble: cached cards first, then an online
             // query, and UI updates are always sent to the main thread.
-            List<string> lt = new List<string>();
-            lt.Add(msg.SenderID);
-            UserAPI.GetUserNameCard(lt, (list) =>
+            List<string> accountIds = new List<string>();
+            accountIds.Add(msg.SenderID);
+            UserAPI.GetUserNameCard(accountIds, (list) =>
             {
                 if (list == null || list.Length == 0)
                 {
-                    List<string> lts= new List<string>();
-                    lts.Add(msg.SenderID);
-                    NIM.User.UserAPI.QueryUserNameCardOnline(lts, (rect) =>
+                    List<string> onlineIds= new List<string>();
+                    onlineIds.Add(msg.SenderID);
+                    NIM.User.UserAPI.QueryUserNameCardOnline(onlineIds, (cards) =>
                     {
-                        if (rect == null || rect.Length == 0)
+                        if (cards == null || cards.Length == 0)
                             return;
                         Loom.QueueOnMainThread(()=>
                         {
-                         NameText.SetText(rect[0].NickName);
-                            UIHelper.GetHttpImg(rect[0].IconUrl, 0, ref IconImage);
-                        Debug.Log("rect[0].IconUrl +:`````````````` " + rect[0].IconUrl+"rect.NickName"+ rect[0].NickName);
+                         NameText.SetText(cards[0].NickName);
+                            UIHelper.GetHttpImg(cards[0].IconUrl, 0, ref IconImage);
+                        Debug.Log("rect[0].IconUrl +:`````````````` " + cards[0].IconUrl+"rect.NickName"+ cards[0].NickName);
 
                         });
                         
@@ -126,9 +126,9 @@ public class ChatVoiceMsgInfo : MonoBehaviour, IPointerClickHandler
 
             // Clips shorter than one second still show as 1", so 0" is never shown once a clip is
             // set. For example, 800 ms shows 1".
-            int num = ((NIMAudioMessage)msg).AudioAttachment.Duration / 1000 > 0 ? ((NIMAudioMessage)msg).AudioAttachment.Duration / 1000 : 1;
+            int seconds = ((NIMAudioMessage)msg).AudioAttachment.Duration / 1000 > 0 ? ((NIMAudioMessage)msg).AudioAttachment.Duration / 1000 : 1;
 
-            TimeText.SetText(num.ToString() + "\"");
+            TimeText.SetText(seconds.ToString() + "\"");
         }
     }
     /// <summary>
@@ -148,24 +148,24 @@ public class ChatVoiceMsgInfo : MonoBehaviour, IPointerClickHandler
         }
         else
         {
-            List<string> lt = new List<string>();
-            lt.Add(msg.SenderID);
-            UserAPI.GetUserNameCard(lt, (list) =>
+            List<string> accountIds = new List<string>();
+            accountIds.Add(msg.SenderID);
+            UserAPI.GetUserNameCard(accountIds, (list) =>
             {
 
                 if (list == null || list.Length == 0)
                 {
-                    List<string> lts= new List<string>();
-                    lts.Add(msg.SenderID);
-                    NIM.User.UserAPI.QueryUserNameCardOnline(lts, (rect) =>
+                    List<string> onlineIds= new List<string>();
+                    onlineIds.Add(msg.SenderID);
+                    NIM.User.UserAPI.QueryUserNameCardOnline(onlineIds, (cards) =>
                     {
-                        if (rect == null || rect.Length == 0)
+                        if (cards == null || cards.Length == 0)
                             return;
                         Loom.QueueOnMainThread(()=>
                         {
-                         NameText.SetText(rect[0].NickName);
-                            UIHelper.GetHttpImg(rect[0].IconUrl, 0, ref IconImage);
-                        Debug.Log("rect[0].IconUrl +:`````````````` " + rect[0].IconUrl+"rect.NickName"+ rect[0].NickName);
+                         NameText.SetText(cards[0].NickName);
+                            UIHelper.GetHttpImg(cards[0].IconUrl, 0, ref IconImage);
+                        Debug.Log("rect[0].IconUrl +:`````````````` " + cards[0].IconUrl+"rect.NickName"+ cards[0].NickName);
 
                         });
                         
@@ -193,8 +193,8 @@ public class ChatVoiceMsgInfo : MonoBehaviour, IPointerClickHandler
         if (msg.MessageType == NIMMessageType.kNIMMessageTypeAudio)
         {
             VoiceChatMsgBg.GetComponent<RectTransform>().sizeDelta = new Vector2(150 + ((NIMAudioMessage)msg).AudioAttachment.Duration / 1000 * 5, 70);
-            int num = ((NIMAudioMessage)msg).AudioAttachment.Duration / 1000 > 0 ? ((NIMAudioMessage)msg).AudioAttachment.Duration / 1000 : 1;
-            TimeText.SetText(num.ToString() + "\"");
+            int seconds = ((NIMAudioMessage)msg).AudioAttachment.Duration / 1000 > 0 ? ((NIMAudioMessage)msg).AudioAttachment.Duration / 1000 : 1;
+            TimeText.SetText(seconds.ToString() + "\"");
 
             // For unread clips, this activates IconImage's object, not UnreadImage, so the
             // UnreadImage set up in Awake stays hidden.
@@ -265,7 +265,7 @@ public class ChatVoiceMsgInfo : MonoBehaviour, IPointerClickHandler
     {
         // Playback starts only on result code 200. Any other result ends without playing and
         // without feedback to the user.
-        if (rescode == 200)
+        if (rescode == (int)ResponseCode.kNIMResSuccess)
         {
             PlatformManager.Current.IMChatSDK.RecordStartPlayRequest(filePath);
         }

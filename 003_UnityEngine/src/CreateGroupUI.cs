@@ -30,14 +30,14 @@ public class CreateGroupUI : UIBase
     {
         topBarUI.OnClickBtnBack += OnClickExitButn;
         CreateButton.onClick.AddListener(OnClickCreateButton);
-        NimHandler.Event_CREATE_TEAM_ANSWER += BackToMainUI;
+        NimHandler.Event_CREATE_TEAM_ANSWER += OnCreateTeamAnswer;
 
     }
     protected override void OnRemoveListener()
     {
         topBarUI.OnClickBtnBack -= OnClickExitButn;
         CreateButton.onClick.RemoveListener(OnClickCreateButton);
-        NimHandler.Event_CREATE_TEAM_ANSWER -= BackToMainUI;
+        NimHandler.Event_CREATE_TEAM_ANSWER -= OnCreateTeamAnswer;
     }
 
     void OnClickCreateButton()
@@ -49,9 +49,9 @@ public class CreateGroupUI : UIBase
             PlayerRequest.CreateGroupRequest(GameManager.Instance.NetworkManager, GroupNameInputField.text);
         }
         
-        int maxId = ConfigManager.Get<SystemSettingConfig>().groupNameMaxLength;
+        int maxNameLength = ConfigManager.Get<SystemSettingConfig>().groupNameMaxLength;
 
-        if (GroupNameInputField.text.Length > maxId)
+        if (GroupNameInputField.text.Length > maxNameLength)
         {
             TipsUI.Show(false, L10N.Localize("群名字过长"));
         }
@@ -60,27 +60,27 @@ public class CreateGroupUI : UIBase
     /// <summary>
     /// result 0 means success; any other result shows the IM error from nim_result.
     /// </summary>
-    private void BackToMainUI(NimCreateTeamAnswer obj)
+    private void OnCreateTeamAnswer(NimCreateTeamAnswer answer)
     {
-        if (obj.result == 0)
+        if (answer.result == 0)
         {
             TipsUI.Show(false, "创建群成功！");
         }
         else
         {
-            NimResultInfo.ShowTips(obj.nim_result);
+            NimResultInfo.ShowTips(answer.nim_result);
         }
     }
 
     private void ShowMyGroupInfo()
     {
-        int onlineNum = ConfigManager.Get<SystemSettingConfig>().maxGroupMemberNum;
-        int allNum = ConfigManager.Get<SystemSettingConfig>().maxGroupNum;
-        GroupRoleMaxNumText.SetText(L10N.Localize(onlineNum + "人"));
-        int num = WYYIMChatSDKService.totalTeamNum;
+        int maxMemberNum = ConfigManager.Get<SystemSettingConfig>().maxGroupMemberNum;
+        int maxGroupNum = ConfigManager.Get<SystemSettingConfig>().maxGroupNum;
+        GroupRoleMaxNumText.SetText(L10N.Localize(maxMemberNum + "人"));
+        int ownedGroupNum = WYYIMChatSDKService.totalTeamNum;
         // Remaining quota is the configured maximum minus the groups already held, e.g. 10 - 3
         // shows "7个".
-        GroupNumText.SetText(L10N.Localize((allNum - num) + "个"));
+        GroupNumText.SetText(L10N.Localize((maxGroupNum - ownedGroupNum) + "个"));
     }
 
     void OnClickExitButn()

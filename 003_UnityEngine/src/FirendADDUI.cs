@@ -48,9 +48,9 @@ public class FirendADDUI : UIBase
     /// </summary>
     private void ShowFindByNameRusult(UserNameCard user)
     {
-        List<UserNameCard> index = new List<UserNameCard>();
-        index.Add(user);
-        searchList.InitListView(index, OnInitSearchView);
+        List<UserNameCard> results = new List<UserNameCard>();
+        results.Add(user);
+        searchList.InitListView(results, OnInitSearchView);
     }
   
    

@@ -48,13 +48,13 @@ public class FriendRequestUI : UIBase {
 
     protected override void OnAddListener()
     {
-        NOButton.onClick.AddListener(SendRefuseReply);
-        OKButton.onClick.AddListener(SendAgreementReply);
+        NOButton.onClick.AddListener(OnClickNOButton);
+        OKButton.onClick.AddListener(OnClickOKButton);
     }
     protected override void OnRemoveListener()
     {
-        NOButton.onClick.RemoveListener(SendRefuseReply);
-        OKButton.onClick.RemoveListener(SendAgreementReply);
+        NOButton.onClick.RemoveListener(OnClickNOButton);
+        OKButton.onClick.RemoveListener(OnClickOKButton);
     }
 
     void UpDateRequestList()
@@ -85,9 +85,9 @@ public class FriendRequestUI : UIBase {
     }
 
     /// <summary>
-    /// Accepting and refusing both only move to the next request; neither sends a reply.
+    /// OK and NO both only move to the next request; neither sends a reply.
     /// </summary>
-    void SendAgreementReply()
+    void OnClickOKButton()
     {
         messageIndex++;
         if (messageIndex < NameList.Count)
@@ -100,7 +100,7 @@ public class FriendRequestUI : UIBase {
         }
     }
 
-    void SendRefuseReply()
+    void OnClickNOButton()
     {
         messageIndex++;
         if (messageIndex < NameList.Count)

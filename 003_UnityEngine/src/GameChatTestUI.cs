@@ -271,7 +271,7 @@ public class GameChatTestUI :UIBase
 
         // The invite is shown locally right away instead of waiting for the server echo.
         // ShowTheGroupChatMsg defaults isbendi to true for this.
-        TalkAPI.SendMessage(msg, OnReportUploadProgress2);
+        TalkAPI.SendMessage(msg, OnReportUploadProgress);
         // The invite is only ever posted to a group, because the room button is shown only in
         // group mode.
         ShowTheGroupChatMsg(msg);
@@ -303,7 +303,7 @@ public class GameChatTestUI :UIBase
             return;
         }
 
-        TalkAPI.SendMessage(msg, OnReportUploadProgress2);
+        TalkAPI.SendMessage(msg, OnReportUploadProgress);
         if (friend == null) ShowTheGroupChatMsg(msg); else ShowTheP2PChatMsg(msg);
     }
 
@@ -376,8 +376,7 @@ public class GameChatTestUI :UIBase
         }
 
         // This sorts newest first by comparing b against a. Null messages sort to the end.
-        int retval = b.TimeStamp.CompareTo(a.TimeStamp);
-        return retval;
+        return b.TimeStamp.CompareTo(a.TimeStamp);
     }
 
     /// <summary>
@@ -489,9 +488,9 @@ public class GameChatTestUI :UIBase
         }
     }
 
-    void OnClickGameItem(PointerEventData obj)
+    void OnClickGameItem(PointerEventData eventData)
     {
-        GameInfo info = obj.pointerPress.GetComponent<RoomInfoViewUI>().Info;
+        GameInfo info = eventData.pointerPress.GetComponent<RoomInfoViewUI>().Info;
         if (groupData != null)
         {//创建游戏房间
 
@@ -537,7 +536,7 @@ public class GameChatTestUI :UIBase
             return;
         }
 
-        TalkAPI.SendMessage(msg, OnReportUploadProgress2);
+        TalkAPI.SendMessage(msg, OnReportUploadProgress);
         if (friend == null) ShowTheGroupChatMsg(msg); else ShowTheP2PChatMsg(msg);
         TextInputField.text = string.Empty;
         RefreshGameItemListPanel(false);
@@ -553,7 +552,7 @@ public class GameChatTestUI :UIBase
     /// <param name="totalSize"></param>
     /// <param name="progressData"></param>
     [AOT.MonoPInvokeCallback(typeof(ReportUploadProgressDelegate))]
-    private void OnReportUploadProgress2(long uploadedSize, long totalSize, object progressData)
+    private void OnReportUploadProgress(long uploadedSize, long totalSize, object progressData)
     {
     }
     #endregion
@@ -712,34 +711,34 @@ public class GameChatTestUI :UIBase
     //个人聊天内容显示
     private void ShowTheP2PChatMsg(NIMIMMessage msg, bool isbendi = false)
     {
-        GameObject otheMsgObj = null; // 待显示的聊天对象
+        GameObject msgObj = null; // 待显示的聊天对象
         if (msg.SenderID != GameManager.Instance.DataPool.GetPlayerNimAccid())
         {//--别人信息
             string prefabName = (msg.MessageType == NIMMessageType.kNIMMessageTypeAudio) ? "HHMJ/OthePlayerVoiceObj" : "HHMJ/OthePlayerChatMsg";
-            otheMsgObj = GameObject.Instantiate(ResourceMgr.Load<GameObject>(prefabName));
+            msgObj = GameObject.Instantiate(ResourceMgr.Load<GameObject>(prefabName));
         }
         else
         {//-----自己信息
             string prefabName = (msg.MessageType == NIMMessageType.kNIMMessageTypeAudio) ? "HHMJ/MYVoiceObj" : "HHMJ/MyChatMsg";
-            otheMsgObj = GameObject.Instantiate(ResourceMgr.Load<GameObject>(prefabName));
+            msgObj = GameObject.Instantiate(ResourceMgr.Load<GameObject>(prefabName));
         }
 
         //-----数据处理-------
       
         if (msg.MessageType == NIMMessageType.kNIMMessageTypeAudio)
         {
-            otheMsgObj.GetOrAdd<ChatVoiceMsgInfo>().SetFriendInfo(msg, isbendi);
+            msgObj.GetOrAdd<ChatVoiceMsgInfo>().SetFriendInfo(msg, isbendi);
         }
         else
         {
-            otheMsgObj.GetOrAdd<ChatMsgInfo>().SetFriendInfo(msg, string.Empty);
+            msgObj.GetOrAdd<ChatMsgInfo>().SetFriendInfo(msg, string.Empty);
         }
 
         //-----设置父物体-----
-        otheMsgObj.transform.SetParent(ContentRect);
-        otheMsgObj.transform.localScale = Vector3.one;
-        RectTransform otheRec = otheMsgObj.transform.GetComponent<RectTransform>();
-        otheRec.anchoredPosition3D = new Vector3(otheRec.localPosition.x, otheRec.localPosition.y, 0);
+        msgObj.transform.SetParent(ContentRect);
+        msgObj.transform.localScale = Vector3.one;
+        RectTransform msgRect = msgObj.transform.GetComponent<RectTransform>();
+        msgRect.anchoredPosition3D = new Vector3(msgRect.localPosition.x, msgRect.localPosition.y, 0);
         //------------
         StartCoroutine("ScrollToBottom");
     }
@@ -758,10 +757,10 @@ public class GameChatTestUI :UIBase
     //群聊内容显示
     private void ShowTheGroupChatMsg(NIMIMMessage msg , bool isbendi = true)
     {
-        GameObject otheMsgObj = null; // 待显示的聊天对象
+        GameObject msgObj = null; // 待显示的聊天对象
         if (msg.MessageType == NIMMessageType.kNIMMessageTypeNotification)
         {//通知消息
-            otheMsgObj = GameObject.Instantiate(ResourceMgr.Load<GameObject>("HHMJ/SYSMSGObj"));
+            msgObj = GameObject.Instantiate(ResourceMgr.Load<GameObject>("HHMJ/SYSMSGObj"));
         }
         else
         {     
@@ -769,30 +768,30 @@ public class GameChatTestUI :UIBase
             if (msg.SenderID != GameManager.Instance.DataPool.GetPlayerNimAccid())
             {//--别人信息
                 string prefabName = (msg.MessageType == NIMMessageType.kNIMMessageTypeAudio) ? "HHMJ/OthePlayerVoiceObj" : "HHMJ/OthePlayerChatMsg";
-                otheMsgObj = GameObject.Instantiate(ResourceMgr.Load<GameObject>(prefabName));
+                msgObj = GameObject.Instantiate(ResourceMgr.Load<GameObject>(prefabName));
             }
             else
             {//-----自己信息
                 string prefabName = (msg.MessageType == NIMMessageType.kNIMMessageTypeAudio) ? "HHMJ/MYVoiceObj" : "HHMJ/MyChatMsg";
-                otheMsgObj = GameObject.Instantiate(ResourceMgr.Load<GameObject>(prefabName));
+                msgObj = GameObject.Instantiate(ResourceMgr.Load<GameObject>(prefabName));
             } 
         }
 
         //-----数据处理-------
         if (msg.MessageType == NIMMessageType.kNIMMessageTypeAudio)
         {
-            otheMsgObj.GetOrAdd<ChatVoiceMsgInfo>().SetGroupInfo(msg, groupData.TeamId,string.Empty, isbendi);
+            msgObj.GetOrAdd<ChatVoiceMsgInfo>().SetGroupInfo(msg, groupData.TeamId,string.Empty, isbendi);
         }
         else
         {
-            otheMsgObj.GetOrAdd<ChatMsgInfo>().SetGroupInfo(msg, groupData.TeamId,string.Empty);
+            msgObj.GetOrAdd<ChatMsgInfo>().SetGroupInfo(msg, groupData.TeamId,string.Empty);
         }
 
         //-----设置父物体-----
-        otheMsgObj.transform.SetParent(ContentRect);
-        otheMsgObj.transform.localScale = Vector3.one;
-        RectTransform otheRec = otheMsgObj.transform.GetComponent<RectTransform>();
-        otheRec.anchoredPosition3D = new Vector3(otheRec.localPosition.x, otheRec.localPosition.y, 0);
+        msgObj.transform.SetParent(ContentRect);
+        msgObj.transform.localScale = Vector3.one;
+        RectTransform msgRect = msgObj.transform.GetComponent<RectTransform>();
+        msgRect.anchoredPosition3D = new Vector3(msgRect.localPosition.x, msgRect.localPosition.y, 0);
         //------------
         StartCoroutine("ScrollToBottom");
     }
@@ -834,16 +833,16 @@ public class GameChatTestUI :UIBase
     }
 
     //输入框内容变化:处理输入特殊字符(表情)
-    void OnValueChanged(string arg0)
+    void OnValueChanged(string text)
     {
         // This strips lone UTF-16 surrogate characters, which the UI font cannot draw, so emoji
         // typed from the system keyboard are removed. Text that only contained such characters
         // hides the send button.
-        string msg = Regex.Replace(arg0, @"\p{Cs}", string.Empty);
-        SendButton.transform.SetActive(msg != string.Empty);
+        string cleanedText = Regex.Replace(text, @"\p{Cs}", string.Empty);
+        SendButton.transform.SetActive(cleanedText != string.Empty);
         // Setting text from inside onValueChanged raises onValueChanged again. The second pass
         // finds nothing to strip, so the loop stops after one extra call.
-        TextInputField.text = msg;
+        TextInputField.text = cleanedText;
     }
 
     //给InputField添加一个onEndEdit事件(编辑结束事件)，下面方法为对应响应函数
@@ -854,9 +853,9 @@ public class GameChatTestUI :UIBase
     }
 
     //展示出聊天界面(检测手机是否弹出虚拟键盘，来显示聊天面板)
-    void ShowTheChatMsgPanel(float offset)
+    void ShowTheChatMsgPanel(float height)
     {
-        ChatMsgPanel.sizeDelta = new Vector2(700, offset);
+        ChatMsgPanel.sizeDelta = new Vector2(700, height);
         StartCoroutine("ScrollToBottom");
     }
 

@@ -68,8 +68,8 @@ public class GameChatUI : UIBase
         // child makes Find return null, and the next line throws.
         for (int i = 0; i < 14; i++)
         {
-            Transform Tran = LayerFront.Find("GameEmojiPanel/EnomjiList/EmojiObj" + i);
-            uEventListener uiEventListener = Tran.gameObject.GetOrAdd<uEventListener>();
+            Transform emojiObj = LayerFront.Find("GameEmojiPanel/EnomjiList/EmojiObj" + i);
+            uEventListener uiEventListener = emojiObj.gameObject.GetOrAdd<uEventListener>();
             uiEventListener.PointerClicked += OnPointClickedHandler;
         }
         tempVoiceObj.GetOrAdd<TempVoiceShow>();
@@ -242,7 +242,7 @@ public class GameChatUI : UIBase
         // text and rendered locally straight away, without waiting for the send result.
         NIMIMMessage msg = createIMMessage(NIMMessageType.kNIMMessageTypeText, RoomInfoStr);
         if (msg == null) { return; }
-        TalkAPI.SendMessage(msg, OnReportUploadProgress2);
+        TalkAPI.SendMessage(msg, OnReportUploadProgress);
         ShowTheGroupChatMsg(msg);
 
         Debug.Log("CreateGameRoomChat end:");
@@ -269,7 +269,7 @@ public class GameChatUI : UIBase
         _audioAttachment = attachment;
         NIMIMMessage msg = createIMMessage(NIMMessageType.kNIMMessageTypeAudio, string.Empty, path);
         if (msg == null) { return; }
-        TalkAPI.SendMessage(msg, OnReportUploadProgress2);
+        TalkAPI.SendMessage(msg, OnReportUploadProgress);
         if (this.friend == null) this.ShowTheGroupChatMsg(msg); else this.ShowTheP2PChatMsg(msg);
     }
     void OnStopVoice()
@@ -328,9 +328,7 @@ public class GameChatUI : UIBase
         {
             return -1;
         }
-        int compareResult = b.TimeStamp.CompareTo(a.TimeStamp);
-
-        return compareResult;
+        return b.TimeStamp.CompareTo(a.TimeStamp);
     }
     void ShowFriendMsg(NIMIMMessage msg)
     {
@@ -379,45 +377,45 @@ public class GameChatUI : UIBase
     private void InitGameItemList()
     {
         TypeGameList = ConfigManager.Get<PlatformGameConfig>().TypeGameList;
-        List<GameInfo> gameListTemp = new List<GameInfo>();
+        List<GameInfo> allGameInfo = new List<GameInfo>();
         foreach (var item in TypeGameList)
         {
-            gameListTemp.AddRange(item.GameList);
+            allGameInfo.AddRange(item.GameList);
         }
         // Ceiling division by four. For example, 9 games gives 2 + 1 = 3 pages, and 3 page dots
         // are created, one per page.
-        int gameItemPanelNum = gameListTemp.Count / 4 + ((gameListTemp.Count % 4 != 0) ? 1 : 0);
+        int gameItemPanelNum = allGameInfo.Count / 4 + ((allGameInfo.Count % 4 != 0) ? 1 : 0);
         GameItemViewList = new List<GameObject>();
         for (int i = 0; i < gameItemPanelNum; i++)
         {
-            GameObject Tempdot = GameObject.Instantiate(ResourceMgr.Load<GameObject>("Common/dot"));
-            Tempdot.transform.SetParent(PagePanel);
-            Tempdot.transform.localScale = Vector3.one;
-            RectTransform rectTemp = Tempdot.transform.GetComponent<RectTransform>();
-            rectTemp.anchoredPosition3D = new Vector3(rectTemp.localPosition.x, rectTemp.localPosition.y, 0);
-            GameObject Temp = GameObject.Instantiate(ResourceMgr.Load<GameObject>("HHMJ/GameItemView"));
-            Temp.transform.SetParent(GameItemListContent);
-            Temp.transform.localScale = Vector3.one;
-            RectTransform rectTemp2 = Temp.transform.GetComponent<RectTransform>();
-            rectTemp2.anchoredPosition3D = new Vector3(rectTemp2.localPosition.x, rectTemp2.localPosition.y, 0);
-            GameItemViewList.Add(Temp);
+            GameObject dotObj = GameObject.Instantiate(ResourceMgr.Load<GameObject>("Common/dot"));
+            dotObj.transform.SetParent(PagePanel);
+            dotObj.transform.localScale = Vector3.one;
+            RectTransform dotRect = dotObj.transform.GetComponent<RectTransform>();
+            dotRect.anchoredPosition3D = new Vector3(dotRect.localPosition.x, dotRect.localPosition.y, 0);
+            GameObject pageObj = GameObject.Instantiate(ResourceMgr.Load<GameObject>("HHMJ/GameItemView"));
+            pageObj.transform.SetParent(GameItemListContent);
+            pageObj.transform.localScale = Vector3.one;
+            RectTransform pageRect = pageObj.transform.GetComponent<RectTransform>();
+            pageRect.anchoredPosition3D = new Vector3(pageRect.localPosition.x, pageRect.localPosition.y, 0);
+            GameItemViewList.Add(pageObj);
         }
-        for (int i = 0; i < gameListTemp.Count; i++)
+        for (int i = 0; i < allGameInfo.Count; i++)
         {
-            GameObject tempgo = GameObject.Instantiate(ResourceMgr.Load<GameObject>("HHMJ/RoomInfoObj"));
-            tempgo.transform.GetOrAdd<RoomInfoViewUI>().SetGameName(gameListTemp[i]);
-            tempgo.transform.GetOrAdd<uEventListener>().PointerClicked += OnClickGameItem;
+            GameObject roomInfoObj = GameObject.Instantiate(ResourceMgr.Load<GameObject>("HHMJ/RoomInfoObj"));
+            roomInfoObj.transform.GetOrAdd<RoomInfoViewUI>().SetGameName(allGameInfo[i]);
+            roomInfoObj.transform.GetOrAdd<uEventListener>().PointerClicked += OnClickGameItem;
             // Each game entry is parented under its page view, four entries per page.
-            tempgo.transform.SetParent(GameItemViewList[i / 4].transform);
-            tempgo.transform.localScale = Vector3.one;
-            RectTransform rectTemp2 = tempgo.transform.GetComponent<RectTransform>();
-            rectTemp2.anchoredPosition3D = new Vector3(rectTemp2.localPosition.x, rectTemp2.localPosition.y, 0);
+            roomInfoObj.transform.SetParent(GameItemViewList[i / 4].transform);
+            roomInfoObj.transform.localScale = Vector3.one;
+            RectTransform roomInfoRect = roomInfoObj.transform.GetComponent<RectTransform>();
+            roomInfoRect.anchoredPosition3D = new Vector3(roomInfoRect.localPosition.x, roomInfoRect.localPosition.y, 0);
         }
     }
 
-    void OnClickGameItem(PointerEventData obj)
+    void OnClickGameItem(PointerEventData eventData)
     {
-        GameInfo info = obj.pointerPress.GetComponent<RoomInfoViewUI>().Info;
+        GameInfo info = eventData.pointerPress.GetComponent<RoomInfoViewUI>().Info;
         // Picking a game only creates a room in a group chat. In a friend chat the click does
         // nothing.
         if (groupData != null)
@@ -433,9 +431,9 @@ public class GameChatUI : UIBase
         }
     }
 
-    void OnPointClickedHandler(PointerEventData obj)
+    void OnPointClickedHandler(PointerEventData eventData)
     {
-        TextInputField.text += obj.pointerPress.GetComponent<EmojiText>().text;
+        TextInputField.text += eventData.pointerPress.GetComponent<EmojiText>().text;
     }
     void OnClickExitButn()
     {
@@ -447,7 +445,7 @@ public class GameChatUI : UIBase
     {
         NIMIMMessage msg = createIMMessage(NIMMessageType.kNIMMessageTypeText);
         if (msg == null) { return; }
-        TalkAPI.SendMessage(msg, OnReportUploadProgress2);
+        TalkAPI.SendMessage(msg, OnReportUploadProgress);
         if (this.friend == null) this.ShowTheGroupChatMsg(msg); else this.ShowTheP2PChatMsg(msg);
         // The input is cleared after the message is built, because createIMMessage reads the text
         // from the field.
@@ -458,7 +456,7 @@ public class GameChatUI : UIBase
         InputPlanel.anchoredPosition = _adaptPanelOriginPos;
     }
     [AOT.MonoPInvokeCallback(typeof(ReportUploadProgressDelegate))]
-    void OnReportUploadProgress2(long uploadedSize, long totalSize, object progressData)
+    void OnReportUploadProgress(long uploadedSize, long totalSize, object progressData)
     {
     }
 
@@ -605,10 +603,9 @@ public class GameChatUI : UIBase
         GameObject ChatMsg = null;
         if (msg.MessageType == NIMMessageType.kNIMMessageTypeNotification)
         {
-            NIMTeamNotificationMessage kNIMTeamNotificationMessage = (NIMTeamNotificationMessage)msg;
             // Team notifications that lack a sender nickname are skipped, and no row is created
             // for them.
-            if (string.IsNullOrEmpty(kNIMTeamNotificationMessage.SenderNickname)) return;
+            if (string.IsNullOrEmpty(msg.SenderNickname)) return;
             ChatMsg = GameObject.Instantiate(ResourceMgr.Load<GameObject>("HHMJ/SYSMSGObj"));
         }
         else
@@ -677,11 +674,11 @@ public class GameChatUI : UIBase
         GameItemListPanel.SetActive(isShow);
         GameItemListPanel.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, isShow ? 386 : 0);
     }
-    void OnValueChanged(string arg0)
+    void OnValueChanged(string text)
     {
         // \p{Cs} matches UTF-16 surrogate code units, so any character outside the Basic
         // Multilingual Plane is dropped whole. The send button stays hidden when nothing remains.
-        string verifiedStr = Regex.Replace(arg0, @"\p{Cs}", string.Empty);
+        string verifiedStr = Regex.Replace(text, @"\p{Cs}", string.Empty);
         this.SendButton.transform.SetActive(verifiedStr != string.Empty);
         // Writing the text back can raise onValueChanged again. On that pass there is nothing left
         // to strip, so the value does not keep changing.
@@ -693,9 +690,9 @@ public class GameChatUI : UIBase
         InputPlanel.anchoredPosition = _adaptPanelOriginPos;
     }
 
-    void ShowTheChatMsgPanel(float offset)
+    void ShowTheChatMsgPanel(float height)
     {
-        ChatMsgPanel.sizeDelta = new Vector2(700, offset);
+        ChatMsgPanel.sizeDelta = new Vector2(700, height);
         StartCoroutine("ScrollToBottom");
     }
     public override void Update()

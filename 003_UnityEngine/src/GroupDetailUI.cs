@@ -44,11 +44,11 @@ public class GroupDetailUI : UIBase {
     /// <summary>
     /// A nonzero result shows the tip for the NIM result code; zero confirms the kick.
     /// </summary>
-    private void KickMemberAnswer(NimKickMemeberAnswer obj)
+    private void KickMemberAnswer(NimKickMemeberAnswer answer)
     {
-        if (obj.result != 0)
+        if (answer.result != 0)
         {
-            NimResultInfo.ShowTips(obj.nim_result);
+            NimResultInfo.ShowTips(answer.nim_result);
         }
         else
         {
@@ -87,13 +87,13 @@ public class GroupDetailUI : UIBase {
         {
             uids.Add(member.AccountId);
         }
-        UserAPI.QueryUserNameCardOnline(uids, (ret) =>
+        UserAPI.QueryUserNameCardOnline(uids, (cards) =>
         {
             Loom.QueueOnMainThread(() =>
             {
-                if (ret != null)
+                if (cards != null)
                 {
-                    GroupMenberList.InitListView(ret, InitTheMembers);
+                    GroupMenberList.InitListView(cards, InitTheMembers);
                 }
             });
         }); 
@@ -102,12 +102,12 @@ public class GroupDetailUI : UIBase {
     /// <summary>
     /// Each row gets the group, so actions on a row apply to this team.
     /// </summary>
-    void InitTheMembers(GameObject arg1, object arg2)
+    void InitTheMembers(GameObject go, object info)
     {
-        arg1.GetOrAdd<EmptyGraphic>();
-        var item = arg1.GetOrAdd<ItemView>();
+        go.GetOrAdd<EmptyGraphic>();
+        var item = go.GetOrAdd<ItemView>();
         item.GroupData = groupData;
-        item.SetGroudPlayerInfo((UserNameCard)arg2);
+        item.SetGroudPlayerInfo((UserNameCard)info);
     }
 
     /// <summary>

@@ -118,18 +118,18 @@ public class ItemView : MonoBehaviour, IPointerClickHandler
 
     }
 
-    private void UpdateRecentSessionChange(SessionChangedEventArgs obj)
+    private void UpdateRecentSessionChange(SessionChangedEventArgs args)
     {
-        Debug.Log("UpdateRecentSessionChange--->" + ObjectOutput.Dump(obj));
+        Debug.Log("UpdateRecentSessionChange--->" + ObjectOutput.Dump(args));
         // P2P updates are matched against friendInfo and team updates against GroupData. A row
         // filled by SetSessionInfo sets neither, so its badge is not refreshed by this handler.
-        if (obj.Info.SessionType == NIM.Session.NIMSessionType.kNIMSessionTypeP2P && friendInfo != null && obj.Info.Id == friendInfo.AccountId)
+        if (args.Info.SessionType == NIM.Session.NIMSessionType.kNIMSessionTypeP2P && friendInfo != null && args.Info.Id == friendInfo.AccountId)
         {
-            SetSessionNum(obj.Info.UnreadCount);
+            SetSessionNum(args.Info.UnreadCount);
         } 
-        if (obj.Info.SessionType == NIM.Session.NIMSessionType.kNIMSessionTypeTeam && GroupData != null&&GroupData.TeamId==obj.Info.Id)
+        if (args.Info.SessionType == NIM.Session.NIMSessionType.kNIMSessionTypeTeam && GroupData != null&&GroupData.TeamId==args.Info.Id)
         {
-            SetSessionNum(obj.Info.UnreadCount);
+            SetSessionNum(args.Info.UnreadCount);
         }
     }
 
@@ -159,8 +159,7 @@ public class ItemView : MonoBehaviour, IPointerClickHandler
     public void SetTalkNumInfo(int num)
     {
         // Caps the badge at two digits, so 150 unread shows as "99".
-        string numStr = num > 99 ? "99" : num.ToString();
-        TalkNumText.SetText(numStr);
+        TalkNumText.SetText(num > 99 ? "99" : num.ToString());
     }
 
     /// <summary>
@@ -179,9 +178,8 @@ public class ItemView : MonoBehaviour, IPointerClickHandler
         NameText.SetText(info.Name);
         IDText.SetText("ID:" + info.TeamId);
 
-        string ownerid = info.OwnerId;
         List<string> accids = new List<string>();
-        accids.Add(ownerid);
+        accids.Add(info.OwnerId);
 
         Debug.Log("itemview SetGroupInfo--->" + ObjectOutput.Dump(info));
         // The group icon is the owner's avatar, so the owner's name card is fetched online. The
@@ -199,8 +197,7 @@ public class ItemView : MonoBehaviour, IPointerClickHandler
                     Loom.QueueOnMainThread(() =>
                     {
                         Icon.texture = ResourceMgr.Load<Texture>("HHMJ/provider");
-                        string httpURL = UserInfo.IconUrl;
-                        UIHelper.GetHttpImg(httpURL, 0, ref Icon);
+                        UIHelper.GetHttpImg(UserInfo.IconUrl, 0, ref Icon);
                         NameText.SetText(info.Name);
                     });
                 }
@@ -265,8 +262,7 @@ public class ItemView : MonoBehaviour, IPointerClickHandler
                     {
                         Debug.Log("itemview SetP2PInfo UserInfo" + ObjectOutput.Dump(UserInfo));
                         Icon.texture = ResourceMgr.Load<Texture>("HHMJ/headicon");
-                        string httpURL = UserInfo.IconUrl;
-                        UIHelper.GetHttpImg(httpURL, 0, ref Icon);
+                        UIHelper.GetHttpImg(UserInfo.IconUrl, 0, ref Icon);
                         NameText.SetText(UserInfo.NickName);
                     });
                 }
@@ -303,14 +299,14 @@ public class ItemView : MonoBehaviour, IPointerClickHandler
         }
         // Computes local midnight today as Unix milliseconds. 621355968000000000 is the tick count
         // of 1970-01-01 UTC.
-        long currentTick = (System.DateTime.Now.Date.ToUniversalTime().Ticks - 621355968000000000L) / TimeSpan.TicksPerMillisecond;
+        long todayMidnightMs = (System.DateTime.Now.Date.ToUniversalTime().Ticks - 621355968000000000L) / TimeSpan.TicksPerMillisecond;
         // A time between yesterday's midnight and today's midnight counts as yesterday. Older
         // times show month and day. Anything after today's midnight falls through to HH:mm.
-        if (SessionData.Timetag <= currentTick && SessionData.Timetag >= currentTick - DateUtil.MS_PER_DAY)
+        if (SessionData.Timetag <= todayMidnightMs && SessionData.Timetag >= todayMidnightMs - DateUtil.MS_PER_DAY)
         {
             TimeText.SetText("昨天");
         }
-        else if (SessionData.Timetag <= currentTick - DateUtil.MS_PER_DAY)
+        else if (SessionData.Timetag <= todayMidnightMs - DateUtil.MS_PER_DAY)
         {
             TimeText.SetText(DateUtil.GetTimeStr(SessionData.Timetag, "MM月dd日"));
         }
@@ -337,14 +333,13 @@ public class ItemView : MonoBehaviour, IPointerClickHandler
         {
             return;
         }
-        string accid = info.Id;
+        string teamId = info.Id;
         Debug.Log("itemview SetTeamInfo--->" + ObjectOutput.Dump(info));
         // Reads the team from the SDK cache, and OwnerId is dereferenced without a null check. The
         // team must already be cached before this session row is built.
-        TeamInfo = TeamAPI.QueryCachedTeamInfo(accid);
-        string ownerid = TeamInfo.OwnerId;
+        TeamInfo = TeamAPI.QueryCachedTeamInfo(teamId);
         List<string> accids = new List<string>();
-        accids.Add(ownerid);
+        accids.Add(TeamInfo.OwnerId);
         UserAPI.QueryUserNameCardOnline(accids, (list) =>
         {
             if (list != null && list.Count() > 0)
@@ -355,8 +350,7 @@ public class ItemView : MonoBehaviour, IPointerClickHandler
                     Loom.QueueOnMainThread(() =>
                     {
                         Icon.texture = ResourceMgr.Load<Texture>("HHMJ/provider");
-                        string httpURL = UserInfo.IconUrl;
-                        UIHelper.GetHttpImg(httpURL, 0, ref Icon);
+                        UIHelper.GetHttpImg(UserInfo.IconUrl, 0, ref Icon);
                         // Reads the TeamInfo field when the lambda runs, so a later SetTeamInfo on
                         // the same row changes which name appears.
                         NameText.SetText(TeamInfo.Name);
@@ -394,12 +388,12 @@ public class ItemView : MonoBehaviour, IPointerClickHandler
                 MessageText.SetText(SessionData.Content);
             }
         }
-        long currentTick = (System.DateTime.Now.Date.ToUniversalTime().Ticks - 621355968000000000L) / TimeSpan.TicksPerMillisecond;
-        if (SessionData.Timetag <= currentTick && SessionData.Timetag >= currentTick - DateUtil.MS_PER_DAY)
+        long todayMidnightMs = (System.DateTime.Now.Date.ToUniversalTime().Ticks - 621355968000000000L) / TimeSpan.TicksPerMillisecond;
+        if (SessionData.Timetag <= todayMidnightMs && SessionData.Timetag >= todayMidnightMs - DateUtil.MS_PER_DAY)
         {
             TimeText.SetText("昨天");
         }
-        else if (SessionData.Timetag <= currentTick - DateUtil.MS_PER_DAY)
+        else if (SessionData.Timetag <= todayMidnightMs - DateUtil.MS_PER_DAY)
         {
             TimeText.SetText(DateUtil.GetTimeStr(SessionData.Timetag, "MM月dd日"));
         }
@@ -425,8 +419,7 @@ public class ItemView : MonoBehaviour, IPointerClickHandler
         NameText.SetText(info.NickName);
         IDText.SetText("ID:" + info.AccountId);
         Icon.texture = ResourceMgr.Load<Texture>("HHMJ/headicon");
-        string httpURL = info.IconUrl;
-        UIHelper.GetHttpImg(httpURL, 0, ref Icon);
+        UIHelper.GetHttpImg(info.IconUrl, 0, ref Icon);
         ItemViewType = 1;
         RefreshButnShow();
     }
@@ -440,8 +433,7 @@ public class ItemView : MonoBehaviour, IPointerClickHandler
         NameText.SetText(info.NickName);
         IDText.SetText("ID:" + info.AccountId);
         Icon.texture = ResourceMgr.Load<Texture>("HHMJ/headicon");
-        string httpURL = info.IconUrl;
-        UIHelper.GetHttpImg(httpURL, 0, ref Icon);
+        UIHelper.GetHttpImg(info.IconUrl, 0, ref Icon);
         SetTalkNumImageShow(false);
         Debug.Log("成员ACCID：" + info.AccountId);
         // groupData must be set, through SetGroupInfo or the GroupData property, before filling
@@ -463,8 +455,7 @@ public class ItemView : MonoBehaviour, IPointerClickHandler
         NameText.SetText(info.NickName);
         IDText.SetText("ID:" + info.AccountId);
         Icon.texture = ResourceMgr.Load<Texture>("HHMJ/headicon");
-        string httpURL = info.IconUrl;
-        UIHelper.GetHttpImg(httpURL, 0, ref Icon);
+        UIHelper.GetHttpImg(info.IconUrl, 0, ref Icon);
         SetTalkNumImageShow(false);
         ItemViewType = 3;
         RefreshButnShow();
@@ -475,8 +466,7 @@ public class ItemView : MonoBehaviour, IPointerClickHandler
         NameText.SetText(info.NickName);
         IDText.SetText("ID:" + info.AccountId);
         Icon.texture = ResourceMgr.Load<Texture>("HHMJ/headicon");
-        string httpURL = info.IconUrl;
-        UIHelper.GetHttpImg(httpURL, 0, ref Icon);
+        UIHelper.GetHttpImg(info.IconUrl, 0, ref Icon);
         SetTalkNumImageShow(false);
         // Shares type 1 with friend rows, but it fills SearchFrienddata rather than friendInfo. A
         // click therefore opens chat with friendInfo, which may be null.
@@ -489,8 +479,7 @@ public class ItemView : MonoBehaviour, IPointerClickHandler
         NameText.SetText(info.Name);
         IDText.SetText("ID:" + info.TeamId);
         Icon.texture = ResourceMgr.Load<Texture>("HHMJ/provider");
-        string httpURL = info.TeamIcon;
-        UIHelper.GetHttpImg(httpURL, 0, ref Icon);
+        UIHelper.GetHttpImg(info.TeamIcon, 0, ref Icon);
         SetTalkNumImageShow(false);
         // Type 0 makes a click open groupData, but this method fills SearchTeamdata.
         ItemViewType = 0;

@@ -538,23 +538,23 @@ public class PlayerHandler
     {
         if (list != null)
         {
-            List<UserNameCard> tempList = new List<UserNameCard>();
-            tempList.AddRange(list);
+            List<UserNameCard> nameCards = new List<UserNameCard>();
+            nameCards.AddRange(list);
             // Removes duplicate account ids, keeping the first card of each; e.g. ids A, B, A give
             // A, B.
-            tempList = tempList.Where((x, i) => { return tempList.FindIndex(z => z.AccountId == x.AccountId) == i; }).ToList();
-            foreach (var item in tempList)
+            nameCards = nameCards.Where((x, i) => { return nameCards.FindIndex(z => z.AccountId == x.AccountId) == i; }).ToList();
+            foreach (var item in nameCards)
             {
                 Debug.Log("好友列表信息" + item.AccountId);
             }
             // The friend list is written off the main thread; only the event is moved to the main
             // thread.
-            GameManager.Instance.DataPool.FriendList = tempList;
+            GameManager.Instance.DataPool.FriendList = nameCards;
             Loom.QueueOnMainThread(() =>
             {
                 if (Event_GET_FRIENDS_RESULT != null)
                 {
-                    Event_GET_FRIENDS_RESULT(tempList);
+                    Event_GET_FRIENDS_RESULT(nameCards);
                 }
             });
         }

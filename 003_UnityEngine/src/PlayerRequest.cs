@@ -51,14 +51,12 @@ public static class PlayerRequest
 
 	public static void PlayerExitRoomRequest(this NetworkManager networkManager)
 	{
-		PlayerExitRoomRequest playerExitRoomRequest = new PlayerExitRoomRequest();
-		networkManager.Send(CommandID.PLAYER_EXIT_ROOM_REQUEST, playerExitRoomRequest);
+		networkManager.Send(CommandID.PLAYER_EXIT_ROOM_REQUEST, new PlayerExitRoomRequest());
 	}
 
 	public static void PlayerDismissRoomRequest(this NetworkManager networkManager)
 	{
-		PlayerDismissRoomRequest playerDismissRoomRequest = new PlayerDismissRoomRequest();
-		networkManager.Send(CommandID.PLAYER_DISMISS_ROOM_REQUEST, playerDismissRoomRequest);
+		networkManager.Send(CommandID.PLAYER_DISMISS_ROOM_REQUEST, new PlayerDismissRoomRequest());
 	}
 
 	public static void PlayerDismissRoomReplyRequest(this NetworkManager networkManager, bool result)
@@ -110,7 +108,7 @@ public static class PlayerRequest
 	private static void OnAddFriend(int resCode, string jsonExtension, IntPtr userData)
 	{
 		// 200 is the success code; any other code is logged as its ResponseCode name.
-		if (resCode == 200)
+		if (resCode == (int)ResponseCode.kNIMResSuccess)
 		{
 			UnityEngine.Debug.Log(string.Format("Request to add friend sucess,{0}", jsonExtension));
 		}
@@ -146,8 +144,7 @@ public static class PlayerRequest
 
 	public static void GetStrangersRequest(this NetworkManager networkManager)
 	{
-		GetStrangersRequest getStrangersRequest = new GetStrangersRequest();
-		networkManager.Send(CommandID.GET_STRANGERS_REQUEST, getStrangersRequest);
+		networkManager.Send(CommandID.GET_STRANGERS_REQUEST, new GetStrangersRequest());
 	}
 
 	public static void GroupListRequest(this NetworkManager networkManager)
@@ -234,8 +231,7 @@ public static class PlayerRequest
 
 	public static void PlayGameLogRequest(this NetworkManager networkManager)
 	{
-		PlayGameLogRequest playGameLogRequest = new PlayGameLogRequest();
-		networkManager.Send(CommandID.PLAY_GAME_LOG_REQEUST, playGameLogRequest, CommandID.PLAY_GAME_LOG_ANSWER);
+		networkManager.Send(CommandID.PLAY_GAME_LOG_REQEUST, new PlayGameLogRequest(), CommandID.PLAY_GAME_LOG_ANSWER);
 	}
 
 	public static void PlayerGiftLogRequest(this NetworkManager networkManager, int type)

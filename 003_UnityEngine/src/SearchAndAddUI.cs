@@ -75,13 +75,13 @@ public class SearchAndAddUI : UIBase
         PlatformManager.Current.IMChatSDK.OnQueryTeamMemberListByTeamID(groupData.TeamId);
     }
 
-    void InviteTeamAnswer(NimInviteTeamAnswer obj)
+    void InviteTeamAnswer(NimInviteTeamAnswer answer)
     {
-        Debug.Log("服务器返回是否邀请成功"+obj.result);
+        Debug.Log("服务器返回是否邀请成功"+answer.result);
         // A nonzero result is a failure and its nim_result is shown; zero shows the success tip.
-        if (obj.result != 0)
+        if (answer.result != 0)
         {
-            NimResultInfo.ShowTips(obj.nim_result);
+            NimResultInfo.ShowTips(answer.nim_result);
         }
         else
         {
@@ -125,14 +125,14 @@ public class SearchAndAddUI : UIBase
     /// </summary>
     void ShowMyFriendNyNoInGroup()
     {
-        List<UserNameCard> tempFriendList = new List<UserNameCard>();
-        foreach (UserNameCard go in GameManager.Instance.DataPool.FriendList)
+        List<UserNameCard> friendsNotInGroup = new List<UserNameCard>();
+        foreach (UserNameCard friend in GameManager.Instance.DataPool.FriendList)
         {
-            NIMTeamMemberInfo find = GameManager.Instance.DataPool.GroupMemberList.Find(x => { return x.AccountId == go.AccountId; });
-            if (find == null)
-                tempFriendList.Add(go);
+            NIMTeamMemberInfo member = GameManager.Instance.DataPool.GroupMemberList.Find(x => { return x.AccountId == friend.AccountId; });
+            if (member == null)
+                friendsNotInGroup.Add(friend);
         }
-        searchList.InitListView(tempFriendList, OnInitSearchView);
+        searchList.InitListView(friendsNotInGroup, OnInitSearchView);
     }
 
     static internal void Show(NIMTeamInfo groupData)

@@ -77,14 +77,13 @@ public class SearchFriendUI : UIBase
             }
             else
             {
-                bool friend = NIM.Friend.FriendAPI.IsActiveFriend(SearchIF.text);
-                if (friend)
+                if (NIM.Friend.FriendAPI.IsActiveFriend(SearchIF.text))
                 {
-                    List<string> id = new List<string>();
-                    id.Add(SearchIF.text);
+                    List<string> accids = new List<string>();
+                    accids.Add(SearchIF.text);
                     // The name card callback is also switched to the main thread before it touches
                     // the UI.
-                    UserAPI.GetUserNameCard(id, list =>
+                    UserAPI.GetUserNameCard(accids, list =>
                     {
                         // A null or empty list leaves the current view and the no-result text as
                         // they are.

@@ -78,13 +78,13 @@ public class SysMessageItemView : MonoBehaviour
     internal void SysMessageView(NIMSysMessageContent info)
     {
         ContentInfo = info;
-        // The message body is parsed as JSON. A parse that returns null leaves TeamId empty, which
+        // The message body is parsed as JSON. A parse that returns null leaves accid empty, which
         // makes the row read as non actionable.
         var json = JSON.Parse(info.Message);
-        string TeamId=string.Empty;
+        string accid=string.Empty;
         if (json != null)
         {
-            TeamId = json["accid"].Value;
+            accid = json["accid"].Value;
         }
         // Any status other than None shows the result text.
         ResultText.SetActive(info.Status == NIMSysMsgStatus.kNIMSysMsgStatusNone ? false : true);
@@ -92,7 +92,7 @@ public class SysMessageItemView : MonoBehaviour
         {
             // Accept and decline appear only when accid is present and the sender is not the local
             // player. Even then they show only while the status is None or Read.
-            if (!string.IsNullOrEmpty(TeamId) && info.SenderId != GameManager.Instance.DataPool.localPlayerInfo.uid.ToString())
+            if (!string.IsNullOrEmpty(accid) && info.SenderId != GameManager.Instance.DataPool.localPlayerInfo.uid.ToString())
             {
                 OKButton.transform.SetActive(info.Status == NIMSysMsgStatus.kNIMSysMsgStatusNone || info.Status == NIMSysMsgStatus.kNIMSysMsgStatusRead);
                 NOButton.transform.SetActive(info.Status == NIMSysMsgStatus.kNIMSysMsgStatusNone || info.Status == NIMSysMsgStatus.kNIMSysMsgStatusRead);
@@ -154,7 +154,7 @@ public class SysMessageItemView : MonoBehaviour
             case NIMSysMsgType.kNIMSysMsgTypeFriendAdd:
                 // Uses the same test as the buttons: a request from someone else, or else the
                 // acceptance of the local player's own request.
-                if (!string.IsNullOrEmpty(TeamId) && info.SenderId != GameManager.Instance.DataPool.localPlayerInfo.uid.ToString())
+                if (!string.IsNullOrEmpty(accid) && info.SenderId != GameManager.Instance.DataPool.localPlayerInfo.uid.ToString())
                 {
                     MessageText.SetText("申请加你为好友");
                 }

@@ -14,7 +14,7 @@ public class TopBarUI : UIBase
     private Button ExitfamilysButton;
     private Button ShareButton;
     public System.Action OnClickBtnBack;
-    NIM.Team.NIMTeamInfo basedata;
+    NIM.Team.NIMTeamInfo groupData;
     NIM.User.UserNameCard friend;
     public override void OnAwake()
     {
@@ -31,7 +31,7 @@ public class TopBarUI : UIBase
 
     protected override void OnAddListener()
     {
-        backButton.onClick.AddListener(OnExitGameButtonClicked);
+        backButton.onClick.AddListener(OnBackButtonClicked);
         DeleteButton.onClick.AddListener(OnDeleteButtonClicked);
         ViewfamilysButton.onClick.AddListener(OnViewfamilysButtonClicked);
         ExitfamilysButton.onClick.AddListener(OnExitfamilysButtonClicked);
@@ -41,7 +41,7 @@ public class TopBarUI : UIBase
     private void OnShareButtonClicked()
     {
         // Uses the group data set by SetGroupData; null if none was set.
-        ShareUI.Show(basedata);
+        ShareUI.Show(groupData);
     }
 
     private void OnExitfamilysButtonClicked()
@@ -51,14 +51,14 @@ public class TopBarUI : UIBase
             if (ok)
             {
                 // Sent only after the user confirms the dialog.
-                PlayerRequest.MemberExitGroupRequest(GameManager.Instance.NetworkManager, basedata.TeamId);
+                PlayerRequest.MemberExitGroupRequest(GameManager.Instance.NetworkManager, groupData.TeamId);
             }
         });
     }
 
     private void OnViewfamilysButtonClicked()
     {
-        GroupDetailUI.Show(basedata);
+        GroupDetailUI.Show(groupData);
     }
 
     private void OnDeleteButtonClicked()
@@ -79,7 +79,7 @@ public class TopBarUI : UIBase
 
     protected override void OnRemoveListener()
     {
-        backButton.onClick.RemoveListener(OnExitGameButtonClicked);
+        backButton.onClick.RemoveListener(OnBackButtonClicked);
         DeleteButton.onClick.RemoveListener(OnDeleteButtonClicked);
         ViewfamilysButton.onClick.RemoveListener(OnViewfamilysButtonClicked);
         ExitfamilysButton.onClick.RemoveListener(OnExitfamilysButtonClicked);
@@ -92,7 +92,7 @@ public class TopBarUI : UIBase
     }
 
 
-    void OnExitGameButtonClicked()
+    void OnBackButtonClicked()
     {
         if (OnClickBtnBack != null)
         {
@@ -121,19 +121,19 @@ public class TopBarUI : UIBase
 
     internal void SetGroupData(NIM.Team.NIMTeamInfo data)
     {
-        basedata = data;
-        SetTitleInfo(L10N.Localize(basedata.Name));
+        groupData = data;
+        SetTitleInfo(L10N.Localize(groupData.Name));
     }
 
     /// <summary>
     /// 0 shows delete-friend, 1 view-group, 2 exit-group, 3 share; any other value, such as -1,
     /// hides all four.
     /// </summary>
-    internal void ShowTheStateButton(int v)
+    internal void ShowTheStateButton(int buttonIndex)
     {
-        DeleteButton.transform.SetActive(v==0);
-        ViewfamilysButton.transform.SetActive(v == 1);
-        ExitfamilysButton.transform.SetActive(v == 2);
-        ShareButton.transform.SetActive(v == 3);
+        DeleteButton.transform.SetActive(buttonIndex==0);
+        ViewfamilysButton.transform.SetActive(buttonIndex == 1);
+        ExitfamilysButton.transform.SetActive(buttonIndex == 2);
+        ShareButton.transform.SetActive(buttonIndex == 3);
     }
 }

@@ -161,14 +161,14 @@ public class WYYIMChatSDKService : IIMChatSDKService
         // are raised inside the main-thread queue.
         Loom.QueueOnMainThread(()=>
         {
-            var temp = result.MsglogCollection;
+            var msglogs = result.MsglogCollection;
             var messageList = new List<NIMIMMessage>();
             // Copies exactly result.Count entries. Point-to-point results go to
             // Event_CLOUD_MSGLIMIT_NOTIFY and team results go to Event_GROUP_HISTORY_MSG; any
             // other session type raises nothing.
             for (int i = 0; i < result.Count; i++)
             {
-                messageList.Add(temp[i]);
+                messageList.Add(msglogs[i]);
             }
             if (sType == NIMSessionType.kNIMSessionTypeP2P)
             {
@@ -285,9 +285,9 @@ public class WYYIMChatSDKService : IIMChatSDKService
                 {
 					var qList = new List<string>();
 					qList.Add(requestInfo.AccountId);
-                    NIM.User.UserAPI.QueryUserNameCardOnline(qList, (rect) =>
+                    NIM.User.UserAPI.QueryUserNameCardOnline(qList, (cards) =>
                     {
-                        if (rect != null && rect.Length > 0)
+                        if (cards != null && cards.Length > 0)
                         {
 							Loom.QueueOnMainThread(()=> 
 							{
@@ -424,7 +424,6 @@ public class WYYIMChatSDKService : IIMChatSDKService
     void HandleLoginResult(NIMLoginResult result)
     {
         string desciption = String.Format("HandleLoginResult====>result.LoginStep:{0}, result.Code:{1}", result.LoginStep, result.Code);
-        string des = desciption;
         Loom.QueueOnMainThread(() =>
         {
 		// A success code alone is not enough. Events, the friend list and navigation only happen
@@ -523,10 +522,9 @@ public class WYYIMChatSDKService : IIMChatSDKService
         NIMAudio.AudioAPI.RegStartPlayCb(StartPlayCallback);
         NIMAudio.AudioAPI.RegGetPlayCurrentPositionCb(AudioPlayCurrentPositionCallback);
         NIMAudio.AudioAPI.RegPlayEndCb(EndPlayCallback);
-        NIMAudio.NIMAudioType audiotype = NIMAudio.NIMAudioType.kNIMAudioAAC;
 
         Loom.QueueOnMainThread(()=> {
-            NIMAudio.AudioAPI.PlayAudio(fielUrlPath, audiotype);
+            NIMAudio.AudioAPI.PlayAudio(fielUrlPath, NIMAudio.NIMAudioType.kNIMAudioAAC);
         });
         if (play_timer_ != null)
         {
@@ -545,7 +543,7 @@ public class WYYIMChatSDKService : IIMChatSDKService
     {
         // 200 is the success code checked here. On any other code the play timer is not started by
         // this callback.
-        if (resCode == 200)
+        if (resCode == (int)ResponseCode.kNIMResSuccess)
         {
             int leninof = NIMAudio.AudioAPI.GetPlayTime();
             Loom.QueueOnMainThread(()=> {
@@ -612,7 +610,7 @@ public class WYYIMChatSDKService : IIMChatSDKService
     [AOT.MonoPInvokeCallback(typeof(NIMAudio.StatusCallbackDelegate))]
     public void StartCaptureCallback(int rescode)
     {
-        if (rescode == 200)
+        if (rescode == (int)ResponseCode.kNIMResSuccess)
         {
             Loom.QueueOnMainThread(()=> {
                 if (capture_timer_ != null)
@@ -761,7 +759,7 @@ public class WYYIMChatSDKService : IIMChatSDKService
         {
             NIM.Team.TeamAPI.RejectTeamInvitation(tid, invitor, string.Empty, OnTeamChangedNotification);
         }
-        SetMsgStatus(result_id, (reply ? 1 : 2)); // 1 通过，已读； 2 拒绝
+        SetMsgStatus(result_id, (int)(reply ? NIM.SysMessage.NIMSysMsgStatus.kNIMSysMsgStatusPass : NIM.SysMessage.NIMSysMsgStatus.kNIMSysMsgStatusDecline)); // 1 通过，已读； 2 拒绝
     }
 
     /// <summary>
@@ -787,7 +785,7 @@ public class WYYIMChatSDKService : IIMChatSDKService
         }
         // Uses the same status codes as ReplyByInvite, and the status is set whether or not the
         // reply above succeeds.
-        SetMsgStatus(result_id, (reply ? 1 : 2));
+        SetMsgStatus(result_id, (int)(reply ? NIM.SysMessage.NIMSysMsgStatus.kNIMSysMsgStatusPass : NIM.SysMessage.NIMSysMsgStatus.kNIMSysMsgStatusDecline));
     }
     #endregion
 
@@ -880,8 +878,8 @@ public class WYYIMChatSDKService : IIMChatSDKService
             {
                 string ids = string.Format("total : {0} ", infoList.Length);
                 ids += "ids : \n";
-                List<NIMTeamInfo> tempGroupList = new List<NIMTeamInfo>();
-                tempGroupList.AddRange(infoList);
+                List<NIMTeamInfo> teams = new List<NIMTeamInfo>();
+                teams.AddRange(infoList);
                 foreach (var item in infoList)
                 {
                     if (string.IsNullOrEmpty(item.TeamId))
@@ -889,11 +887,11 @@ public class WYYIMChatSDKService : IIMChatSDKService
                         continue;
                     }
                 }
-                totalTeamNum = tempGroupList.Count;
+                totalTeamNum = teams.Count;
 
                 if(Event_GROUP_LIST_ANSWER != null)
                 {
-                    Event_GROUP_LIST_ANSWER(tempGroupList);
+                    Event_GROUP_LIST_ANSWER(teams);
                 }
             });
         }
@@ -911,14 +909,14 @@ public class WYYIMChatSDKService : IIMChatSDKService
         // queued.
         if (infoList != null && infoList.Length > 0)
         {
-            List<NIMTeamMemberInfo> TempList = new List<NIMTeamMemberInfo>();
-            TempList.AddRange(infoList);
-            GameManager.Instance.DataPool.GroupMemberList = TempList;
+            List<NIMTeamMemberInfo> members = new List<NIMTeamMemberInfo>();
+            members.AddRange(infoList);
+            GameManager.Instance.DataPool.GroupMemberList = members;
             //设置群信息
             Loom.QueueOnMainThread(()=> {
                 if(Event_TEAM_MEMBER_LISTRESULT != null)
                 {
-                    Event_TEAM_MEMBER_LISTRESULT(TempList);
+                    Event_TEAM_MEMBER_LISTRESULT(members);
                 }
             });
         }

@@ -44,9 +44,9 @@ public class WorldState : State
         PlayerHandler.Event_PLAYER_JOIN_GROUP_NOTIFY -= PlayerJoinGroupNpyify;
     }
 
-    private void PlayerJoinGroupNpyify(string obj)
+    private void PlayerJoinGroupNpyify(string groupName)
     {
-        TipsUI.Show(true, L10N.Localize("你被邀请加入了[" + obj + "]群"));
+        TipsUI.Show(true, L10N.Localize("你被邀请加入了[" + groupName + "]群"));
     }
 
     /// <summary>
@@ -58,14 +58,14 @@ public class WorldState : State
         SystemTipsUI.Show();
     }
 
-    private void KickGroupMemberNpyify(string obj)
+    private void KickGroupMemberNpyify(string groupName)
     {
-        MainPageGroupUI.Show(()=> { TipsUI.Show(false, L10N.Localize("你被踢出了[" + obj + "]群")); },false);
+        MainPageGroupUI.Show(()=> { TipsUI.Show(false, L10N.Localize("你被踢出了[" + groupName + "]群")); },false);
     }
 
-    private void ShowTheStrangers(GetStrangersAnswer obj)
+    private void ShowTheStrangers(GetStrangersAnswer answer)
     {
-        Strangers = obj.friends;
+        Strangers = answer.friends;
         FriendRequestUI.Show(string.Empty);
     }
 }
