@@ -74,11 +74,11 @@ public class CameraRaycast : MonoBehaviour
                 // During que selection only one tile can stay selected, matched by SortIndex.
                 if (roomState.curRoomState == MJRoomStatus.SURE_QUE)
                 {
-                    foreach (Transform tt in myMahjongPoint.transform)
+                    foreach (Transform tile in myMahjongPoint.transform)
                     {
-                        if (tt.GetComponent<Mahjong>().ClickTimes == 1 && hit.transform.GetComponent<Mahjong>().SortIndex != tt.GetComponent<Mahjong>().SortIndex)
+                        if (tile.GetComponent<Mahjong>().ClickTimes == 1 && hit.transform.GetComponent<Mahjong>().SortIndex != tile.GetComponent<Mahjong>().SortIndex)
                         {
-                            tt.GetComponent<Mahjong>().ClickTimes = 0;
+                            tile.GetComponent<Mahjong>().ClickTimes = 0;
                         }
                     }
 

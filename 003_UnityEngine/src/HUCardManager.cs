@@ -78,7 +78,7 @@ public class HUCardManager
         int total = 0;
         foreach (int k in counts) total += k;
         if (total % 3 != 2) return false;
-        for (int c = 1; c <= 3; c++)
+        for (int c = (int)MJCardColor.WAN; c <= (int)MJCardColor.TONG; c++)
         {
             for (int n = 1; n <= 9; n++)
             {
@@ -98,7 +98,7 @@ public class HUCardManager
     /// </summary>
     private static bool IsSets(int[,] counts)
     {
-        for (int c = 1; c <= 3; c++)
+        for (int c = (int)MJCardColor.WAN; c <= (int)MJCardColor.TONG; c++)
         {
             for (int n = 1; n <= 9; n++)
             {

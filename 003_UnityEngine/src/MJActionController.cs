@@ -45,7 +45,7 @@ public class MJActionController : MonoBehaviour
     /// <summary>
     /// 玩家手牌信息
     /// </summary>
-    private Dictionary<int, List<GameObject>> dic;
+    private Dictionary<int, List<GameObject>> otherHandCards;
 
     /// <summary>
     /// 打掉的麻将的随机索引
@@ -72,7 +72,7 @@ public class MJActionController : MonoBehaviour
     //齐牌过程中，拿取执行特效的目标对象
     public Transform checkCardPoseTargetTrans;
     //碰杠创建的对象
-    private GameObject go;
+    private GameObject meldGroup;
 
     //当前玩家的方位
     public int dir;
@@ -192,19 +192,17 @@ public class MJActionController : MonoBehaviour
             {
                 if (otherPlayerMahjong != null)
                 {
-                    GameObject obj1 = otherPlayerMahjong.gameObject;
-                    Destroy(obj1);
+                    Destroy(otherPlayerMahjong.gameObject);
                 }
                 else
                 {
-                    dic = MonoSingleton<MJMainSceneManager>.Instance.otherPlayerHandCardsDic;
+                    otherHandCards = MonoSingleton<MJMainSceneManager>.Instance.otherPlayerHandCardsDic;
                     // Random.Range with int bounds excludes the upper bound, so Count - 1 never
                     // picks the last card in the opponent's hand; with one card left the range is
                     // (0, 0) and index 0 is taken.
-                    randomIndex = UnityEngine.Random.Range(0, dic[dir].Count - 1);
-                    GameObject obj1 = dic[dir][randomIndex].gameObject;
-                    Destroy(obj1);
-                    dic[dir].Remove(dic[dir][randomIndex]);
+                    randomIndex = UnityEngine.Random.Range(0, otherHandCards[dir].Count - 1);
+                    Destroy(otherHandCards[dir][randomIndex].gameObject);
+                    otherHandCards[dir].Remove(otherHandCards[dir][randomIndex]);
                 }
 
 
@@ -216,16 +214,14 @@ public class MJActionController : MonoBehaviour
             {
                 if (otherPlayerMahjong != null)
                 {
-                    GameObject obj1 = otherPlayerMahjong.gameObject;
-                    Destroy(obj1);
+                    Destroy(otherPlayerMahjong.gameObject);
                 }
                 else
                 {
-                    dic = MonoSingleton<MJMainSceneManager>.Instance.otherPlayerHandCardsDic;
-                    randomIndex = UnityEngine.Random.Range(0, dic[dir].Count - 1);
-                    GameObject obj1 = dic[dir][randomIndex].gameObject;
-                    Destroy(obj1);
-                    dic[dir].Remove(dic[dir][randomIndex]);
+                    otherHandCards = MonoSingleton<MJMainSceneManager>.Instance.otherPlayerHandCardsDic;
+                    randomIndex = UnityEngine.Random.Range(0, otherHandCards[dir].Count - 1);
+                    Destroy(otherHandCards[dir][randomIndex].gameObject);
+                    otherHandCards[dir].Remove(otherHandCards[dir][randomIndex]);
                 }
             }
             //胡牌
@@ -242,8 +238,7 @@ public class MJActionController : MonoBehaviour
             // The winning tile is made semi-transparent when this seat's uid appears in uidList.
             if (curVo.answer.uidList != null && curVo.answer.uidList.Count > 0)
             {
-                bool flag = curVo.answer.uidList.Contains(roomState.GetplayerUidByDir(dir));
-                if (flag)
+                if (curVo.answer.uidList.Contains(roomState.GetplayerUidByDir(dir)))
                 {
                     Material mat = mahjongObj.transform.GetComponent<MeshRenderer>().material;
                     Color col = mat.color;
@@ -268,14 +263,13 @@ public class MJActionController : MonoBehaviour
             SenceObjectManager.Instance.discardDic[dir].Add(mahjongObj);
             if (dir != 0)
             {
-                dic = MonoSingleton<MJMainSceneManager>.Instance.otherPlayerHandCardsDic;
+                otherHandCards = MonoSingleton<MJMainSceneManager>.Instance.otherPlayerHandCardsDic;
                 // This removes a random hidden tile from an opponent's face-down hand, because
                 // opponents' real tiles are not known; randomIndex is kept for
                 // BegainToPlayCheckCard, which uses it as the slot to refill.
-                randomIndex = UnityEngine.Random.Range(0, dic[dir].Count - 1);
-                GameObject obj1 = dic[dir][randomIndex].gameObject;
-                Destroy(obj1);
-                dic[dir].Remove(dic[dir][randomIndex]);
+                randomIndex = UnityEngine.Random.Range(0, otherHandCards[dir].Count - 1);
+                Destroy(otherHandCards[dir][randomIndex].gameObject);
+                otherHandCards[dir].Remove(otherHandCards[dir][randomIndex]);
             }
 
             if (mahjongObj != null)
@@ -379,12 +373,12 @@ public class MJActionController : MonoBehaviour
         if (b == null) return -1;
         // This assumes every non-null object has a Mahjong component with data set, otherwise it
         // throws.
-        var temp = a.GetComponent<Mahjong>().data.cardColor.CompareTo(b.GetComponent<Mahjong>().data.cardColor);
-        if (temp == 0)
+        var compareResult = a.GetComponent<Mahjong>().data.cardColor.CompareTo(b.GetComponent<Mahjong>().data.cardColor);
+        if (compareResult == 0)
         {
-            temp = a.GetComponent<Mahjong>().data.count.CompareTo(b.GetComponent<Mahjong>().data.count);
+            compareResult = a.GetComponent<Mahjong>().data.count.CompareTo(b.GetComponent<Mahjong>().data.count);
         }
-        return temp;
+        return compareResult;
     }
     //根据动画时间控制牌的出现和位置变化
     void Update()
@@ -519,9 +513,9 @@ public class MJActionController : MonoBehaviour
         for (int i = 0; i < holdCardsMJlist.Count; i++)
         {
             GameObject obj = ResourceMgr.Load(MJGamePath.MahjongPath + (int)holdCardsMJlist[i].cardColor + string.Empty + holdCardsMJlist[i].count) as GameObject;
-            GameObject go = (GameObject)GameObject.Instantiate(obj);
+            GameObject go = GameObject.Instantiate(obj);
             go.transform.gameObject.AddComponent<Mahjong>();
-            ((Transform)go.transform).gameObject.GetComponent<Mahjong>().setInfo(holdCardsMJlist[i], false);
+            go.transform.gameObject.GetComponent<Mahjong>().setInfo(holdCardsMJlist[i], false);
             go.transform.parent = mahjongPoint.transform;
             go.transform.localRotation = Quaternion.Euler(new Vector3(-90f, 180f, 0));
             go.transform.localScale = Vector3.one;
@@ -560,7 +554,7 @@ public class MJActionController : MonoBehaviour
         {
             return;
         }
-        dic = MonoSingleton<MJMainSceneManager>.Instance.otherPlayerHandCardsDic;
+        otherHandCards = MonoSingleton<MJMainSceneManager>.Instance.otherPlayerHandCardsDic;
         GameObject sitObj = MonoSingleton<MJMainSceneManager>.Instance.PointList[dir + 4];
         // A drawn tile left over from the previous turn is first merged into the hand, so that at
         // most one loose drawn tile exists.
@@ -570,7 +564,7 @@ public class MJActionController : MonoBehaviour
             holdObj.transform.parent = sitObj.transform;
             holdObj.transform.localPosition = newMahjongBasePoint;
             holdObj.transform.localRotation = Quaternion.Euler(-90f, 180f, 0);
-            dic[dir].Add(holdObj);
+            otherHandCards[dir].Add(holdObj);
             Destroy(otherPlayerMahjong);
             otherPlayerMahjong = null;
             sortOtherPlayerMahjong();
@@ -583,7 +577,7 @@ public class MJActionController : MonoBehaviour
         float xSize = MonoSingleton<MJMainSceneManager>.Instance.xSize;
         // The drawn tile sits one hand-length along plus a 0.2 gap. For example, with 12 tiles and
         // an xSize of 1, it is placed at x = 12.2.
-        newMahjongBasePoint = new Vector3(dic[dir].Count * xSize + 0.2f, 0f, 0f);
+        newMahjongBasePoint = new Vector3(otherHandCards[dir].Count * xSize + 0.2f, 0f, 0f);
         otherPlayerMahjong.transform.localPosition = newMahjongBasePoint;
         otherPlayerMahjong.transform.localRotation = Quaternion.Euler(-90f, 180f, 0);
         // The queue is released immediately, because a draw by an opponent has no animation to
@@ -596,24 +590,24 @@ public class MJActionController : MonoBehaviour
     /// </summary>
     private void sortOtherPlayerMahjong()
     {
-        if (dic == null)
+        if (otherHandCards == null)
         {
             return;
         }
         //删除对象
-        List<GameObject> l = new List<GameObject>();
-        for (int i = 0; i < dic[dir].Count; i++)
+        List<GameObject> liveCards = new List<GameObject>();
+        for (int i = 0; i < otherHandCards[dir].Count; i++)
         {
-            if (dic[dir][i] != null)
+            if (otherHandCards[dir][i] != null)
             {
-                l.Add(dic[dir][i]);
+                liveCards.Add(otherHandCards[dir][i]);
             }
         }
-        dic[dir] = l;
-        for (int i = 0; i < dic[dir].Count; i++)
+        otherHandCards[dir] = liveCards;
+        for (int i = 0; i < otherHandCards[dir].Count; i++)
         {
-            dic[dir][i].transform.localPosition = new Vector3(i * MonoSingleton<MJMainSceneManager>.Instance.xSize, 0, 0);
-            dic[dir][i].transform.localScale = Vector3.one;
+            otherHandCards[dir][i].transform.localPosition = new Vector3(i * MonoSingleton<MJMainSceneManager>.Instance.xSize, 0, 0);
+            otherHandCards[dir][i].transform.localScale = Vector3.one;
         }
     }
 
@@ -649,7 +643,7 @@ public class MJActionController : MonoBehaviour
         if (otherPlayerMahjong != null)
         {
             GameObject holdObj = GameObject.Instantiate(otherPlayerMahjong.gameObject);
-            dic[dir].Add(holdObj);
+            otherHandCards[dir].Add(holdObj);
             GameObject sitObj = MonoSingleton<MJMainSceneManager>.Instance.PointList[dir + 4];
             holdObj.transform.parent = sitObj.transform;
             holdObj.transform.localRotation = Quaternion.Euler(-90f, 180f, 0);
@@ -658,7 +652,7 @@ public class MJActionController : MonoBehaviour
             //重新排序
             sortOtherPlayerMahjong();
             //最后一张牌移到手牌里面
-            dic[dir][this.randomIndex].transform.localPosition = newMahjongBasePoint;
+            otherHandCards[dir][this.randomIndex].transform.localPosition = newMahjongBasePoint;
             //播放整理牌的动画
             animator.Play("sortOut", 0, 0);
             animator.speed = 1.5f;
@@ -666,20 +660,20 @@ public class MJActionController : MonoBehaviour
             //麻将移到牌上
 
             GameObject handObj = MonoSingleton<MJMainSceneManager>.Instance.handDic[dir];
-            handObj.transform.parent = dic[dir][this.randomIndex].transform;
+            handObj.transform.parent = otherHandCards[dir][this.randomIndex].transform;
             handObj.transform.localPosition = new Vector3(0f, 0f, -.4f);
             handObj.transform.localScale = Vector3.one;
             SetPlayCheckCard(true, new Vector3(this.randomIndex * MonoSingleton<MJMainSceneManager>.Instance.xSize,
-                MonoSingleton<MJMainSceneManager>.Instance.ySize * 2, 0f), dic[dir][this.randomIndex].transform);
+                MonoSingleton<MJMainSceneManager>.Instance.ySize * 2, 0f), otherHandCards[dir][this.randomIndex].transform);
             // This runs three chained tweens: lift to ySize * 2, slide along X to randomIndex *
             // xSize, then drop back to Y 0. Each step stores its tweener so ShowHandAction can
             // kill the chain if a new action arrives mid-sort.
-            tweener = dic[dir][this.randomIndex].transform.DOLocalMoveY(checkCardPoseTargetPt.y, .2f).
+            tweener = otherHandCards[dir][this.randomIndex].transform.DOLocalMoveY(checkCardPoseTargetPt.y, .2f).
                 OnComplete(() => {
-                    tweener = dic[dir][this.randomIndex].transform.DOLocalMoveX(checkCardPoseTargetPt.x, .2f)
+                    tweener = otherHandCards[dir][this.randomIndex].transform.DOLocalMoveX(checkCardPoseTargetPt.x, .2f)
                     .OnComplete(() =>
                     {
-                        tweener = dic[dir][this.randomIndex].transform.DOLocalMoveY(0, .2f)
+                        tweener = otherHandCards[dir][this.randomIndex].transform.DOLocalMoveY(0, .2f)
                         .OnComplete(() =>
                         {
                             tweener = null;
@@ -776,12 +770,12 @@ public class MJActionController : MonoBehaviour
                     OnComplete(() =>
                     {
                         Debug.Log("**********************执行完成");
-                        if (go != null)
+                        if (meldGroup != null)
                         {
-                            go.transform.SetParent(regionPoint);
-                            go.transform.localRotation = Quaternion.Euler(0, 0, 0);
-                            go.transform.localScale = Vector3.one;
-                            go.transform.localPosition = new Vector3(curVo.info.pengGangTargetV.x, 0, 0);
+                            meldGroup.transform.SetParent(regionPoint);
+                            meldGroup.transform.localRotation = Quaternion.Euler(0, 0, 0);
+                            meldGroup.transform.localScale = Vector3.one;
+                            meldGroup.transform.localPosition = new Vector3(curVo.info.pengGangTargetV.x, 0, 0);
                             if (curVo.info.pengGangTargetV.x == 0)
                             {
                                 Debug.Log("******************************目标点为0，方位:" + dir);
@@ -829,9 +823,9 @@ public class MJActionController : MonoBehaviour
     public GameObject CreateMahjongObj(string path, PlayHnadVo vo)
     {
         GameObject cp = ResourceMgr.Load(MJGamePath.MahjongPath + path) as GameObject;
-        GameObject go = (GameObject)GameObject.Instantiate(cp);
+        GameObject go = GameObject.Instantiate(cp);
         go.transform.gameObject.AddComponent<Mahjong>();
-        ((Transform)go.transform).gameObject.GetComponent<Mahjong>().setInfo(vo.answer.card, false);
+        go.transform.gameObject.GetComponent<Mahjong>().setInfo(vo.answer.card, false);
         //填充场景中有效的Mahjong集合
         SenceObjectManager.Instance.AddSenceCardObjByStr(path, go);
         return go;
@@ -868,7 +862,7 @@ public class MJActionController : MonoBehaviour
             holdObj.transform.parent = MonoSingleton<MJMainSceneManager>.Instance.PointList[dir + 4].transform;
             holdObj.transform.localPosition = newMahjongBasePoint;
             holdObj.transform.localRotation = Quaternion.Euler(-90f, 180f, 0);
-            dic[dir].Add(holdObj);
+            otherHandCards[dir].Add(holdObj);
             Destroy(otherPlayerMahjong);
             otherPlayerMahjong = null;
             //重新排序
@@ -877,7 +871,7 @@ public class MJActionController : MonoBehaviour
         //碰的情况
         if (vo.cardNum == 1)
         {
-            go = null;
+            meldGroup = null;
             foreach (var item in gos)
             {
                 foreach (Transform CHILD in item.transform)
@@ -903,9 +897,9 @@ public class MJActionController : MonoBehaviour
                         baGangObj.transform.parent = item.transform;
                         baGangObj.layer = item.gameObject.layer;
                         baGangObj.transform.gameObject.GetComponent<Mahjong>().IsBaGang = true;
-                        float y = baGangObj.GetComponent<MeshRenderer>().bounds.size.x;
-                        y = y * .9f;
-                        baGangObj.transform.localPosition = new Vector3(CHILD.localPosition.x, CHILD.localPosition.y, CHILD.localPosition.z - y);
+                        float scaledWidth = baGangObj.GetComponent<MeshRenderer>().bounds.size.x;
+                        scaledWidth = scaledWidth * .9f;
+                        baGangObj.transform.localPosition = new Vector3(CHILD.localPosition.x, CHILD.localPosition.y, CHILD.localPosition.z - scaledWidth);
                         baGangObj.transform.localScale = new Vector3(.9f, .9f, .9f);
                         baGangObj.transform.localRotation = Quaternion.Euler(0, 90, 180);
                     }
@@ -914,59 +908,59 @@ public class MJActionController : MonoBehaviour
         }
         else//杠的情况
         {
-            go = new GameObject();
+            meldGroup = new GameObject();
             // This records the meld's slot position in regionPointList, which SortRegionList reads
             // by index alongside regionList.
             SenceObjectManager.Instance.regionPointList[dir].Add(vo.info.pengGangTargetV);
-            go.transform.parent = MahjongPoint.transform;
-            go.transform.localPosition = Vector3.zero;
-            go.transform.localRotation = Quaternion.Euler(0, 0, 0);
+            meldGroup.transform.parent = MahjongPoint.transform;
+            meldGroup.transform.localPosition = Vector3.zero;
+            meldGroup.transform.localRotation = Quaternion.Euler(0, 0, 0);
 
             for (int i = 0; i < vo.cardNum; i++)
             {
                 string path = (int)vo.answer.card.cardColor + string.Empty + vo.answer.card.count;
                 GameObject goChild = CreateMahjongObj(path, vo);
-                goChild.transform.parent = go.transform;
+                goChild.transform.parent = meldGroup.transform;
                 goChild.transform.localPosition = Vector3.zero;
                 float x = goChild.GetComponent<MeshRenderer>().bounds.size.x;
                 float z = goChild.GetComponent<MeshRenderer>().bounds.size.z;
                 goChild.transform.localScale = new Vector3(.9f, .9f, .9f);
                 x = x * .9f;
                 z = z * .9f;
-                int isBaGangIndex = -1;
+                int sidewaysIndex = -1;
                 // The source seat decides which tile in the meld lies sideways: the last tile for
                 // shangjia, index 1 for duijia, and index 0 for xiajia. nomal has none, and its
                 // last tile is turned over instead.
                 switch (vo.penggGangType)
                 {
                     case PengGangEnum.nomal:  //普通
-                        isBaGangIndex = -1;
+                        sidewaysIndex = -1;
                         break;
                     case PengGangEnum.shangjia:
-                        isBaGangIndex = vo.cardNum - 1;
+                        sidewaysIndex = vo.cardNum - 1;
                         break;
                     case PengGangEnum.duijia:
-                        isBaGangIndex = 1;
+                        sidewaysIndex = 1;
                         break;
                     case PengGangEnum.xiajia:
-                        isBaGangIndex = 0;
+                        sidewaysIndex = 0;
                         break;
                 }
                 goChild.transform.gameObject.GetComponent<Mahjong>().IsDirMJ = false;
-                if (isBaGangIndex != -1)
+                if (sidewaysIndex != -1)
                 {
                     goChild.transform.localRotation = Quaternion.Euler(0, 180, 180);
-                    if (i < isBaGangIndex)
+                    if (i < sidewaysIndex)
                     {
                         goChild.transform.localPosition = new Vector3(i * x, 0f, 0f);
                     }
-                    if (i > isBaGangIndex)
+                    if (i > sidewaysIndex)
                     {
                         // Tiles after the sideways one are pushed right by the extra width (z -
                         // x), because that tile takes up its depth rather than its width.
                         goChild.transform.localPosition = new Vector3(z - x + i * x, 0f, 0f);
                     }
-                    if (i == isBaGangIndex)
+                    if (i == sidewaysIndex)
                     {
                         ///isBaGang特殊方法检测的标识
                         goChild.transform.localRotation = Quaternion.Euler(0, 90, 180);
@@ -996,16 +990,16 @@ public class MJActionController : MonoBehaviour
                         + goChild.transform.localPosition.x + x * 1.5f;
                 }
             }
-            SenceObjectManager.Instance.regionList[dir].Add(go);
+            SenceObjectManager.Instance.regionList[dir].Add(meldGroup);
         }
-        if (go != null)
+        if (meldGroup != null)
         {
             // The new meld group rides with the character until SecondPengGangMove reparents it to
             // the region point.
-            go.transform.parent = this.parentPoint.transform;
-            go.transform.localRotation = Quaternion.Euler(90, 0, 90);
-            go.transform.localPosition = Vector3.zero;
-            go.transform.localScale = Vector3.one;
+            meldGroup.transform.parent = this.parentPoint.transform;
+            meldGroup.transform.localRotation = Quaternion.Euler(90, 0, 90);
+            meldGroup.transform.localPosition = Vector3.zero;
+            meldGroup.transform.localScale = Vector3.one;
         }
     }
 

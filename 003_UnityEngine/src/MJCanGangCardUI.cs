@@ -43,10 +43,8 @@ public class MJCanGangCardUI : UIBase
 
     public void SetMahjongItem(List<MJCardInfo> mjList, int activityIndex)
     {
-        var temp = mjList;
-
         // Only two or three choices are shown; other counts leave the slots unchanged.
-        if(temp.Count>1 && temp.Count < 4)
+        if(mjList.Count>1 && mjList.Count < 4)
         {
             for(int i =0;i < gangCardObjectList.Count; i++)
             {
@@ -54,12 +52,12 @@ public class MJCanGangCardUI : UIBase
                 gangCardObjectList[i].gameObject.SetActive(false);
             }
 
-            for (int i = 0; i < temp.Count; i++)
+            for (int i = 0; i < mjList.Count; i++)
             {
                 gangCardObjectList[i].gameObject.SetActive(true);
                 var image = gangCardObjectList[i].Find("Image_Card").GetComponent<UnityEngine.UI.Image>();
-                image.overrideSprite = UIHelper.GetMaJiangSprite(temp[i]);
-                gangCardObjectList[i].GetComponent<Mahjong>().data = temp[i];
+                image.overrideSprite = UIHelper.GetMaJiangSprite(mjList[i]);
+                gangCardObjectList[i].GetComponent<Mahjong>().data = mjList[i];
                 gangCardObjectList[i].GetComponent<Mahjong>().activityIndex = activityIndex;
             }
         }
@@ -67,11 +65,11 @@ public class MJCanGangCardUI : UIBase
     
     #region static methods
 
-    internal static void Show(List<MJCardInfo> tempList,int ActivityIndex)
+    internal static void Show(List<MJCardInfo> cardList,int ActivityIndex)
     {
         GUIManager.Instance.LoadChildUI<MJCanGangCardUI>("MJCanGangCardUI", (MJCanGangCardUI ui) =>
         {
-            ui.SetMahjongItem(tempList, ActivityIndex);
+            ui.SetMahjongItem(cardList, ActivityIndex);
         });
     }
 

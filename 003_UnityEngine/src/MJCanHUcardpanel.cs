@@ -11,14 +11,14 @@ public class MJCanHUcardpanel : UIBase
     public GameObject mjPoint;
 	private GameObject mj;
 	private GameObject tempObj;
-    private List<GameObject> tempList;
+    private List<GameObject> itemList;
 	private MJRoomState state;
 
     public override void OnAwake()
     {
 		state = (MJRoomState)GameManager.Instance.currentState ;
         shotCam = GameObject.Find("UImahjongCamera").GetComponent<Camera>();
-        tempList = new List<GameObject>();
+        itemList = new List<GameObject>();
         mjPoint = transform.Find("mjPoint").gameObject;
 
     }
@@ -80,7 +80,7 @@ public class MJCanHUcardpanel : UIBase
             itemObj.transform.localPosition = new Vector3(itemObj.transform.localPosition.x, itemObj.transform.localPosition.y, 0);
             itemObj.transform.localScale = Vector3.one;
 
-            tempList.Add(itemObj);
+            itemList.Add(itemObj);
 
             // The temporary model is hidden and removed after its render, so only one is visible per loop step.
             tempObj.SetActive(false);
@@ -90,14 +90,14 @@ public class MJCanHUcardpanel : UIBase
 
     public void ClearItems()
     {
-        if (tempList != null)
+        if (itemList != null)
         {
-            foreach (var item in tempList)
+            foreach (var item in itemList)
             {
                 GameObject tem = item.gameObject;
                 GameObject.Destroy(tem);
             }
-            tempList.Clear();
+            itemList.Clear();
         }
     }
 
@@ -106,9 +106,9 @@ public class MJCanHUcardpanel : UIBase
         GameObject.Destroy(gameObject);
     }
     #region static methods
-    internal static void Show(List<MJCardInfo> tempList)
+    internal static void Show(List<MJCardInfo> cardList)
     {
-        GUIManager.Instance.LoadChildUI<MJCanHUcardpanel>("MJCanHUcardpanel", (MJCanHUcardpanel ui) => { ui.SetMahjongItem(tempList); });
+        GUIManager.Instance.LoadChildUI<MJCanHUcardpanel>("MJCanHUcardpanel", (MJCanHUcardpanel ui) => { ui.SetMahjongItem(cardList); });
     }
 
     internal static void CloseUI()

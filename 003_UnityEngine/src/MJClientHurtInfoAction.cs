@@ -38,7 +38,7 @@ public class MJClientHurtInfoAction : PlayAction
             IsDone();
             return;
         }
-        int type = getRoomType();
+        int moneyType = getMoneyType();
 
         // A uid that is in neither the seat list nor the watcher list is skipped.
         foreach (MJCalculationResults one in _message.hurtsInfo)
@@ -50,7 +50,7 @@ public class MJClientHurtInfoAction : PlayAction
             }
             // The moneyType from config picks the balance to update: 1 is gold, 2 is money, 3 is
             // jifen. Type 0, or any other value, leaves every balance as it was.
-            switch (type) {
+            switch (moneyType) {
                 case 1:
                     player.SetGold(one.gold);
                     break;
@@ -73,14 +73,14 @@ public class MJClientHurtInfoAction : PlayAction
     /// Finds the room's gameType in the config, then its gameSubType. Returns 0 when either one is
     /// not found.
     /// </summary>
-    private int getRoomType() {
+    private int getMoneyType() {
         List<TypeGameInfo> list = ConfigManager.Get<PlatformGameConfig>().TypeGameList;
         foreach (TypeGameInfo typeInfo in list) {
             if (typeInfo.Type == roomtstate.GetRoomInfo().gameType) {
                 List<GameInfo> gameInfoList = typeInfo.GameList;
-                foreach (GameInfo gameInfoTem in gameInfoList) {
-                    if (gameInfoTem.Type == roomtstate.GetRoomInfo().gameSubType) {
-                        return gameInfoTem.setting.moneyType;
+                foreach (GameInfo gameInfo in gameInfoList) {
+                    if (gameInfo.Type == roomtstate.GetRoomInfo().gameSubType) {
+                        return gameInfo.setting.moneyType;
                     }
                 }    
             }

@@ -125,7 +125,7 @@ public class MJCreateRoomUI : UIBase
         return baseScore;
     }
 
-    internal static void Show(GameInfo gameinfo, string str, NIMTeamInfo groupData)
+    internal static void Show(GameInfo gameinfo, string title, NIMTeamInfo groupData)
     {
         GUIManager.Instance.ShowChildUI<MJCreateRoomUI>("MJCreateRoomUI", (ui) =>
         {
@@ -135,7 +135,7 @@ public class MJCreateRoomUI : UIBase
             // Menus are built before the title is set, and the custom-score fields must exist
             // before any toggle event reads them.
             ui.ShowTheGameMenu(gameinfo);
-            ui.TitleText.SetText(L10N.Localize(str));
+            ui.TitleText.SetText(L10N.Localize(title));
 
         });
     }
@@ -162,8 +162,8 @@ public class MJCreateRoomUI : UIBase
             for (int i = 0; i < baseScore.Count; i++)
             {
                 GameObject go = CreateObj("HHMJ/CreateRoom/ButtonToggle", GameMoreDiFenView.transform, true);
-                var group = go.GetOrAdd<ButtonToggle>();
-                group.BaseScore = baseScore[i];
+                var buttonToggle = go.GetOrAdd<ButtonToggle>();
+                buttonToggle.BaseScore = baseScore[i];
                 difenToggleList.Add(go.GetOrAdd<ButtonToggle>());
                 go.GetComponent<Toggle>().onValueChanged.AddListener(isOn => OnValueChanged(isOn, go));
             }
@@ -183,36 +183,36 @@ public class MJCreateRoomUI : UIBase
 
     private void OnZDYInputChange(string arg0)
     {
-        Transform mygemkT = GameMKView.transform.Find("MKText");
-        ShowTheMK(mygemkT, UpdateRulePoint());
+        Transform mkText = GameMKView.transform.Find("MKText");
+        ShowTheMK(mkText, UpdateRulePoint());
     }
 
     void ShowDplayType(List<DSettingpType> dplayType)
     {
         // Preselects the default play types; a data value that matches no toggle is skipped.
         // dplayType must not be null.
-        foreach (var mtog in dplayType)
+        foreach (var defaultType in dplayType)
         {
-            foreach (var ctog in MenuToggleList)
+            foreach (var toggle in MenuToggleList)
             {
                 // Every toggle is assumed to have Info here; only base-score toggles lack it, and
                 // they are not in this list.
-                if (ctog.Info.data == mtog.data)
+                if (toggle.Info.data == defaultType.data)
                 {
-                    ctog.gameObject.GetComponent<Toggle>().isOn = true;
+                    toggle.gameObject.GetComponent<Toggle>().isOn = true;
                     break;
                 }
             }
         }
         if (difenToggleList != null)
         {
-            foreach (var ctog in difenToggleList)
+            foreach (var toggle in difenToggleList)
             {
-                if (ctog.BaseScore == dbaseScore)
+                if (toggle.BaseScore == dbaseScore)
                 {
                     // Setting isOn raises OnValueChanged, which also refreshes the bean text for
                     // the default score.
-                    ctog.gameObject.GetComponent<Toggle>().isOn = true;
+                    toggle.gameObject.GetComponent<Toggle>().isOn = true;
                 }
             }
         }
@@ -228,36 +228,34 @@ public class MJCreateRoomUI : UIBase
     /// </summary>
     int UpdateRulePoint()
     {
-        int value = 0;
+        int rateSum = 0;
         int difen = 0;
 
-        foreach (var cit in MenuToggleList)
+        foreach (var toggle in MenuToggleList)
         {
-            if (cit.IsOn && cit.Info != null)
+            if (toggle.IsOn && toggle.Info != null)
             {
-                value += cit.Info.rate;
+                rateSum += toggle.Info.rate;
             }
         }
         difen = GetSelectBaseNum();
-        return GetRulePoint(value, difen);
+        return GetRulePoint(rateSum, difen);
     }
 
-    void ShowTheMK(Transform T, int value)
+    void ShowTheMK(Transform textTrans, int value)
     {
-        string mylMK = "玩家需要拥有<color=#EC5757FF>" + value + "</color>麻豆才能进入此房间！";
+        string tipText = "玩家需要拥有<color=#EC5757FF>" + value + "</color>麻豆才能进入此房间！";
 
-        T.SetText(L10N.Localize(mylMK));
+        textTrans.SetText(L10N.Localize(tipText));
     }
 
     /// <summary>
     /// Beans needed = difen × (rate sum + 1) + difen × 24. Example: base 2, rates 3 → 2×4 + 48 =
     /// 56. Large custom scores can overflow int.
     /// </summary>
-    int GetRulePoint(int value, int difen)
+    int GetRulePoint(int rateSum, int difen)
     {
-        int baseValue = 0;
-        baseValue = difen * (value + 1) +  difen * 2*3*4;
-        return baseValue;
+        return difen * (rateSum + 1) +  difen * 2*3*4;
     }
 
 
@@ -273,38 +271,38 @@ public class MJCreateRoomUI : UIBase
             {
                 if (playType.prefabName == "GroupObj")
                 {
-                    GameObject mygo = CreateObj("HHMJ/CreateRoom/MenuGroupToggle", playObj.transform, false);
+                    GameObject groupRow = CreateObj("HHMJ/CreateRoom/MenuGroupToggle", playObj.transform, false);
                     List<SettingTypeInfo> mixTypelist = playType.radioPlayGroup[i].typeList;
                     // At most four cells per row across a 580-wide area, e.g. 3 options → 193
                     // each, 6 options → 145. An empty typeList divides by zero.
                     int count = mixTypelist.Count > 4 ? 4 : mixTypelist.Count;
-                    int widthy = 580 / count;
-                    mygo.transform.GetOrAdd<GridLayoutGroup>().cellSize = new Vector2(widthy, 60);
+                    int cellWidth = 580 / count;
+                    groupRow.transform.GetOrAdd<GridLayoutGroup>().cellSize = new Vector2(cellWidth, 60);
                     for (int s = 0; s < mixTypelist.Count; s++)
                     {
 
                         // Radio-group toggles join the parent's ToggleGroup, so only one per group
                         // can be on.
-                        GameObject thigo = CreateObj("HHMJ/CreateRoom/ButtonToggle", mygo.transform, true);
-                        var group = thigo.GetOrAdd<ButtonToggle>();
-                        group.Info = mixTypelist[s];
-                        MenuToggleList.Add(thigo.GetOrAdd<ButtonToggle>());
-                        thigo.GetComponent<Toggle>().onValueChanged.AddListener((isOn) => OnValueChanged(isOn, thigo));
+                        GameObject toggleObj = CreateObj("HHMJ/CreateRoom/ButtonToggle", groupRow.transform, true);
+                        var buttonToggle = toggleObj.GetOrAdd<ButtonToggle>();
+                        buttonToggle.Info = mixTypelist[s];
+                        MenuToggleList.Add(toggleObj.GetOrAdd<ButtonToggle>());
+                        toggleObj.GetComponent<Toggle>().onValueChanged.AddListener((isOn) => OnValueChanged(isOn, toggleObj));
                     }
                 }
                 else
                 {
-                    List<SettingTypeInfo> tttypeList = playType.radioPlayGroup[i].typeList;
+                    List<SettingTypeInfo> typeList = playType.radioPlayGroup[i].typeList;
 
-                    if (tttypeList != null)
+                    if (typeList != null)
                     {
-                        for (int k = 0; k < tttypeList.Count; k++)
+                        for (int k = 0; k < typeList.Count; k++)
                         {
-                            GameObject thigo = CreateObj("HHMJ/CreateRoom/ButtonToggle", playObj.transform, true);
-                            var group = thigo.GetOrAdd<ButtonToggle>();
-                            group.Info = tttypeList[k];
-                            MenuToggleList.Add(thigo.GetOrAdd<ButtonToggle>());
-                            thigo.GetComponent<Toggle>().onValueChanged.AddListener((isOn) => OnValueChanged(isOn, thigo));
+                            GameObject toggleObj = CreateObj("HHMJ/CreateRoom/ButtonToggle", playObj.transform, true);
+                            var buttonToggle = toggleObj.GetOrAdd<ButtonToggle>();
+                            buttonToggle.Info = typeList[k];
+                            MenuToggleList.Add(toggleObj.GetOrAdd<ButtonToggle>());
+                            toggleObj.GetComponent<Toggle>().onValueChanged.AddListener((isOn) => OnValueChanged(isOn, toggleObj));
                         }
                     }
                 }
@@ -315,20 +313,20 @@ public class MJCreateRoomUI : UIBase
         {
             if (playType.otherPlayGroup != null)
             {
-                GameObject mty = CreateObj("HHMJ/CreateRoom/MenuGroupToggle", playObj.transform, false);
+                GameObject otherGroupRow = CreateObj("HHMJ/CreateRoom/MenuGroupToggle", playObj.transform, false);
                 int count = playType.otherPlayGroup.Count > 4 ? 4 : playType.otherPlayGroup.Count;
-                int widthy = 580 / count;
-                mty.transform.GetOrAdd<GridLayoutGroup>().cellSize = new Vector2(widthy, 60);
+                int cellWidth = 580 / count;
+                otherGroupRow.transform.GetOrAdd<GridLayoutGroup>().cellSize = new Vector2(cellWidth, 60);
                 for (int s = 0; s < playType.otherPlayGroup.Count; s++)
                 {
 
                     // Other-play toggles are not grouped, so each can be switched on or off
                     // independently.
-                    GameObject thigo = CreateObj("HHMJ/CreateRoom/ButtonToggle", mty.transform, false);
-                    var group = thigo.GetOrAdd<ButtonToggle>();
-                    group.Info = playType.otherPlayGroup[s];
-                    MenuToggleList.Add(thigo.GetOrAdd<ButtonToggle>());
-                    thigo.GetComponent<Toggle>().onValueChanged.AddListener((isOn) => OnValueChanged(isOn, thigo));
+                    GameObject toggleObj = CreateObj("HHMJ/CreateRoom/ButtonToggle", otherGroupRow.transform, false);
+                    var buttonToggle = toggleObj.GetOrAdd<ButtonToggle>();
+                    buttonToggle.Info = playType.otherPlayGroup[s];
+                    MenuToggleList.Add(toggleObj.GetOrAdd<ButtonToggle>());
+                    toggleObj.GetComponent<Toggle>().onValueChanged.AddListener((isOn) => OnValueChanged(isOn, toggleObj));
                 }
             }
         }
@@ -338,12 +336,12 @@ public class MJCreateRoomUI : UIBase
             {
                 for (int i = 0; i < playType.otherPlayGroup.Count; i++)
                 {
-                    GameObject thigo = CreateObj("HHMJ/CreateRoom/ButtonToggle", playObj.transform, false);
+                    GameObject toggleObj = CreateObj("HHMJ/CreateRoom/ButtonToggle", playObj.transform, false);
 
-                    var group = thigo.GetOrAdd<ButtonToggle>();
-                    group.Info = playType.otherPlayGroup[i];
-                    MenuToggleList.Add(thigo.GetOrAdd<ButtonToggle>());
-                    thigo.GetComponent<Toggle>().onValueChanged.AddListener((isOn) => OnValueChanged(isOn, thigo));
+                    var buttonToggle = toggleObj.GetOrAdd<ButtonToggle>();
+                    buttonToggle.Info = playType.otherPlayGroup[i];
+                    MenuToggleList.Add(toggleObj.GetOrAdd<ButtonToggle>());
+                    toggleObj.GetComponent<Toggle>().onValueChanged.AddListener((isOn) => OnValueChanged(isOn, toggleObj));
                 }
             }
         }
@@ -367,8 +365,7 @@ public class MJCreateRoomUI : UIBase
 
     void OnValueChanged(bool isOn, GameObject btnObj)
     {
-        var group = btnObj.GetOrAdd<ButtonToggle>();
-        group.SetTextColor(isOn);
+        btnObj.GetOrAdd<ButtonToggle>().SetTextColor(isOn);
         if (difenToggleList != null)
         {
             // An empty custom field is filled with "1" so the custom score is never 0 while
@@ -377,8 +374,8 @@ public class MJCreateRoomUI : UIBase
             {
                 ZDYInput.text = "1";
             }
-            Transform mygemkT = GameMKView.transform.Find("MKText");
-            ShowTheMK(mygemkT, UpdateRulePoint());
+            Transform mkText = GameMKView.transform.Find("MKText");
+            ShowTheMK(mkText, UpdateRulePoint());
         }
     }
 

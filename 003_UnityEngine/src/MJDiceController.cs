@@ -43,8 +43,8 @@ public class MJDiceController : MonoBehaviour {
         // Update(0) applies the new state at once so Update does not read normalizedTime from the
         // previous clip.
         animator.Update(0);
-        AudioClip clip2 = ResourceMgr.Load<AudioClip>(SoundPath.GetSeZiPath());
-        AudioManager.GetIntance().PlayObj(clip2);
+        AudioClip diceClip = ResourceMgr.Load<AudioClip>(SoundPath.GetSeZiPath());
+        AudioManager.GetIntance().PlayObj(diceClip);
 	}
 
     public void ShowDiceAction()

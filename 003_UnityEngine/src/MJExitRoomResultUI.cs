@@ -86,12 +86,12 @@ public class MJExitRoomResultUI : UIBase
 
         foreach (var key in GameManager.Instance.DataPool.roomPlayerDismissDic.Keys)
         {
-            bool state = GameManager.Instance.DataPool.roomPlayerDismissDic[key];
+            bool agreed = GameManager.Instance.DataPool.roomPlayerDismissDic[key];
 
             // Every voter id must resolve to a player in the room, since the returned info is used
             // without a null check.
             PlayerInfo _playerInfo = roomState.GetPlayerInfo(key);
-            txt_content.text += _playerInfo.getName() + (state ? L10N.Localize("同意解散房间") : L10N.Localize("不同意解散房间")) + "\n";
+            txt_content.text += _playerInfo.getName() + (agreed ? L10N.Localize("同意解散房间") : L10N.Localize("不同意解散房间")) + "\n";
         }
 
     }

@@ -288,8 +288,7 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
         }
 
         foreach (Transform item in directionPoint) {
-            var obj = item.gameObject;
-            Destroy(obj);
+            Destroy(item.gameObject);
         }
         actionDirectionList = new List<GameObject>();
         var drectionPointObj = Instantiate(ResourceMgr.Load(MJGamePath.ModelPath + "Table/Direction/Direction" + roomState.MJLocalPlayer.direction) as GameObject);
@@ -362,19 +361,19 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
     /// <summary>
     /// Only one seat indicator pulses at a time. The previous one fades out and its looping tween
     /// ends before the new one starts. A uid of 0, or the local player's uid, means seat 0 and sets
-    /// isMyDirDoAction. Lasttime is read only when an earlier tween exists, so its first value of
+    /// isMyDirDoAction. lastDirectionIndex is read only when an earlier tween exists, so its first value of
     /// -1 is never used as an index.
     /// </summary>
     public void ShowActionDirection(int uid = 0, bool isRecover = false) {
         int dir = uid == 0 ? 0 : roomState.getTruePoint(uid);
         isMyDirDoAction = dir == 0;
         if (DirectionTweener != null) {
-            actionDirectionList[Lasttime].transform.GetComponent<MeshRenderer>().material.DOFade(0, 0.5f);
+            actionDirectionList[lastDirectionIndex].transform.GetComponent<MeshRenderer>().material.DOFade(0, 0.5f);
             DirectionTweener.Kill(true);
         }
         // The index must be within actionDirectionList, so DirectionObjInit must have run first.
-        Lasttime = dir;
-        DirectionTweener = actionDirectionList[Lasttime].transform.GetComponent<MeshRenderer>().material.DOFade(1, 0.5f).SetEase(Ease.Linear).SetLoops(-1, LoopType.Yoyo);
+        lastDirectionIndex = dir;
+        DirectionTweener = actionDirectionList[lastDirectionIndex].transform.GetComponent<MeshRenderer>().material.DOFade(1, 0.5f).SetEase(Ease.Linear).SetLoops(-1, LoopType.Yoyo);
     }
 
     /// <summary>
@@ -426,8 +425,7 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
     public void SortCardWallByDir() {
         if (mjList.Count > 0) {
             for (int i = 0; i < mjList.Count; i++) {
-                var obj = mjList[i].gameObject;
-                Destroy(obj);
+                Destroy(mjList[i].gameObject);
             }
         }
         numIndex = 0;
@@ -453,7 +451,7 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
 
     private void CreateMahjong(GameObject pointobj, int i, int num) {
         for (int j = 0; j < num; j++) {
-            GameObject obj = Instantiate(MahjongCard) as GameObject;
+            GameObject obj = Instantiate(MahjongCard);
             obj.transform.parent = pointobj.transform;
             obj.layer = pointobj.layer;
             obj.transform.localScale = Vector3.one;
@@ -523,12 +521,12 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
         startPoint = dir;
         int basePoint = 0;
         for (int i = 0; i < startPoint; i++) {
-            bool is1 = i % 2 == 0;
-            bool is2 = roomState.MJLocalPlayer.direction % 2 == 0;
+            bool isEvenSide = i % 2 == 0;
+            bool isLocalDirEven = roomState.MJLocalPlayer.direction % 2 == 0;
             // Side lengths alternate between 28 and 26 depending on how the side's parity matches
             // the local player's direction. The total is always 28+26+28+26 = 108, the same layout
             // SortCardWallByDir builds.
-            basePoint += is1 == is2 ? 28 : 26; ;
+            basePoint += isEvenSide == isLocalDirEven ? 28 : 26; ;
         }
         // Each wall column holds two tiles, one on top and one below, so skipping needCount
         // columns means skipping needCount * 2 tiles.
@@ -537,13 +535,13 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
     }
 
     /// <summary>
-    /// Puts a dealt tile at hand slot index, or index + 1 when t is set. Seat 0's tiles turn face
+    /// Puts a dealt tile at hand slot index, or index + 1 when isExtraTile is set. Seat 0's tiles turn face
     /// up over 0.2 s, get a Mahjong component and join mahjongObjList. The other seats' tiles stay
     /// face down and go into otherPlayerHandCardsDic.
     /// </summary>
-    public void StackObj(GameObject patentObj, GameObject obj, int index, int fx, bool t = false, MJCardInfo info = null) {
+    public void StackObj(GameObject patentObj, GameObject obj, int index, int fx, bool isExtraTile = false, MJCardInfo info = null) {
         obj.layer = patentObj.layer;
-        index = t ? (index + 1) : index;
+        index = isExtraTile ? (index + 1) : index;
         switch (fx) {
             case 0:
                 obj.transform.localPosition = new Vector3(index * xSize, 0f, 0f);
@@ -663,33 +661,33 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
             } else {
                 info = null;
             }
-            var gameobj = Instantiate(MahjongCard) as GameObject;
+            var gameobj = Instantiate(MahjongCard);
             gameobj.transform.parent = obj.transform;
             StackObj(obj, gameobj, tempIndex / 4 * 4 + j, startPoint, false, info);
         }
     }
 
     /// <summary>
-    /// t false puts a tile at hand slot 12. t true puts the dealer's extra tile at slot 13, because
-    /// StackObj adds one to the index when t is set. For the local player, the card data comes from
+    /// isExtraTile false puts a tile at hand slot 12. isExtraTile true puts the dealer's extra tile at slot 13, because
+    /// StackObj adds one to the index when isExtraTile is set. For the local player, the card data comes from
     /// CardInfoList at the same index.
     /// </summary>
-    private void Simulationjump(bool t) {
+    private void Simulationjump(bool isExtraTile) {
         GameObject obj = PointList[4 + startPoint];
         MJCardInfo info;
         if (startPoint == 0) {
-            info = roomState.MJLocalPlayer.CardInfoList[t ? 13 : 12];
+            info = roomState.MJLocalPlayer.CardInfoList[isExtraTile ? 13 : 12];
             obj = playerMjPoint.gameObject;
             MahjongCard = ResourceMgr.Load(MJGamePath.MahjongPath + (int) info.cardColor + "" + info.count) as GameObject;
         } else {
             info = null;
         }
-        var gameobj = Instantiate(MahjongCard) as GameObject;
+        var gameobj = Instantiate(MahjongCard);
         gameobj.transform.parent = obj.transform;
         if (startPoint == 0) {
             gameobj.transform.localScale = Vector3.one;
         }
-        StackObj(obj, gameobj, 12, startPoint, t, info);
+        StackObj(obj, gameobj, 12, startPoint, isExtraTile, info);
     }
 
     /// <summary>
@@ -710,31 +708,29 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
     /// Sorts the local hand by suit and then by number. When a que suit is set, cards of that suit
     /// go after all the others. The hand is centred by (14 - count) / 3 whole tiles using integer
     /// division: 13 or 14 cards give an offset of 0, 11 cards give 1 tile, and 8 cards give 2.
-    /// Passing t true keeps ClickTimes, so cards that are already raised or selected stay that way.
+    /// Passing keepClickTimes true keeps ClickTimes, so cards that are already raised or selected stay that way.
     /// </summary>
-    public void sort(bool t = false) {
+    public void sort(bool keepClickTimes = false) {
         int que = (int) roomState.MJLocalPlayer.Que;
-        if (que == 0) {
+        if (que == (int) MJCardColor.MJ_COLOR_NONE) {
             mahjongObjList.Sort(CompareByCondition);
         } else {
-            List<GameObject> temporaryQue = new List<GameObject>();
-            List<GameObject> nomalList = new List<GameObject>();
+            List<GameObject> nonQueList = new List<GameObject>();
+            List<GameObject> queList = new List<GameObject>();
             foreach (var mj in mahjongObjList) {
                 MJCardInfo info = mj.GetComponent<Mahjong>().data;
-                // The list named temporaryQue holds the non-que cards, and nomalList holds the
-                // que-suit cards that go last.
                 if ((int) info.cardColor != que) {
-                    temporaryQue.Add(mj);
+                    nonQueList.Add(mj);
                 } else {
-                    nomalList.Add(mj);
+                    queList.Add(mj);
                 }
             }
-            temporaryQue.Sort(CompareByCondition);
-            nomalList.Sort(CompareByCondition);
-            for (int i = 0; i < nomalList.Count; i++) {
-                temporaryQue.Add(nomalList[i]);
+            nonQueList.Sort(CompareByCondition);
+            queList.Sort(CompareByCondition);
+            for (int i = 0; i < queList.Count; i++) {
+                nonQueList.Add(queList[i]);
             }
-            mahjongObjList = temporaryQue;
+            mahjongObjList = nonQueList;
         }
         for (int i = 0; i < mahjongObjList.Count; i++) {
             Mahjong info = mahjongObjList[i].transform.gameObject.GetComponent<Mahjong>();
@@ -743,7 +739,7 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
             // Anything that keeps an index has to read it again after sorting.
             info.changeDataIndex(i);
             info.isGetCard = false;
-            if (!t) {
+            if (!keepClickTimes) {
                 info.ClickTimes = 0;
             }
         }
@@ -812,8 +808,7 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
     internal List<Mahjong> GetChangeCardList() {
         List<Mahjong> outCardList = new List<Mahjong>();
         foreach (GameObject obj in mahjongObjList) {
-            int Times = obj.GetComponent<Mahjong>().ClickTimes;
-            if (Times == 1) {
+            if (obj.GetComponent<Mahjong>().ClickTimes == 1) {
                 outCardList.Add(obj.GetComponent<Mahjong>());
             }
         }
@@ -842,11 +837,11 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
     /// <summary>
     /// Changes the last three tiles of each other seat. Each seat must hold at least three.
     /// </summary>
-    private void SetOtherPlayerMahjongActive(bool T) {
+    private void SetOtherPlayerMahjongActive(bool active) {
         for (int i = 1; i < 4; i++) {
-            List<GameObject> temporary = otherPlayerHandCardsDic[i];
+            List<GameObject> handCards = otherPlayerHandCardsDic[i];
             for (int j = 0; j < 3; j++) {
-                temporary[temporary.Count - 1 - j].SetActive(T);
+                handCards[handCards.Count - 1 - j].SetActive(active);
             }
         }
     }
@@ -867,12 +862,11 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
         }
         changePointList[dir].localRotation = Quaternion.Euler(0, dir * 90f, 0);
         if (dir != 0) {
-            List<GameObject> temporary = otherPlayerHandCardsDic[dir];
+            List<GameObject> handCards = otherPlayerHandCardsDic[dir];
             for (int i = 3; i > 0; i--) {
                 sortOtherPlayerMahjong(dir);
-                var obj = temporary[temporary.Count - 1].gameObject;
-                Destroy(obj);
-                temporary.RemoveAt(temporary.Count - 1);
+                Destroy(handCards[handCards.Count - 1].gameObject);
+                handCards.RemoveAt(handCards.Count - 1);
             }
         }
     }
@@ -929,7 +923,7 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
         var newCards = roomState.NewCardsList;
         foreach (var newMahjongUnit in newCards) {
             MahjongCard = ResourceMgr.Load(MJGamePath.MahjongPath + (int) newMahjongUnit.cardColor + "" + newMahjongUnit.count) as GameObject;
-            var obj = Instantiate(MahjongCard) as GameObject;
+            var obj = Instantiate(MahjongCard);
             obj.transform.parent = playerMjPoint.transform;
             obj.layer = playerMjPoint.gameObject.layer;
             obj.transform.gameObject.GetOrAdd<Mahjong>();
@@ -953,7 +947,7 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
         for (int i = 1; i < 4; i++) {
             for (int j = 0; j < 3; j++) {
                 // The new face-down tiles copy the last prefab loaded above.
-                var obj = Instantiate(MahjongCard) as GameObject;
+                var obj = Instantiate(MahjongCard);
                 var OtherPlayerHandPoint = PointList[4 + i];
                 obj.transform.parent = OtherPlayerHandPoint.transform;
                 obj.transform.localPosition = new Vector3(otherPlayerHandCardsDic[i].Count * xSize, 0f, 0f);
@@ -1070,19 +1064,19 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
         var info = new PointInfo();
         info.baseV = handPointList[dirsit].localPosition;
         vo.info = info;
-        List<GameObject> tempList = SenceObjectManager.Instance.discardDic[dirsit];
-        vo.info.playCardTargetV = new Vector3(tempList.Count % 6 * xSize, 0f, -tempList.Count / 6 * zSize);
+        List<GameObject> discards = SenceObjectManager.Instance.discardDic[dirsit];
+        vo.info.playCardTargetV = new Vector3(discards.Count % 6 * xSize, 0f, -discards.Count / 6 * zSize);
         vo.Name = "playCards1step";
-        int Hight = tempList.Count % 6;
-        int Width = -tempList.Count / 6;
+        int middleColumn = discards.Count % 6;
+        int middleRow = -discards.Count / 6;
         // In the first two rows, in columns 0 to 3, the two-step path goes through a point one
         // column right and one row further before it lands.
-        if (tempList.Count / 6 < 2 && tempList.Count % 6 <= 3) {
-            Hight = tempList.Count % 6 + 1;
-            Width = -tempList.Count / 6 - 1;
+        if (discards.Count / 6 < 2 && discards.Count % 6 <= 3) {
+            middleColumn = discards.Count % 6 + 1;
+            middleRow = -discards.Count / 6 - 1;
             vo.Name = "playCards2step";
         }
-        vo.info.playCardMiddleV = new Vector3(Hight * xSize, 0f, Width * zSize);
+        vo.info.playCardMiddleV = new Vector3(middleColumn * xSize, 0f, middleRow * zSize);
         if (EVENT_OUT_CARD != null) {
             EVENT_OUT_CARD(vo);
         }
@@ -1179,11 +1173,11 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
     }
 
     /// <summary>
-    /// Handles pong (v true) and the kongs. num is how many cards leave the claimer's hand: pong 2,
+    /// Handles pong (isPeng true) and the kongs. num is how many cards leave the claimer's hand: pong 2,
     /// exposed kong 3, added kong 1 and concealed kong 4. vo.cardNum is how many tiles are shown in
     /// the meld, and it is 1 for an added kong, which is laid onto an existing pong.
     /// </summary>
-    private void PengGangMahjong(bool v, MJClientActivityNotify answer) {
+    private void PengGangMahjong(bool isPeng, MJClientActivityNotify answer) {
         var cardtype = answer.card.cardColor;
         var cardplayerid = answer.cardPlayerUid;
         // The claimed card came from someone else's discards, so it is removed from that discard
@@ -1209,7 +1203,7 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
             currentGetMahjong.GetComponent<Mahjong>().isGetCard = false;
             mahjongObjList.Add(currentGetMahjong);
         }
-        int num = v ? 2 : 3;
+        int num = isPeng ? 2 : 3;
         vo.cardNum = num + 1;
         if (answer.activity == (int) MJActivityType.BaGang) {
             num = 1;
@@ -1227,8 +1221,7 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
                 for (int i = 0; i < mahjongObjList.Count; i++) {
                     MJCardInfo info = mahjongObjList[i].GetComponent<Mahjong>().data;
                     if (info.cardColor == cardtype && info.count == answer.card.count) {
-                        var obj = mahjongObjList[i].gameObject;
-                        Destroy(obj);
+                        Destroy(mahjongObjList[i].gameObject);
                         mahjongObjList.Remove(mahjongObjList[i]);
                         num--;
                     }
@@ -1236,14 +1229,13 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
             }
             sort();
         } else {
-            List<GameObject> temporary = otherPlayerHandCardsDic[dirsit];
+            List<GameObject> handCards = otherPlayerHandCardsDic[dirsit];
             // The other seats' hands are face down, so their last tiles are removed and the rest
             // are packed again after each removal.
             for (; num > 0; num--) {
                 sortOtherPlayerMahjong(dirsit);
-                var obj = temporary[temporary.Count - 1].gameObject;
-                Destroy(obj);
-                temporary.Remove(temporary[temporary.Count - 1]);
+                Destroy(handCards[handCards.Count - 1].gameObject);
+                handCards.Remove(handCards[handCards.Count - 1]);
             }
             sortOtherPlayerMahjong(dirsit);
         }
@@ -1257,15 +1249,15 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
             // without raising the event.
             foreach (var mjdata in regionPointList[dirsit].transform) {
                 foreach (Transform objdata in ((Transform) mjdata).transform) {
-                    MJCardInfo info = ((Transform) objdata).gameObject.GetComponent<Mahjong>().data;
+                    MJCardInfo info = objdata.gameObject.GetComponent<Mahjong>().data;
                     if (info == null) {
                         return;
                     }
                     if (info.cardColor == vo.answer.card.cardColor && info.count == vo.answer.card.count
                         && ((Transform) objdata.transform).gameObject.GetComponent<Mahjong>().IsDirMJ) {
-                        float tempscale = xSize * 0.9f;
-                        vo.info.pengGangTargetV = new Vector3(objdata.localPosition.x, objdata.localPosition.y, objdata.localPosition.z - tempscale);
-                        vo.info.middleV = new Vector3(objdata.localPosition.x + 0.2f + 2 * xSize, objdata.localPosition.y, objdata.localPosition.z - tempscale);
+                        float scaledWidth = xSize * 0.9f;
+                        vo.info.pengGangTargetV = new Vector3(objdata.localPosition.x, objdata.localPosition.y, objdata.localPosition.z - scaledWidth);
+                        vo.info.middleV = new Vector3(objdata.localPosition.x + 0.2f + 2 * xSize, objdata.localPosition.y, objdata.localPosition.z - scaledWidth);
                     }
                 }
             }
@@ -1332,8 +1324,7 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
             } else {
                 var dir = roomState.getTruePoint(answer.uid);
                 var tempMahjongObjList = otherPlayerHandCardsDic[dir];
-                var obj = tempMahjongObjList[tempMahjongObjList.Count - 1].gameObject;
-                Destroy(obj);
+                Destroy(tempMahjongObjList[tempMahjongObjList.Count - 1].gameObject);
             }
         }
         ShowSenceEffect(answer, true);
@@ -1375,18 +1366,17 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
                     }
                     if (mj.data.cardColor == answer.card.cardColor && mj.data.count == answer.card.count && mj.IsBaGang) {
                         SenceObjectManager.Instance.DestroySenceCardObjByStr(((int) answer.card.cardColor) + "" + answer.card.count, ((Transform) objdata).gameObject);
-                        var obj = ((Transform) objdata).gameObject;
-                        Destroy(obj);
+                        Destroy(((Transform) objdata).gameObject);
                     }
                 }
             }
         } else {
-            var senceObj = SenceObjectManager.Instance.discardDic;
-            var gameObj = senceObj[cardplayerdir][senceObj[cardplayerdir].Count - 1];
+            var discardDic = SenceObjectManager.Instance.discardDic;
+            var gameObj = discardDic[cardplayerdir][discardDic[cardplayerdir].Count - 1];
             MJCardInfo info = gameObj.gameObject.GetComponent<Mahjong>().data;
             SenceObjectManager.Instance.DestroySenceCardObjByStr(((int) info.cardColor) + "" + info.count, gameObj);
             Destroy(gameObj);
-            senceObj[cardplayerdir].RemoveAt(senceObj[cardplayerdir].Count - 1);
+            discardDic[cardplayerdir].RemoveAt(discardDic[cardplayerdir].Count - 1);
         }
         SetCardTipsInfo(false, Vector3.zero, this.transform);
     }
@@ -1405,10 +1395,10 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
         // The winning seat's effect plays only when ishu is set. The seats in uidList always get
         // the effect.
         if (ishu) {
-            SenceEffectVo vo1 = new SenceEffectVo();
-            vo1.dir = roomState.getTruePoint(answer.uid);
-            vo1.type = answer.activity;
-            ShowResultSenceEffect(vo1);
+            SenceEffectVo winnerEffectVo = new SenceEffectVo();
+            winnerEffectVo.dir = roomState.getTruePoint(answer.uid);
+            winnerEffectVo.type = answer.activity;
+            ShowResultSenceEffect(winnerEffectVo);
         }
 
         for (int i = 0; i < answer.uidList.Count; i++) {
@@ -1461,11 +1451,11 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
         switch (effectEnum) {
             case SenceEffectEnum.HU:
                 path = MJGamePath.EffectPath + "shandian/shandian";
-                GameObject huEffect;
+                GameObject effectPrefab;
                 if (!SenceHUEffect.ContainsKey(vo.dir)) {
-                    huEffect = ResourceMgr.Load(path) as GameObject;
-                    if (huEffect != null) {
-                        SenceHUEffect[vo.dir] = Instantiate(huEffect);
+                    effectPrefab = ResourceMgr.Load(path) as GameObject;
+                    if (effectPrefab != null) {
+                        SenceHUEffect[vo.dir] = Instantiate(effectPrefab);
                     }
                 }
                 if (SenceHUEffect.ContainsKey(vo.dir)) {
@@ -1475,9 +1465,9 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
             case SenceEffectEnum.GUAFENG:
                 path = MJGamePath.EffectPath + "guafeng/guafeng";
                 if (!SenceGuafengEffect.ContainsKey(vo.dir)) {
-                    huEffect = ResourceMgr.Load(path) as GameObject;
-                    if (huEffect != null) {
-                        SenceGuafengEffect[vo.dir] = Instantiate(huEffect);
+                    effectPrefab = ResourceMgr.Load(path) as GameObject;
+                    if (effectPrefab != null) {
+                        SenceGuafengEffect[vo.dir] = Instantiate(effectPrefab);
                     }
                 }
                 if (SenceGuafengEffect.ContainsKey(vo.dir)) {
@@ -1563,7 +1553,7 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
         //恢复暗杠
         for (int i = 0; i < mJPlayerScenesInfo.mjAnGangList.Count; i++) {
             MJCardInfo card = mJPlayerScenesInfo.mjAnGangList[i].card;
-            int cardDir = 0;
+            int cardDir = (int) PengGangEnum.nomal;
             ShowRecoverCards(4, card, regionPointList[dir], dir, cardDir);
         }
         //恢复巴杠
@@ -1624,56 +1614,56 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
                 SenceObjectManager.Instance.AddSenceCardObjByStr(((int) card.cardColor) + "" + card.count, cardobj);
             }
             //设置明杠，暗杠，碰牌朝向
-            int direction = -1;
+            int sidewaysIndex = -1;
             switch (cardDir) {
                 case (int) PengGangEnum.nomal:
-                direction = -1;
+                sidewaysIndex = -1;
                 break;
                 case (int) PengGangEnum.shangjia:
-                direction = cardNum - 1;
+                sidewaysIndex = cardNum - 1;
                 break;
                 case (int) PengGangEnum.duijia:
-                direction = 1;
+                sidewaysIndex = 1;
                 break;
                 case (int) PengGangEnum.xiajia:
-                direction = 0;
+                sidewaysIndex = 0;
                 break;
             }
             cardobj.transform.localScale = Vector3.one * 0.9f;
-            float tempscale = xSize * 0.9f;
-            float movescale = zSize * 0.9f;
-            cardobj.transform.localPosition = new Vector3(j * tempscale, 0, 0);
+            float scaledWidth = xSize * 0.9f;
+            float scaledDepth = zSize * 0.9f;
+            cardobj.transform.localPosition = new Vector3(j * scaledWidth, 0, 0);
             cardobj.transform.gameObject.GetComponent<Mahjong>().IsDirMJ = false;
             // An added kong puts a second turned tile one width deeper in z, next to the turned
             // tile, and marks it IsBaGang. A robbed kong looks for that flag.
-            if (direction != -1) {
+            if (sidewaysIndex != -1) {
                 cardobj.transform.localRotation = Quaternion.Euler(0, 180, 180);
-                if (j < direction) {
-                    cardobj.transform.localPosition = new Vector3(j * tempscale, 0, 0);
+                if (j < sidewaysIndex) {
+                    cardobj.transform.localPosition = new Vector3(j * scaledWidth, 0, 0);
                 }
-                if (j > direction) {
-                    cardobj.transform.localPosition = new Vector3(j * tempscale + movescale - tempscale, 0, 0);
+                if (j > sidewaysIndex) {
+                    cardobj.transform.localPosition = new Vector3(j * scaledWidth + scaledDepth - scaledWidth, 0, 0);
                 }
-                if (j == direction) {
+                if (j == sidewaysIndex) {
                     cardobj.transform.localRotation = Quaternion.Euler(0, 90, 180);
                     cardobj.transform.gameObject.GetComponent<Mahjong>().IsDirMJ = true;
-                    cardobj.transform.localPosition = new Vector3(j * tempscale + (movescale - tempscale) / 2, 0, (movescale - tempscale) / 2);
+                    cardobj.transform.localPosition = new Vector3(j * scaledWidth + (scaledDepth - scaledWidth) / 2, 0, (scaledDepth - scaledWidth) / 2);
                     if (isbagang) {
-                        var cardobj2 = Instantiate(cardobj);
-                        cardobj2.transform.parent = obj.transform;
-                        cardobj2.transform.localScale = Vector3.one * 0.9f;
-                        cardobj2.transform.localRotation = Quaternion.Euler(0, 90, 180);
-                        cardobj2.transform.localPosition = new Vector3(j * tempscale + (movescale - tempscale) / 2, 0, (movescale - tempscale) / 2 - tempscale);
-                        cardobj2.transform.gameObject.GetComponent<Mahjong>().IsBaGang = true;
+                        var baGangCardObj = Instantiate(cardobj);
+                        baGangCardObj.transform.parent = obj.transform;
+                        baGangCardObj.transform.localScale = Vector3.one * 0.9f;
+                        baGangCardObj.transform.localRotation = Quaternion.Euler(0, 90, 180);
+                        baGangCardObj.transform.localPosition = new Vector3(j * scaledWidth + (scaledDepth - scaledWidth) / 2, 0, (scaledDepth - scaledWidth) / 2 - scaledWidth);
+                        baGangCardObj.transform.gameObject.GetComponent<Mahjong>().IsBaGang = true;
                         SenceObjectManager.Instance.AddSenceCardObjByStr(((int) card.cardColor) + "" + card.count, cardobj);
                     }
                 }
             } else {
-                cardobj.transform.localPosition = new Vector3(j * tempscale, 0, 0);
+                cardobj.transform.localPosition = new Vector3(j * scaledWidth, 0, 0);
                 cardobj.transform.localRotation = Quaternion.Euler(0, 180, 0);
                 if (j == cardNum - 1) {
                     cardobj.transform.localRotation = Quaternion.Euler(0, 180, 180);
-                    cardobj.transform.localPosition = new Vector3(j * tempscale, 0, 0);
+                    cardobj.transform.localPosition = new Vector3(j * scaledWidth, 0, 0);
                 }
             }
             obj.transform.localPosition = new Vector3(roomState.pengpaiPointList[dir], 0, 0);
@@ -1682,7 +1672,7 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
             // After the last tile, the seat's meld offset moves past this group and leaves half a
             // tile of space. It is 0 again after ReStartGame.
             if (j == cardNum - 1) {
-                roomState.pengpaiPointList[dir] += cardobj.transform.localPosition.x + tempscale * 1.5f;
+                roomState.pengpaiPointList[dir] += cardobj.transform.localPosition.x + scaledWidth * 1.5f;
             }
         }
         SenceObjectManager.Instance.regionPointList[dir].Add(obj.transform.localPosition);
@@ -1693,17 +1683,17 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
     /// </summary>
     /// <returns></returns>
     public GameObject CreateMahjongObj(string path, MJCardInfo info) {
-        var Instance = ResourceMgr.Load(MJGamePath.MahjongPath + path) as GameObject;
-        if (Instance == null) {
+        var prefab = ResourceMgr.Load(MJGamePath.MahjongPath + path) as GameObject;
+        if (prefab == null) {
             return null;
         }
-        var playMahjongObj = Instantiate(Instance);
+        var playMahjongObj = Instantiate(prefab);
         playMahjongObj.gameObject.AddComponent<Mahjong>();
         playMahjongObj.transform.gameObject.GetComponent<Mahjong>().setInfo(info);
         SenceObjectManager.Instance.AddSenceCardObjByStr(path, playMahjongObj);
         return playMahjongObj;
     }
-    int Lasttime = -1;
+    int lastDirectionIndex = -1;
     private Vector3 newMahjongBasePoint = Vector3.zero;
 
 
@@ -1712,21 +1702,21 @@ public class MJMainSceneManager : MonoSingleton<MJMainSceneManager> {
     /// applied again, so an exchange still in progress shows.
     /// </summary>
     private void ShowTheAllPlayerhandCard() {
-        var solertini = roomState.MJLocalPlayer.CardInfoList;
-        for (int i = 0; i < solertini.Count; i++) {
-            MahjongCard = ResourceMgr.Load(MJGamePath.MahjongPath + ((int) solertini[i].cardColor) + "" + solertini[i].count) as GameObject;
-            var obj = Instantiate(MahjongCard) as GameObject;
+        var cardInfoList = roomState.MJLocalPlayer.CardInfoList;
+        for (int i = 0; i < cardInfoList.Count; i++) {
+            MahjongCard = ResourceMgr.Load(MJGamePath.MahjongPath + ((int) cardInfoList[i].cardColor) + "" + cardInfoList[i].count) as GameObject;
+            var obj = Instantiate(MahjongCard);
             obj.transform.parent = playerMjPoint;
-            StackObj(playerMjPoint.gameObject, obj, i, 0, false, solertini[i]);
+            StackObj(playerMjPoint.gameObject, obj, i, 0, false, cardInfoList[i]);
         }
         sort(true);
         foreach (MJRemotePlayerInfo otheerplayer in roomState.otherPlayers) {
             int otherplayerdir = roomState.getTruePoint(otheerplayer.getId());
-            GameObject tempGameobj = PointList[4 + otherplayerdir];
+            GameObject handPoint = PointList[4 + otherplayerdir];
             for (int j = 0; j < otheerplayer.holdCardSize; j++) {
-                var obj = Instantiate(MahjongCard) as GameObject;
-                obj.transform.parent = tempGameobj.transform;
-                StackObj(tempGameobj, obj, j, otherplayerdir);
+                var obj = Instantiate(MahjongCard);
+                obj.transform.parent = handPoint.transform;
+                StackObj(handPoint, obj, j, otherplayerdir);
             }
             DoActionByPlayerStatus(otheerplayer.gameStatus, (otheerplayer.getId()));
         }

@@ -145,8 +145,8 @@ public class MJPendingCreateRoomUI : UIBase
             for (int i = 0; i < baseScore.Count; i++)
             {
                 GameObject go = CreateObj("HHMJ/CreateRoom/ButtonToggle", GameMoreDiFenView.transform, true);
-                var group = go.GetOrAdd<ButtonToggle>();
-                group.BaseScore = baseScore[i];
+                var buttonToggle = go.GetOrAdd<ButtonToggle>();
+                buttonToggle.BaseScore = baseScore[i];
                 difenToggleList.Add(go.GetOrAdd<ButtonToggle>());
                 go.GetComponent<Toggle>().onValueChanged.AddListener(isOn => OnValueChanged(isOn, go));
             }
@@ -170,25 +170,25 @@ public class MJPendingCreateRoomUI : UIBase
     {
         // Turns on the default play types; dplayType must not be null and every listed toggle must
         // have Info.
-        foreach (var mtog in dplayType)
+        foreach (var defaultType in dplayType)
         {
-            foreach (var ctog in MenuToggleList)
+            foreach (var toggle in MenuToggleList)
             {
-                if (ctog.Info.data == mtog.data)
+                if (toggle.Info.data == defaultType.data)
                 {
-                    ctog.gameObject.GetComponent<Toggle>().isOn = true;
+                    toggle.gameObject.GetComponent<Toggle>().isOn = true;
                     break;
                 }
             }
         }
         if (difenToggleList != null)
         {
-            foreach (var ctog in difenToggleList)
+            foreach (var toggle in difenToggleList)
             {
-                if (ctog.BaseScore == dbaseScore)
+                if (toggle.BaseScore == dbaseScore)
                 {
                     // Turning a toggle on raises OnValueChanged, which recolours its text.
-                    ctog.gameObject.GetComponent<Toggle>().isOn = true;
+                    toggle.gameObject.GetComponent<Toggle>().isOn = true;
                 }
             }
         }
@@ -199,35 +199,33 @@ public class MJPendingCreateRoomUI : UIBase
 
     int UpdateRulePoint()
     {
-        int value = 0;
+        int rateSum = 0;
         int difen = 0;
 
-        foreach (var cit in MenuToggleList)
+        foreach (var toggle in MenuToggleList)
         {
-            if (cit.IsOn && cit.Info != null)
+            if (toggle.IsOn && toggle.Info != null)
             {
-                value += cit.Info.rate;
+                rateSum += toggle.Info.rate;
             }
         }
         difen = GetSelectBaseNum();
-        return GetRulePoint(value, difen);
+        return GetRulePoint(rateSum, difen);
     }
 
-    void ShowTheMK(Transform T, int value)
+    void ShowTheMK(Transform textTrans, int value)
     {
-        string mylMK = "玩家需要拥有<color=#EC5757FF>" + value + "</color>麻豆才能进入此房间！";
+        string tipText = "玩家需要拥有<color=#EC5757FF>" + value + "</color>麻豆才能进入此房间！";
 
-        T.SetText(L10N.Localize(mylMK));
+        textTrans.SetText(L10N.Localize(tipText));
     }
 
     /// <summary>
     /// difen × (rate sum + 1) + difen × 24; for example base 1, rates 0 → 25.
     /// </summary>
-    int GetRulePoint(int value, int difen)
+    int GetRulePoint(int rateSum, int difen)
     {
-        int baseValue = 0;
-        baseValue = difen * (value + 1) + difen * 2 * 3 * 4;
-        return baseValue;
+        return difen * (rateSum + 1) + difen * 2 * 3 * 4;
     }
 
 
@@ -241,38 +239,38 @@ public class MJPendingCreateRoomUI : UIBase
             {
                 if (playType.prefabName == "GroupObj")
                 {
-                    GameObject mygo = CreateObj("HHMJ/CreateRoom/MenuGroupToggle", playObj.transform, false);
+                    GameObject groupRow = CreateObj("HHMJ/CreateRoom/MenuGroupToggle", playObj.transform, false);
                     List<SettingTypeInfo> mixTypelist = playType.radioPlayGroup[i].typeList;
                     // Up to four cells per row across 580; for example 2 options → 290 each. An
                     // empty typeList divides by zero.
                     int count = mixTypelist.Count > 4 ? 4 : mixTypelist.Count;
-                    int widthy = 580 / count;
-                    mygo.transform.GetOrAdd<GridLayoutGroup>().cellSize = new Vector2(widthy, 60);
+                    int cellWidth = 580 / count;
+                    groupRow.transform.GetOrAdd<GridLayoutGroup>().cellSize = new Vector2(cellWidth, 60);
                     for (int s = 0; s < mixTypelist.Count; s++)
                     {
 
-                        GameObject thigo = CreateObj("HHMJ/CreateRoom/ButtonToggle", mygo.transform, true);
-                        var group = thigo.GetOrAdd<ButtonToggle>();
-                        group.Info = mixTypelist[s];
-                        MenuToggleList.Add(thigo.GetOrAdd<ButtonToggle>());
-                        thigo.GetComponent<Toggle>().onValueChanged.AddListener((isOn) => OnValueChanged(isOn, thigo));
+                        GameObject toggleObj = CreateObj("HHMJ/CreateRoom/ButtonToggle", groupRow.transform, true);
+                        var buttonToggle = toggleObj.GetOrAdd<ButtonToggle>();
+                        buttonToggle.Info = mixTypelist[s];
+                        MenuToggleList.Add(toggleObj.GetOrAdd<ButtonToggle>());
+                        toggleObj.GetComponent<Toggle>().onValueChanged.AddListener((isOn) => OnValueChanged(isOn, toggleObj));
                     }
                 }
                 else
                 {
-                    List<SettingTypeInfo> tttypeList = playType.radioPlayGroup[i].typeList;
+                    List<SettingTypeInfo> typeList = playType.radioPlayGroup[i].typeList;
 
-                    if (tttypeList != null)
+                    if (typeList != null)
                     {
-                        for (int k = 0; k < tttypeList.Count; k++)
+                        for (int k = 0; k < typeList.Count; k++)
                         {
                             // Toggles join the parent's ToggleGroup, making the group a single
                             // choice.
-                            GameObject thigo = CreateObj("HHMJ/CreateRoom/ButtonToggle", playObj.transform, true);
-                            var group = thigo.GetOrAdd<ButtonToggle>();
-                            group.Info = tttypeList[k];
-                            MenuToggleList.Add(thigo.GetOrAdd<ButtonToggle>());
-                            thigo.GetComponent<Toggle>().onValueChanged.AddListener((isOn) => OnValueChanged(isOn, thigo));
+                            GameObject toggleObj = CreateObj("HHMJ/CreateRoom/ButtonToggle", playObj.transform, true);
+                            var buttonToggle = toggleObj.GetOrAdd<ButtonToggle>();
+                            buttonToggle.Info = typeList[k];
+                            MenuToggleList.Add(toggleObj.GetOrAdd<ButtonToggle>());
+                            toggleObj.GetComponent<Toggle>().onValueChanged.AddListener((isOn) => OnValueChanged(isOn, toggleObj));
                         }
                     }
                 }
@@ -283,19 +281,19 @@ public class MJPendingCreateRoomUI : UIBase
         {
             if (playType.otherPlayGroup != null)
             {
-                GameObject mty = CreateObj("HHMJ/CreateRoom/MenuGroupToggle", playObj.transform, false);
+                GameObject otherGroupRow = CreateObj("HHMJ/CreateRoom/MenuGroupToggle", playObj.transform, false);
                 int count = playType.otherPlayGroup.Count > 4 ? 4 : playType.otherPlayGroup.Count;
-                int widthy = 580 / count;
-                mty.transform.GetOrAdd<GridLayoutGroup>().cellSize = new Vector2(widthy, 60);
+                int cellWidth = 580 / count;
+                otherGroupRow.transform.GetOrAdd<GridLayoutGroup>().cellSize = new Vector2(cellWidth, 60);
                 for (int s = 0; s < playType.otherPlayGroup.Count; s++)
                 {
 
                     // No ToggleGroup here, so several other-play options can be on together.
-                    GameObject thigo = CreateObj("HHMJ/CreateRoom/ButtonToggle", mty.transform, false);
-                    var group = thigo.GetOrAdd<ButtonToggle>();
-                    group.Info = playType.otherPlayGroup[s];
-                    MenuToggleList.Add(thigo.GetOrAdd<ButtonToggle>());
-                    thigo.GetComponent<Toggle>().onValueChanged.AddListener((isOn) => OnValueChanged(isOn, thigo));
+                    GameObject toggleObj = CreateObj("HHMJ/CreateRoom/ButtonToggle", otherGroupRow.transform, false);
+                    var buttonToggle = toggleObj.GetOrAdd<ButtonToggle>();
+                    buttonToggle.Info = playType.otherPlayGroup[s];
+                    MenuToggleList.Add(toggleObj.GetOrAdd<ButtonToggle>());
+                    toggleObj.GetComponent<Toggle>().onValueChanged.AddListener((isOn) => OnValueChanged(isOn, toggleObj));
                 }
             }
         }
@@ -305,12 +303,12 @@ public class MJPendingCreateRoomUI : UIBase
             {
                 for (int i = 0; i < playType.otherPlayGroup.Count; i++)
                 {
-                    GameObject thigo = CreateObj("HHMJ/CreateRoom/ButtonToggle", playObj.transform, false);
+                    GameObject toggleObj = CreateObj("HHMJ/CreateRoom/ButtonToggle", playObj.transform, false);
 
-                    var group = thigo.GetOrAdd<ButtonToggle>();
-                    group.Info = playType.otherPlayGroup[i];
-                    MenuToggleList.Add(thigo.GetOrAdd<ButtonToggle>());
-                    thigo.GetComponent<Toggle>().onValueChanged.AddListener((isOn) => OnValueChanged(isOn, thigo));
+                    var buttonToggle = toggleObj.GetOrAdd<ButtonToggle>();
+                    buttonToggle.Info = playType.otherPlayGroup[i];
+                    MenuToggleList.Add(toggleObj.GetOrAdd<ButtonToggle>());
+                    toggleObj.GetComponent<Toggle>().onValueChanged.AddListener((isOn) => OnValueChanged(isOn, toggleObj));
                 }
             }
         }
@@ -333,8 +331,7 @@ public class MJPendingCreateRoomUI : UIBase
 
     void OnValueChanged(bool isOn, GameObject btnObj)
     {
-        var group = btnObj.GetOrAdd<ButtonToggle>();
-        group.SetTextColor(isOn);
+        btnObj.GetOrAdd<ButtonToggle>().SetTextColor(isOn);
         if (difenToggleList != null)
         {
             // Keeps the custom score from reading as 0 when its toggle is turned on with an empty

@@ -45,7 +45,7 @@ public class MJPlayerEnterRoomAction : PlayAction
         }
         if (Message.type == 0)
         {
-            MJRemotePlayerInfo otherInfo = roomtstate.otherPlayers.Find(x => x.checkByType(Message.player.uid));
+            MJRemotePlayerInfo otherInfo = roomtstate.otherPlayers.Find(x => x.checkByUid(Message.player.uid));
             if (otherInfo != null)
             {
                 otherInfo.setPlayerInfo(Message.player);
@@ -68,7 +68,7 @@ public class MJPlayerEnterRoomAction : PlayAction
         }
         else if (Message.type == 1)
         {
-            MJRemotePlayerInfo otherInfo = roomtstate.watcherPlayers.Find(x => x.checkByType(Message.player.uid));
+            MJRemotePlayerInfo otherInfo = roomtstate.watcherPlayers.Find(x => x.checkByUid(Message.player.uid));
             if (otherInfo != null)
             {
                 otherInfo.setPlayerInfo(Message.player);

@@ -53,7 +53,7 @@ public class MJPlayerExitRoomAction : PlayAction
         }
         if (Message.type == 0)
         {
-            MJRemotePlayerInfo otherInfo = roomtstate.otherPlayers.Find(x => x.checkByType(Message.uid));
+            MJRemotePlayerInfo otherInfo = roomtstate.otherPlayers.Find(x => x.checkByUid(Message.uid));
             if (otherInfo != null)
             {
                 // A player who has not truly left stays in the list with the flag set, so the seat
@@ -64,7 +64,7 @@ public class MJPlayerExitRoomAction : PlayAction
                 }
                 else
                 {
-                    otherInfo.isTrueLeave = true;
+                    otherInfo.isOffline = true;
                 }
             }
         }
@@ -73,7 +73,7 @@ public class MJPlayerExitRoomAction : PlayAction
             // Watchers are filtered into a new list, so code holding the old list reference does
             // not see the removal.
             roomtstate.watcherPlayers = roomtstate.watcherPlayers.FindAll(
-                x => !x.checkByType(Message.uid)
+                x => !x.checkByUid(Message.uid)
             );
         }
         if (Event != null)

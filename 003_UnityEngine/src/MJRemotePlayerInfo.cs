@@ -5,7 +5,7 @@ public class MJRemotePlayerInfo : MJPlayerInfo
     public int direction;
     public MJPlayerStatus gameStatus;
     /// <summary>
-    /// Defaults to _1 until the server sets it.
+    /// Defaults to MJ_COLOR_NONE until the server sets it.
     /// </summary>
     public MJCardColor Que = MJCardColor.MJ_COLOR_NONE;
     public int holdCardSize;
@@ -16,19 +16,19 @@ public class MJRemotePlayerInfo : MJPlayerInfo
     /// </summary>
     public bool NeedUpdateModel { get; internal set; }
 
-    internal bool isTrueLeave;
+    internal bool isOffline;
 
     public MJRemotePlayerInfo(RemotePlayer info):base(info)
     {
         this.playerInfo = info;
         // Offline state is taken once at construction; setPlayerInfo does not refresh it.
-        isTrueLeave = !info.online;
+        isOffline = !info.online;
     }
 
     /// <summary>
-    /// Matches on uid only; the name does not say so.
+    /// Matches on uid only.
     /// </summary>
-    internal bool checkByType(int uid)
+    internal bool checkByUid(int uid)
     {
       return  this.playerInfo.uid == uid;
     }
@@ -96,6 +96,6 @@ public class MJRemotePlayerInfo : MJPlayerInfo
     }
     public override bool GetOutLine()
     {
-        return isTrueLeave;
+        return isOffline;
     }
 }

@@ -52,8 +52,7 @@ public class MJResultDetailUI : UIBase
         // local player's fields.
         for (int i = 0; i < 4; i++)
         {
-            Transform tran = transform.Find("Player" + i);
-            players.Add(tran);
+            players.Add(transform.Find("Player" + i));
         }
     }
     protected override void OnAddListener()
@@ -139,13 +138,13 @@ public class MJResultDetailUI : UIBase
                     type.text = StringManager.Instance.GetResultTypeStr((MJActivityType)daoju.action);
                     fan.text = daoju.fan.ToString() + "番";
                     num.text = StringManager.Instance.GetMoneyShowStr(daoju.money);
-                    string plus = string.Empty;
+                    string targetText = string.Empty;
                     for (int k = 0; k < daoju.uids.Count; k++)
                     {
-                        plus += StringManager.Instance.GetPositionName(daoju.uids[k]) + "，";
+                        targetText += StringManager.Instance.GetPositionName(daoju.uids[k]) + "，";
                     }
                     // Trailing full-width comma removed, e.g. "A，B，" becomes "A，B".
-                    target.text = plus.TrimEnd('，');
+                    target.text = targetText.TrimEnd('，');
                 }
             }
             else

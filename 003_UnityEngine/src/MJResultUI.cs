@@ -55,8 +55,7 @@ public class MJResultUI : UIBase
         items = new List<Transform>();
         for (int i = 0; i < 4; i++)
         {
-            Transform tran = transform.Find("Image/Group/Item"+i);
-            items.Add(tran);
+            items.Add(transform.Find("Image/Group/Item"+i));
         }
     }
     protected override void OnAddListener()
@@ -94,9 +93,9 @@ public class MJResultUI : UIBase
             ShowCards(BattleDetailDataList[i], i);
             BattleDetailVo battleDetailData = BattleDetailDataList[i];
             RawImage headImg = items[i].transform.Find("img_head").GetComponent<RawImage>();
-            Text name = items[i].transform.Find("Text_Content").GetComponent<Text>();
+            Text nameText = items[i].transform.Find("Text_Content").GetComponent<Text>();
             Text moneyNum = items[i].transform.Find("Image/Text_ImgNum").GetComponent<Text>();
-            name.text = battleDetailData.name;
+            nameText.text = battleDetailData.name;
             moneyNum.text = StringManager.Instance.GetMoneyShowStr(BattleDetailDataList[i].money);
             UIHelper.GetHttpImg(battleDetailData.headUrl, battleDetailData.uid, ref headImg);
         }
@@ -116,8 +115,7 @@ public class MJResultUI : UIBase
             // transform does not break the loop.
             foreach (Transform child in playerCardPointList[i].transform)
             {
-                GameObject obj = child.gameObject;
-                Destroy(obj);
+                Destroy(child.gameObject);
             }
         }
     }
@@ -274,8 +272,7 @@ public class MJResultUI : UIBase
                 return -1;
         }
         // b is compared to a, which gives the descending order.
-        var r = b.money.CompareTo(a.money);
-        return r;
+        return b.money.CompareTo(a.money);
     }
     //同色牌从小到大排序
     public static int CompareByTypeAndCount(MJCardInfo a, MJCardInfo b)
@@ -348,7 +345,7 @@ public class MJResultUI : UIBase
     {
         // Stays false when the local player is not in the list, which shows the lose banner.
         bool isWin = false;
-        bool flag = roomState.MJSettlementInfo.isLastJu;
+        bool isLastJu = roomState.MJSettlementInfo.isLastJu;
         List<BattleDetailVo> battleDetailList = new List<BattleDetailVo>();
         foreach (BattleDetailVo item in roomState.MJSettlementInfo.battleDetailList)
         {
@@ -369,8 +366,8 @@ public class MJResultUI : UIBase
         else
         {
             // Final-round buttons and the next-round button never show together.
-            finnalBattlePanel.SetActive(flag);
-            btn_next.gameObject.SetActive(!flag);
+            finnalBattlePanel.SetActive(isLastJu);
+            btn_next.gameObject.SetActive(!isLastJu);
             Button_BackToHall.gameObject.SetActive(false);
         }
         ShowResult();

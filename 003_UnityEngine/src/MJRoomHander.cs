@@ -71,7 +71,7 @@ public class MJRoomHander
     [GameNetworkHandler(MaJiangCommandID.MJ_SURE_QUE_INFO_NOTIFY)]   //定缺信息同步（恢复期间才会发送）
     public void OnMJSureQueInfoNotify(MJSureQueInfoNotify answer)
     {
-        // Recovery-time que info. The normal que flow arrives through MAJIANG_SC_SURE_QUE_NOTIFY
+        // Recovery-time que info. The normal que flow arrives through MJ_SURE_QUE_NOTIFY
         // below.
         MonoSingleton<PlayActionQueueManager>.Instance.Add(new MJSureQueInfoAction(answer, "定缺信息同步（恢复期间才会发送）"));
     }

@@ -75,8 +75,7 @@ public static class MJRoomRequest
     /// </summary>
     public static void DoMJBattleBillingDetailRequest(this NetworkManager networkManager, int uid)
     {
-        // Sent under the command id MJ_BBDE_MAIL_SC_REQUEST, which differs in form from the record
-        // request id.
+        // Sent under the command id MJ_BATTLE_BILLING_DETAIL_REQUEST.
         Network.Message.MJBattleBillingDetailRequest request = new Network.Message.MJBattleBillingDetailRequest();
         request.uid = uid;
         networkManager.Send(MaJiangCommandID.MJ_BATTLE_BILLING_DETAIL_REQUEST, request);

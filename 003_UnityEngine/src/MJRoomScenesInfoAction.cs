@@ -37,7 +37,7 @@ public class MJRoomScenesInfoAction : PlayAction
             IsDone();
             return;
         }
-        // canDoAction is set here only in the SEND_CARD status. It is true for the operable player
+        // canDoAction is set here only in the PLAY status. It is true for the operable player
         // who has not yet clicked a card to play.
         if (roomtstate.curRoomState == MJRoomStatus.PLAY)
         {

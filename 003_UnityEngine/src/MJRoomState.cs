@@ -183,7 +183,7 @@ public class MJRoomState : RoomState
     }
 
     /// <summary>
-    /// Watchers and unknown uids both return UNKOWN, because only seated players are searched.
+    /// Watchers and unknown uids both return MJ_NONE, because only seated players are searched.
     /// </summary>
     internal MJPlayerStatus GetPlayerStatus(int uid)
     {
@@ -303,10 +303,10 @@ public class MJRoomState : RoomState
     /// </summary>
     internal void ClearBeforeQue()
     {
-        MJLocalPlayer.Que = 0;
+        MJLocalPlayer.Que = MJCardColor.MJ_COLOR_NONE;
         foreach (MJRemotePlayerInfo one in otherPlayers)
         {
-            one.Que = 0;
+            one.Que = MJCardColor.MJ_COLOR_NONE;
         }
     }
     #endregion

@@ -145,8 +145,7 @@ public class Mahjong : MonoBehaviour {
         CanOut = _canOut;
         // Reading .material gives this renderer its own material copy, so other tiles are not
         // shaded.
-        Material temp = this.transform.GetComponent<MeshRenderer>().material;
-        Color tempColor = temp.color;
+        Color tempColor = this.transform.GetComponent<MeshRenderer>().material.color;
         // Tiles that cannot be played are drawn at 0.6 alpha, a playable one at 1. The shader must
         // use alpha for this to show.
         tempColor.a = CanOut ? 1 : 0.6f;

@@ -17,7 +17,7 @@ public class MahjongActionButton : UIBase
         get { return type; }
         // Setting Type reloads the icon, so ActionImage must already be set in OnAwake or the icon
         // stays unchanged.
-        set { type = value; GetActionName(type); }
+        set { type = value; SetActionIcon(type); }
     }
 
     private RawImage ActionImage;
@@ -96,7 +96,7 @@ public class MahjongActionButton : UIBase
         }
     }
 
-    private void GetActionName(int type)
+    private void SetActionIcon(int type)
     {
         if (ActionImage == null)
         {

@@ -77,8 +77,7 @@ public class MahjongGameSceneUI : UIBase
         // same five.
         for (int i = 0; i < 5; i++)
         {
-            Transform UIeffectup = LayerFront.Find("UIeffect/effect" + i);
-            UIeffectList.Add(UIeffectup);
+            UIeffectList.Add(LayerFront.Find("UIeffect/effect" + i));
         }
         //额外的菜单界面
         Button_Setting = LayerFront.Find("ExtraPanel/Button_Setting").GetComponent<Button>();
@@ -190,7 +189,7 @@ public class MahjongGameSceneUI : UIBase
     /// <param name="show"></param>
     void RefreshStartGameButnShow(bool show = false)
     {
-        // Once the local player's status is MJ_PS_End, start and share stay hidden whatever show
+        // Once the local player's status is LOSE, start and share stay hidden whatever show
         // asks for.
         if (roomState.MJLocalPlayer.gameStatus == MJPlayerStatus.LOSE)
         {
@@ -534,19 +533,19 @@ public class MahjongGameSceneUI : UIBase
     }
     void OnInitQuickChatView(GameObject go, System.Object info)
     {
-        QuickChatView resourceView = go.GetOrAdd<QuickChatView>();
+        QuickChatView chatView = go.GetOrAdd<QuickChatView>();
         string[] quickChatList = SoundPath.QuickChatWords;
-        List<string> quickChatList1 = new List<string>();
-        quickChatList1.AddRange(quickChatList);
+        List<string> quickChatWords = new List<string>();
+        quickChatWords.AddRange(quickChatList);
 
-        quickChatList1.IndexOf((string)info);
+        quickChatWords.IndexOf((string)info);
         // Indices passed on are 1-based: the third word gives 3. A word missing from the list
         // gives IndexOf -1 and so 0.
-        resourceView.SetInfo(((string)info), quickChatList1.IndexOf((string)info) + 1);
+        chatView.SetInfo(((string)info), quickChatWords.IndexOf((string)info) + 1);
         // Removing before adding keeps one handler when a list item is set up again, so one click
         // sends one request.
-        resourceView.onClick -= OnQuickChatClicked;
-        resourceView.onClick += OnQuickChatClicked;
+        chatView.onClick -= OnQuickChatClicked;
+        chatView.onClick += OnQuickChatClicked;
 
     }
     void OnQuickChatClicked(QuickChatView obj)
@@ -556,8 +555,8 @@ public class MahjongGameSceneUI : UIBase
         PlayerRequest.SendQuickMessageRequest(GameManager.Network, obj.PathIndex1);
         QuickChat.SetActive(false);
         showChat = false;
-        string Path = SoundPath.GetQuickChatWord(obj.PathIndex1);
-        PlayerList[0].GetOrAdd<MahjongScenePlayerInfoUI>().ShowPopWords(roomState.MJLocalPlayer.sex(), Path);
+        string words = SoundPath.GetQuickChatWord(obj.PathIndex1);
+        PlayerList[0].GetOrAdd<MahjongScenePlayerInfoUI>().ShowPopWords(roomState.MJLocalPlayer.sex(), words);
         string voicePath = SoundPath.GetQuickChatPath(roomState.MJLocalPlayer.sex(), obj.PathIndex1);
 
         PlayPlayerQuickChat(roomState.MJLocalPlayer.getId(), voicePath);
@@ -574,8 +573,7 @@ public class MahjongGameSceneUI : UIBase
         //如果队列里已经有了 立刻删除
         if (playerSoundObjDic.ContainsKey(uid) && playerSoundObjDic[uid] != null)
         {
-            GameObject tempObj = playerSoundObjDic[uid];
-            Destroy(tempObj);
+            Destroy(playerSoundObjDic[uid]);
            
         }
         playerSoundObjDic[uid] = AudioManager.GetIntance().PlayObj(clip);
@@ -586,8 +584,8 @@ public class MahjongGameSceneUI : UIBase
     {
         // The sender's sex picks the voice file. The sender must be found in roomState, or the
         // sex() call has no object.
-        PlayerInfo mJRemotePlayerInfo = roomState.GetPlayerInfo(obj.uid); 
-        string voicePath = SoundPath.GetQuickChatPath(mJRemotePlayerInfo.sex(), obj.msgId);
+        PlayerInfo sender = roomState.GetPlayerInfo(obj.uid); 
+        string voicePath = SoundPath.GetQuickChatPath(sender.sex(), obj.msgId);
         PlayPlayerQuickChat(obj.uid, voicePath);
     }
 
@@ -633,8 +631,7 @@ public class MahjongGameSceneUI : UIBase
         for (int i = 0; i < PlayerList.Count; i++)
         {
             // Each seat panel must have an Image_Point child.
-            Transform FinishImageTemp = PlayerList[i].Find("Image_Point");
-            FinishImageTemp.DestroyChildren();
+            PlayerList[i].Find("Image_Point").DestroyChildren();
         }
     }
 
@@ -719,10 +716,10 @@ public class MahjongGameSceneUI : UIBase
 
         for (int i = 0; i < roomState.mjPlayerScenesInfoList.Count;i++)
         {
-            MJPlayerScenesInfo temp = roomState.mjPlayerScenesInfoList[i];
-            if (temp != null && temp.mjHuList != null && temp.mjHuList.Count > 0)
+            MJPlayerScenesInfo scenesInfo = roomState.mjPlayerScenesInfoList[i];
+            if (scenesInfo != null && scenesInfo.mjHuList != null && scenesInfo.mjHuList.Count > 0)
             {
-                ShowPlayerFinishCard((MJActivityType)temp.mjHuList[0].activityType, temp.uid, temp.uid);
+                ShowPlayerFinishCard((MJActivityType)scenesInfo.mjHuList[0].activityType, scenesInfo.uid, scenesInfo.uid);
             }
         }
         //启动下一局游戏。此时 解散界面 应该需要关闭  
@@ -776,17 +773,17 @@ public class MahjongGameSceneUI : UIBase
 
     void SetQueImage(int uid, MJCardColor color)
     {
-        int Top = roomState.getTruePoint(uid);
+        int seat = roomState.getTruePoint(uid);
         // getTruePoint maps a uid to a seat slot from 0 to 3, the same index used for PlayerList
         // and the effect anchors.
-        Image Image = PlayerList[Top].Find("playerQue_0/Image").GetComponent<Image>();
-        SetImage(Image, color);
+        Image queImage = PlayerList[seat].Find("playerQue_0/Image").GetComponent<Image>();
+        SetImage(queImage, color);
     }
 
     void SetMyQueImage(MJCardColor color)
     {
-        Image Image = PlayerList[0].Find("playerQue_0/Image").GetComponent<Image>();
-        SetImage(Image, color);
+        Image queImage = PlayerList[0].Find("playerQue_0/Image").GetComponent<Image>();
+        SetImage(queImage, color);
     }
 
     void SetImage(Image img, MJCardColor color)
@@ -920,7 +917,7 @@ public class MahjongGameSceneUI : UIBase
 
     void SetOutCardTips(int activity)
     {
-        if (activity == 134217728)
+        if (activity == (int)MJActivityType.OutCard)
         {
             TipOutCard.SetActive(true);
             TipOutCard.GetComponent<Image>().color = new Color(255, 255, 255, 1);
@@ -1087,10 +1084,10 @@ public class MahjongGameSceneUI : UIBase
             // All five effect anchors are cleared first, so only the newest action's effects stay
             // on screen.
             ClearEffect();
-            int Top = roomState.getTruePoint(action.Message.uid);
+            int seat = roomState.getTruePoint(action.Message.uid);
            
             GameObject obj = (GameObject)Instantiate(ResourceMgr.Load(effectName)); 
-            obj.transform.SetParent(UIeffectList[Top]);
+            obj.transform.SetParent(UIeffectList[seat]);
             obj.GetComponent<RectTransform>().localPosition =Vector3.zero;
             obj.GetComponent<RectTransform>().localScale = Vector3.one;
             Animation anim = obj.GetComponent<Animation>();
@@ -1105,14 +1102,14 @@ public class MahjongGameSceneUI : UIBase
                 for (int i = 0; i < action.Message.uidList.Count; i++)
                 {
                    int uid= action.Message.uidList[i];  
-                    int Top2 = roomState.getTruePoint(uid);
+                    int uidSeat = roomState.getTruePoint(uid);
                      
-                    GameObject obj2 = (GameObject)Instantiate(ResourceMgr.Load(effectName)); 
-                    obj2.transform.SetParent(UIeffectList[Top2].transform);
-                    obj2.GetComponent<RectTransform>().localPosition = Vector3.zero;
-                    obj2.GetComponent<RectTransform>().localScale = Vector3.one;
+                    GameObject effectObj = (GameObject)Instantiate(ResourceMgr.Load(effectName)); 
+                    effectObj.transform.SetParent(UIeffectList[uidSeat].transform);
+                    effectObj.GetComponent<RectTransform>().localPosition = Vector3.zero;
+                    effectObj.GetComponent<RectTransform>().localScale = Vector3.one;
         
-                  obj2.GetComponent<Animation>().Play("textSfx"); 
+                  effectObj.GetComponent<Animation>().Play("textSfx"); 
                 }
             }
             else
@@ -1120,13 +1117,13 @@ public class MahjongGameSceneUI : UIBase
                 // For peng and gang, uidList is not used. The acting seat's anchor gets another
                 // instance.
                 int uid = action.Message.uid;
-                int Top2 = roomState.getTruePoint(uid);
-                GameObject obj2 = (GameObject)Instantiate(ResourceMgr.Load(effectName));
-                obj2.transform.SetParent(UIeffectList[Top2].transform);
-                obj2.GetComponent<RectTransform>().localPosition = Vector3.zero;
-                obj2.GetComponent<RectTransform>().localScale = Vector3.one;
+                int uidSeat = roomState.getTruePoint(uid);
+                GameObject effectObj = (GameObject)Instantiate(ResourceMgr.Load(effectName));
+                effectObj.transform.SetParent(UIeffectList[uidSeat].transform);
+                effectObj.GetComponent<RectTransform>().localPosition = Vector3.zero;
+                effectObj.GetComponent<RectTransform>().localScale = Vector3.one;
                 
-                obj2.GetComponent<Animation>().Play("textSfx"); 
+                effectObj.GetComponent<Animation>().Play("textSfx"); 
             }
 
         }
@@ -1143,47 +1140,47 @@ public class MahjongGameSceneUI : UIBase
         // Waits the clip's length before placing win markers, so they appear after the effect
         // text. A None activity adds nothing.
         yield return new WaitForSeconds(objWithAnimation.GetComponent<Animation>()[animationName].length);
-        MJActivityType tt = (MJActivityType)answer.activity;
-        if (tt != MJActivityType.None)
+        MJActivityType activityType = (MJActivityType)answer.activity;
+        if (activityType != MJActivityType.None)
         {
-            ShowPlayerFinishCard(tt, answer.uid, answer.cardPlayerUid);
+            ShowPlayerFinishCard(activityType, answer.uid, answer.cardPlayerUid);
 
             for (int i = 0; i < answer.uidList.Count; i++)
             {
-                ShowPlayerFinishCard(tt, answer.uidList[i], answer.cardPlayerUid);
+                ShowPlayerFinishCard(activityType, answer.uidList[i], answer.cardPlayerUid);
             }
         }
     }
 
-    public void ShowPlayerFinishCard(MJActivityType tt, int uid,int cardUid)
+    public void ShowPlayerFinishCard(MJActivityType activityType, int uid,int cardUid)
     {
         // Several win types share two end markers. DiHu counts as self-drawn only when the card
         // came from the winner (cardUid == uid, say 1001 and 1001); with 1001 and 1002 it counts
         // as a plain win. All other types fall to default and show nothing.
-        switch (tt)
+        switch (activityType)
         {
             case MJActivityType.DiHu:
                 if (cardUid == uid)
                 {
-                    tt = MJActivityType.ZiMo;
+                    activityType = MJActivityType.ZiMo;
                     break;
                 }
                 else
                 {
-                    tt = MJActivityType.Hu;
+                    activityType = MJActivityType.Hu;
                     break;
                 }
             case MJActivityType.Hu:
             case MJActivityType.GangShangPao:
             case MJActivityType.HaiDiPao:
             case MJActivityType.QiangGangHu:
-                tt = MJActivityType.Hu;
+                activityType = MJActivityType.Hu;
                 break;
             case MJActivityType.ZiMo:
             case MJActivityType.GangShangHua:
             case MJActivityType.HaiDiLao:
             case MJActivityType.TianHu:
-                tt = MJActivityType.ZiMo;
+                activityType = MJActivityType.ZiMo;
                 break;
             default:
                 break;
@@ -1191,15 +1188,15 @@ public class MahjongGameSceneUI : UIBase
 
         // Only the two win markers get an object. Peng, gang, pass and none reach here and leave
         // the seat unchanged.
-        if (tt == MJActivityType.ZiMo || tt == MJActivityType.Hu)
+        if (activityType == MJActivityType.ZiMo || activityType == MJActivityType.Hu)
         {
-            string path = tt == MJActivityType.ZiMo ? "zimoObj" : "hupaiObj";
-            int top = roomState.getTruePoint((int)uid);
+            string path = activityType == MJActivityType.ZiMo ? "zimoObj" : "hupaiObj";
+            int seat = roomState.getTruePoint(uid);
             GameObject obj = (GameObject)Instantiate(ResourceMgr.Load("HHMJ/" + path));
-            Transform PlayerInfo = PlayerList[top];
+            Transform playerPanel = PlayerList[seat];
             // Markers go under Image_Point so ClearFinishCardObj can remove them all when the next
             // hand is dealt.
-            obj.transform.parent = PlayerInfo.Find("Image_Point");
+            obj.transform.parent = playerPanel.Find("Image_Point");
             obj.transform.localScale = Vector3.one;
             obj.transform.localPosition = Vector3.zero;
         }

@@ -61,29 +61,29 @@ public class MahjongLogicManager
             datalist[i].index = i;
         }
         //分开放入 条 筒 万 放入不同的list中
-        List<MJCardInfo> list2 = new List<MJCardInfo>();
-        List<MJCardInfo> list1 = new List<MJCardInfo>();
-        List<MJCardInfo> list3 = new List<MJCardInfo>();
+        List<MJCardInfo> tiaoList = new List<MJCardInfo>();
+        List<MJCardInfo> tongList = new List<MJCardInfo>();
+        List<MJCardInfo> wanList = new List<MJCardInfo>();
         for (int i = 0; i < datalist.Count; i++)
         {
             if (datalist[i].cardColor == MJCardColor.TIAO)
             {
-                list2.Add(datalist[i]);
+                tiaoList.Add(datalist[i]);
             }
             if (datalist[i].cardColor == MJCardColor.TONG)
             {
-                list1.Add(datalist[i]);
+                tongList.Add(datalist[i]);
             }
             if (datalist[i].cardColor == MJCardColor.WAN)
             {
-                list3.Add(datalist[i]);
+                wanList.Add(datalist[i]);
             }
         }
         //根据数量排顺序
         List<tempData> list = new List<tempData>();
-        list.Add(new tempData(MJCardColor.TIAO, list2.Count));
-        list.Add(new tempData(MJCardColor.TONG, list1.Count));
-        list.Add(new tempData(MJCardColor.WAN, list3.Count));
+        list.Add(new tempData(MJCardColor.TIAO, tiaoList.Count));
+        list.Add(new tempData(MJCardColor.TONG, tongList.Count));
+        list.Add(new tempData(MJCardColor.WAN, wanList.Count));
         list.Sort(CompareByCount);
         //设置主导张的颜色
         MJCardColor colorType = MJCardColor.MJ_COLOR_NONE;
@@ -101,15 +101,15 @@ public class MahjongLogicManager
         //返回需要换的牌的index
         if (colorType == MJCardColor.TIAO)
         {
-            index = GetIndex(list2);
+            index = GetIndex(tiaoList);
         }
         if (colorType == MJCardColor.TONG)
         {
-            index = GetIndex(list1);
+            index = GetIndex(tongList);
         }
         if (colorType == MJCardColor.WAN)
         {
-            index = GetIndex(list3);
+            index = GetIndex(wanList);
         }
         return index;
 
@@ -148,8 +148,7 @@ public class MahjongLogicManager
             }
             else
             {
-                int retval = a.value.CompareTo(b.value);
-                return retval;
+                return a.value.CompareTo(b.value);
             }
         }
     }
@@ -214,9 +213,9 @@ public class MahjongLogicManager
     {
         public MJCardColor color;
         public int value;
-        public tempData(MJCardColor v, int count)
+        public tempData(MJCardColor color, int count)
         {
-            color = v;
+            this.color = color;
             value = count;
         }
     }

@@ -51,7 +51,7 @@ public class MahjongScenePlayerInfoUI : UIBase
 
     MJRoomState state;
     Network.Message.RemoteRoomInfo roomInfo;
-    int curRoomType;
+    int moneyType;
 
     /// <summary>
     /// 这个人处于什么位置
@@ -70,7 +70,7 @@ public class MahjongScenePlayerInfoUI : UIBase
         roomInfo = state.GetRoomInfo();
         // The money type is fixed for the life of this view; a room whose game type or sub type is
         // not in the config gives 0, which shows no amount.
-        curRoomType = getRoomType();
+        moneyType = getMoneyType();
         TakeDefeatImage = transform.Find("TakeDefeatImage");
         OutLineImage = transform.Find("OutLineImage");
         Img_head = transform.Find("Img_head").GetComponent<RawImage>();
@@ -150,7 +150,7 @@ public class MahjongScenePlayerInfoUI : UIBase
     /// </summary>
     private void ShowThisPlayerInfo()
     {
-        switch (curRoomType)
+        switch (moneyType)
         {
             case 1:
                 Text_ImgNum.SetText(StringManager.Instance.GetMoneyShowStr(thisPlayerInfo.getGold(), 0));
@@ -216,8 +216,8 @@ public class MahjongScenePlayerInfoUI : UIBase
                 if (result.deltaGold != 0)
                 {
                     deltaGoldText.SetActive(true);
-                    string letter = result.deltaGold > 0 ? "+" : string.Empty;
-                    deltaGoldText.SetText(letter + StringManager.Instance.GetMoneyShowStr(result.deltaGold, 0));
+                    string sign = result.deltaGold > 0 ? "+" : string.Empty;
+                    deltaGoldText.SetText(sign + StringManager.Instance.GetMoneyShowStr(result.deltaGold, 0));
                     // Started by name so the coroutine can be found by that name; renaming
                     // ShowTheDeltaGold breaks this call silently.
                     StartCoroutine("ShowTheDeltaGold");
@@ -321,7 +321,7 @@ public class MahjongScenePlayerInfoUI : UIBase
 
     /// <summary>
     /// Every status shows the ready text, even when it is empty. The defeat image is shown only for
-    /// the Again status.
+    /// the LOSE status.
     /// </summary>
     private void RefreshPlayerGameStatusShow(MJPlayerStatus status)
     {
@@ -380,14 +380,14 @@ public class MahjongScenePlayerInfoUI : UIBase
     /// Searches the platform config by game type, then by sub type, and returns that game's money
     /// type; 0 when there is no match.
     /// </summary>
-    private int getRoomType()
+    private int getMoneyType()
     {
         List<TypeGameInfo> TypeGameList = ConfigManager.Get<PlatformGameConfig>().TypeGameList;
-        foreach (var gameInfo in TypeGameList)
+        foreach (var typeInfo in TypeGameList)
         {
-            if (gameInfo.Type == roomInfo.gameType)
+            if (typeInfo.Type == roomInfo.gameType)
             {
-                List<GameInfo> gameList = gameInfo.GameList;
+                List<GameInfo> gameList = typeInfo.GameList;
                 foreach (var game in gameList)
                 {
                     if (game.Type == roomInfo.gameSubType)

@@ -6,11 +6,11 @@ public class MahjongShaderManager : MonoBehaviour
     /// 178/255, 112/255, 28/255 is about (0.70, 0.44, 0.11), fully opaque.
     /// </summary>
     public static Color Select = new Color(178.0f / 255, 112.0f / 255, 28.0f / 255, 1);
-    Material tempMaterial;
+    Material originalMaterial;
     public void Awake()
     {
         // Remembers the shared material before any highlight so RecoverMaterial can put it back.
-        tempMaterial = gameObject.GetComponent<MeshRenderer>().sharedMaterial;
+        originalMaterial = gameObject.GetComponent<MeshRenderer>().sharedMaterial;
     }
     public void SetSelectColor()
     {
@@ -20,6 +20,6 @@ public class MahjongShaderManager : MonoBehaviour
 
     public void RecoverMaterial()
     {
-        gameObject.GetComponent<MeshRenderer>().sharedMaterial = tempMaterial;
+        gameObject.GetComponent<MeshRenderer>().sharedMaterial = originalMaterial;
     }
 }

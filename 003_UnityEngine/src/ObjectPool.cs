@@ -68,7 +68,7 @@ public class GameObjectPool : ObjectPool<GameObject>
 		if(m_queue.Count > 0)
 			return m_queue.Dequeue();
 
-		return GameObject.Instantiate(templete) as GameObject;
+		return GameObject.Instantiate(templete);
 	}
 	
 }
