@@ -24,13 +24,13 @@ public class AccountsUI : UIBase
 
     protected override void OnAddListener()
     {
-        ReadyButton.onClick.AddListener(SendRequestByCanStart);
+        ReadyButton.onClick.AddListener(OnClickReadyButton);
         ResultButton.onClick.AddListener(OnClickResultButton);
     }
 
     protected override void OnRemoveListener()
     {
-        ReadyButton.onClick.RemoveListener(SendRequestByCanStart);
+        ReadyButton.onClick.RemoveListener(OnClickReadyButton);
         ResultButton.onClick.RemoveListener(OnClickResultButton);
     }
 
@@ -42,7 +42,7 @@ public class AccountsUI : UIBase
     /// <summary>
     /// Ready sends nothing; it just destroys the panel.
     /// </summary>
-    private void SendRequestByCanStart()
+    private void OnClickReadyButton()
     {
         CloseUI();
     }

@@ -66,8 +66,7 @@ public class GameConfig
     /// </summary>
     public static void Init(string configStr)
     {
-        JSONNode config = JSON.Parse(configStr);
-        Init(config);
+        Init(JSON.Parse(configStr));
     }
 
     public static void Init(JSONNode config)
@@ -106,8 +105,7 @@ public class GameConfig
             loginServerList = new List<LoginServerInfo>(loginServerListJA.Count);
             for (int i = 0; i < loginServerListJA.Count; ++i)
             {
-                LoginServerInfo info = new LoginServerInfo(loginServerListJA[i]);
-                loginServerList.Add(info);
+                loginServerList.Add(new LoginServerInfo(loginServerListJA[i]));
             }
             // The array must hold at least one entry; the first one becomes the current server.
             loginServerInfo = loginServerList[0];

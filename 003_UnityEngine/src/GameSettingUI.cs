@@ -35,24 +35,24 @@ public class GameSettingUI : UIBase
         playerAudioSlider.onValueChanged.RemoveListener(OnPlayerAudioChanged);
     }
 
-    private void OnPlayerAudioChanged(float arg0)
+    private void OnPlayerAudioChanged(float volume)
     {
-        SeteffectMusic(arg0);
+        SeteffectMusic(volume);
     }
 
-    private void OnBGAudioSliderChanged(float arg0)
+    private void OnBGAudioSliderChanged(float volume)
     {
         // The background volume is stored and applied to playing audio at once.
-        AudioManager.BGaudioVolume = arg0;
+        AudioManager.BGaudioVolume = volume;
         Debug.Log("value+++++++++++++++++"+AudioManager.BGaudioVolume);
-        AudioManager.SetBGAudio(arg0);
+        AudioManager.SetBGAudio(volume);
 
     }
 
-    void SeteffectMusic(float arg0)
+    void SeteffectMusic(float volume)
     {
         // The effect volume is only stored; sounds read it when they next play.
-        AudioManager.audioVolume = arg0;
+        AudioManager.audioVolume = volume;
     }
 
     void CloseUI()

@@ -21,8 +21,8 @@ public class GiveHistoryUI : UIBase {
         WaterList = LayerFront.Find("Comp_Scroll/Comp_grid").GetComponent<ListView>();
         GetToggle = LayerFront.Find("ButnToggleGroup/GetToggle").GetComponent<Toggle>();
         GiftToggle = LayerFront.Find("ButnToggleGroup/GiftToggle").GetComponent<Toggle>();
-        GetLabel = LayerFront.Find("ButnToggleGroup/GetToggle/Text").GetComponent<Transform>();
-        GiftLabel = LayerFront.Find("ButnToggleGroup/GiftToggle/Text").GetComponent<Transform>();
+        GetLabel = LayerFront.Find("ButnToggleGroup/GetToggle/Text");
+        GiftLabel = LayerFront.Find("ButnToggleGroup/GiftToggle/Text");
         PlayerHandler.Event_GIFT_WATER_ANSWER += RefreshTheWaterList;
     }
 
@@ -59,18 +59,18 @@ public class GiveHistoryUI : UIBase {
     /// Only a tab turning on sends a request; turning off is ignored, so one switch sends one
     /// request.
     /// </summary>
-    private void GiftToggleOnClick(bool arg0)
+    private void GiftToggleOnClick(bool isOn)
     {
-        if (arg0)
+        if (isOn)
         {
             //发送请求,默认赠送列表
             PlayerRequest.PlayerGiftLogRequest(GameManager.Instance.NetworkManager, 1);
         }
     }
 
-    private void GetToggleOnClick(bool arg0)
+    private void GetToggleOnClick(bool isOn)
     {
-        if (arg0)
+        if (isOn)
         {
             //发送请求,默认获得列表
             PlayerRequest.PlayerGiftLogRequest(GameManager.Instance.NetworkManager, 2);
@@ -103,7 +103,7 @@ public class GiveHistoryUI : UIBase {
     {
         go.GetOrAdd<EmptyGraphic>();
         var item = go.GetOrAdd<HistoryItemView>();
-        item.ShowTheBattleInfo((GiftToRoleLog)info,1);
+        item.ShowTheGiftInfo((GiftToRoleLog)info,1);
     }
 
     /// <summary>
@@ -113,7 +113,7 @@ public class GiveHistoryUI : UIBase {
     {
         go.GetOrAdd<EmptyGraphic>();
         var item = go.GetOrAdd<HistoryItemView>();
-        item.ShowTheBattleInfo((GiftToRoleLog)info,2);
+        item.ShowTheGiftInfo((GiftToRoleLog)info,2);
     }
 
 

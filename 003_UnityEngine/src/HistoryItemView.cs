@@ -18,7 +18,7 @@ public class HistoryItemView : MonoBehaviour {
     }
     /// <param name="info"></param>
     /// <param name="type">1：送出，2：获得</param>
-    internal void ShowTheBattleInfo(GiftToRoleLog info,int type)
+    internal void ShowTheGiftInfo(GiftToRoleLog info,int type)
     {
         // Type 2 shows the sender; any other type shows the recipient.
         if (type == 2)
@@ -31,11 +31,10 @@ public class HistoryItemView : MonoBehaviour {
             PlayerIDText.SetText(info.toUid + string.Empty);
             PlayerNameText.SetText(info.toRoleName);
         }
-        string timeStr = DateUtil.GetTimeStr(info.time, "MM/dd HH:mm");
-        TimeText.SetText(timeStr);
+        TimeText.SetText(DateUtil.GetTimeStr(info.time, "MM/dd HH:mm"));
         // Received amounts get a "+" prefix, sent amounts "-".
-        string flag = type == 2 ? "+" : "-";
-        ValueText.SetText(flag + StringManager.Instance.GetMoneyShowStr(info.amount, 0));
+        string sign = type == 2 ? "+" : "-";
+        ValueText.SetText(sign + StringManager.Instance.GetMoneyShowStr(info.amount, 0));
         RefreshTheTextClor(type == 2);
     }
 

@@ -39,8 +39,8 @@ public class JoinRoomUI : UIBase
         {
             // GetOrAdd reuses the listener, so removing the handler later on the same component
             // balances this add.
-            uEventListener l = t.GetOrAdd<uEventListener>();
-            l.PointerClicked += OnClickButton;
+            uEventListener listener = t.GetOrAdd<uEventListener>();
+            listener.PointerClicked += OnClickButton;
         }
         DeleteButton.onClick.AddListener(OnClickDelete);
         ReInputButton.onClick.AddListener(ResetInput);
@@ -53,20 +53,19 @@ public class JoinRoomUI : UIBase
     {
         foreach (Transform t in ButtonList)
         {
-            uEventListener l = t.GetOrAdd<uEventListener>();
-            l.PointerClicked -= OnClickButton;
+            uEventListener listener = t.GetOrAdd<uEventListener>();
+            listener.PointerClicked -= OnClickButton;
         }
         DeleteButton.onClick.RemoveListener(OnClickDelete);
         ReInputButton.onClick.RemoveListener(ResetInput);
         CloseButton.onClick.RemoveListener(CloseUI);
     }
 
-    void OnClickButton(UnityEngine.EventSystems.PointerEventData obj)
+    void OnClickButton(UnityEngine.EventSystems.PointerEventData eventData)
     {
         // The digit comes from the label of the pressed key, so each key label must parse as an
         // integer.
-        string str = obj.pointerPress.GetComponentInChildren<Text>().text;
-        SetValue(int.Parse(str));
+        SetValue(int.Parse(eventData.pointerPress.GetComponentInChildren<Text>().text));
     }
 
     internal static void Show()
@@ -76,18 +75,18 @@ public class JoinRoomUI : UIBase
 
     public void SetValue(int value)
     {
-        string temp = RoomIdText.GetComponent<Text>().text;
+        string roomId = RoomIdText.GetComponent<Text>().text;
         // Digits beyond the sixth are ignored; for example typing 1,2,3,4,5,6 gives "123456".
         if (m_inputIndex < 6){
-            temp += value.ToString();
-            RoomIdText.SetText(temp);
+            roomId += value.ToString();
+            RoomIdText.SetText(roomId);
             m_inputIndex++;
         }
         // Runs on every press once six digits exist, so extra presses send the entry request
         // again.
         if (m_inputIndex > 5)
         {
-            PlayerRequest.EnterRoomRequest(GameManager.Instance.NetworkManager, int.Parse(temp));
+            PlayerRequest.EnterRoomRequest(GameManager.Instance.NetworkManager, int.Parse(roomId));
         }
     }
 
@@ -97,8 +96,8 @@ public class JoinRoomUI : UIBase
         if (m_inputIndex > 0)
         {
             m_inputIndex--;
-            string temp = RoomIdText.GetComponent<Text>().text;
-            RoomIdText.SetText(temp.Substring(0, temp.Length - 1));
+            string shown = RoomIdText.GetComponent<Text>().text;
+            RoomIdText.SetText(shown.Substring(0, shown.Length - 1));
         }
     }
 

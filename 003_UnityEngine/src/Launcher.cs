@@ -76,14 +76,14 @@ public class Launcher : MonoBehaviour
         Debug.Log(configUri + "");
 
         WWW request = new WWW(configUri.AbsoluteUri);
-        float timeOut = 0;
+        float elapsed = 0;
         // Polls instead of just yielding so the load can give up after about 10 seconds of frame
         // time.
         while (!request.isDone)
         {
             yield return null;
-            timeOut += Time.deltaTime;
-            if (timeOut > 10)
+            elapsed += Time.deltaTime;
+            if (elapsed > 10)
             {
                 Debug.LogError(string.Format("loading {0} , time out..", request.url));
                 GameError.OnGameError(LoadRemoteGameConfig, L10N.Localize("资源加载出错，请新检查网络连接."));
@@ -101,13 +101,12 @@ public class Launcher : MonoBehaviour
         }
         try
         {
-            string json = request.text;
-            JSONClass jb = JSON.Parse(json).AsObject;
-            if (jb != null)
+            JSONClass remoteConfigs = JSON.Parse(request.text).AsObject;
+            if (remoteConfigs != null)
             {
                 // The remote file holds one entry per client version; if the version or the whole
                 // object is missing, the local config stays in effect and loading still continues.
-                JSONNode node = jb[GameConfig.version];
+                JSONNode node = remoteConfigs[GameConfig.version];
                 if (node != null)
                 {
                     GameConfig.Init(node);
@@ -115,7 +114,7 @@ public class Launcher : MonoBehaviour
                     // loading stops and offers a retry.
                     if (GameConfig.IsPending)
                     {
-                        node = jb["pending"];
+                        node = remoteConfigs["pending"];
                         if (node != null)
                         {
                             GameConfig.Init(node);
@@ -153,16 +152,16 @@ public class Launcher : MonoBehaviour
 
     IEnumerator LoadingRemoteResourceList()
     {
-        Uri configUri = new Uri(GameConfig.ResourceListURL);
+        Uri resourceListUri = new Uri(GameConfig.ResourceListURL);
 
-        WWW request = new WWW(configUri.AbsoluteUri);
+        WWW request = new WWW(resourceListUri.AbsoluteUri);
 
-        float timeOut = 0;
+        float elapsed = 0;
         while (!request.isDone)
         {
             yield return null;
-            timeOut += Time.deltaTime;
-            if (timeOut > 10)
+            elapsed += Time.deltaTime;
+            if (elapsed > 10)
             {
                 Debug.LogError(string.Format("loading {0} , time out..", request.url));
                 GameError.OnGameError(LoadRemoteResourceList, L10N.Localize("资源加载出错，请新检查网络连接."));

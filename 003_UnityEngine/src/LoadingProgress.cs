@@ -9,7 +9,7 @@ public class LoadingProgress : UIBase
 {
     private Transform loadingText;
     private float startTime;
-    private float endTime;
+    private float currentTime;
 
     public float repeatRate = 0.4f;
 
@@ -29,7 +29,7 @@ public class LoadingProgress : UIBase
     {
         base.InitUI();
         startTime = Time.time;
-        endTime = startTime;
+        currentTime = startTime;
 
         // ShowText is found by name, so renaming that method stops the dots silently.
         InvokeRepeating("ShowText", 0, repeatRate);
@@ -40,7 +40,7 @@ public class LoadingProgress : UIBase
         StreamingSceneManager.LoadingScene(name, OnLoading, onFinish);
     }
 
-    void OnLoading(float p)
+    void OnLoading(float progress)
     {
 
     }
@@ -49,20 +49,20 @@ public class LoadingProgress : UIBase
     {
         base.Update();
         // Accumulates elapsed time that only advances while Update runs.
-        endTime += Time.deltaTime;
+        currentTime += Time.deltaTime;
     }
 
     void ShowText()
     {
         // With repeatRate 0.4, 0.0s gives one dot, 0.4s two, 0.8s three and 1.2s one again.
-        textPointCount = ((int)((endTime - startTime) / repeatRate)) % 3 + 1;
+        textPointCount = ((int)((currentTime - startTime) / repeatRate)) % 3 + 1;
 
-        string str = StringManager.Instance.GetLoadongWaitStr();
+        string text = StringManager.Instance.GetLoadongWaitStr();
         for (int i = 0; i < textPointCount; i++)
         {
-            str += ".";
+            text += ".";
         }
-        loadingText.SetText(str);
+        loadingText.SetText(text);
     }
 
     public override void OnEnable()

@@ -27,12 +27,11 @@ public class LoginHandler
     [GameNetworkHandler(CommandID.LOGIN_ANSWER)]
     public void OnLoginAnswer(LoginAnswer msg)
     {
-        var packet = msg;
         // The session is stored before listeners run, and it is stored even when the login failed.
-        GameManager.Instance.DataPool.Session = packet.sessionId;
+        GameManager.Instance.DataPool.Session = msg.sessionId;
 
         if (Event_login_answer != null)
-            Event_login_answer(packet.state == 0);
+            Event_login_answer(msg.state == 0);
 
        
     }
@@ -48,9 +47,8 @@ public class LoginHandler
     [GameNetworkHandler(CommandID.SERVER_NOMINATE_ANSWER)]
     public void OnServerNominateAnswer(ServerNominateAnswer msg)
     {
-        var packet = msg;
         if (Event_servernominate_answer!=null)
-            Event_servernominate_answer(packet.server.serverIp, packet.server.serverport);
+            Event_servernominate_answer(msg.server.serverIp, msg.server.serverport);
     }
  
 

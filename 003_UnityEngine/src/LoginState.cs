@@ -210,8 +210,7 @@ public class LoginState : State
 
         // A fresh PingEcho object is created per connection; every failure or drop path destroys
         // it first, so at most one exists.
-        GameObject PingEchoGo = new GameObject("PingEcho");
-        PingEchoGo.GetOrAdd<PingEchoManager>();
+        new GameObject("PingEcho").GetOrAdd<PingEchoManager>();
     }
     private void OnServerConnectFailed()
     {

@@ -22,8 +22,8 @@ public class MessageBox
     {
         if (b)
         {
-            MessageBox_C a = ShowBox();
-            a.Init(text, LookOrDo, msgEvent, time);
+            MessageBox_C box = ShowBox();
+            box.Init(text, LookOrDo, msgEvent, time);
             Debug.Log("msgbox: " + text);
         }
         // Cleared even when no box was shown, so the flag stays false until a button closes a box.
@@ -34,8 +34,8 @@ public class MessageBox
     {
         if (b)
         {
-            MessageBox_C a = ShowBox();
-            a.Init(text, LookOrDo, msgEvent, time);
+            MessageBox_C box = ShowBox();
+            box.Init(text, LookOrDo, msgEvent, time);
             Debug.Log("msgbox: " + text);
         }
         b = false;
@@ -45,8 +45,8 @@ public class MessageBox
     {
         if (b)
         {
-            MessageBox_C a = ShowBox();
-            a.Init(text, LookOrDo, msgEvent, parameter, time);
+            MessageBox_C box = ShowBox();
+            box.Init(text, LookOrDo, msgEvent, parameter, time);
             Debug.Log("msgbox: " + text);
         }
         b = false;
@@ -56,8 +56,8 @@ public class MessageBox
     {
         if (b)
         {
-            MessageBox_C a = ShowBox();
-            a.Init3(text, buttonNmae1, buttonName2, LookOrDo, msgEvent, time);
+            MessageBox_C box = ShowBox();
+            box.Init3(text, buttonNmae1, buttonName2, LookOrDo, msgEvent, time);
             Debug.Log("msgbox: " + text);
         }
         b = false;
@@ -67,8 +67,8 @@ public class MessageBox
     {
         if (b)
         {
-            MessageBox_C a = ShowBox();
-            a.Init_C(text, LookOrDo, msgEvent, time);
+            MessageBox_C box = ShowBox();
+            box.Init_C(text, LookOrDo, msgEvent, time);
             Debug.Log("msgbox: " + text);
         }
         b = false;
@@ -76,11 +76,11 @@ public class MessageBox
 
     public static void Alert(string message)
     {
-        MessageBox_C g = LoadMessageBox(RES_ALERT);
+        MessageBox_C box = LoadMessageBox(RES_ALERT);
 
-        if (g)
+        if (box)
         {
-            g.Init(message, 1);
+            box.Init(message, 1);
         }
     }
 
@@ -92,19 +92,19 @@ public class MessageBox
         var obj = Resources.Load<GameObject>(path);
         if (obj)
         {
-            var m = GameObject.Instantiate(obj);
-            var sc = m.GetComponent<CanvasScaler>();
+            var boxObj = GameObject.Instantiate(obj);
+            var scaler = boxObj.GetComponent<CanvasScaler>();
             // The reference resolution swaps width and height in portrait so the dialog scales to
             // the current orientation.
             if (Screen.orientation != ScreenOrientation.Portrait)
             {
-                sc.referenceResolution = new Vector2(FrameSetting.WIDTH_UI, FrameSetting.HEIGHT_UI);
+                scaler.referenceResolution = new Vector2(FrameSetting.WIDTH_UI, FrameSetting.HEIGHT_UI);
             }
             else
             {
-                sc.referenceResolution = new Vector2(FrameSetting.HEIGHT_UI, FrameSetting.WIDTH_UI);
+                scaler.referenceResolution = new Vector2(FrameSetting.HEIGHT_UI, FrameSetting.WIDTH_UI);
             }
-            return m.AddComponent<MessageBox_C>();
+            return boxObj.AddComponent<MessageBox_C>();
         }
         return null;
     }
@@ -116,18 +116,18 @@ public class MessageBox
     /// </summary>
     private static MessageBox_C ShowBox()
     {
-        string a = RES_MESSAGEBOX;
-        GameObject b = Resources.Load(a) as GameObject;
-        if (b == null)
+        string path = RES_MESSAGEBOX;
+        GameObject prefab = Resources.Load(path) as GameObject;
+        if (prefab == null)
         {
-            Debug.LogError(a);
+            Debug.LogError(path);
             return null;
         }
-        GameObject c = GameObject.Instantiate(Resources.Load(a)) as GameObject;
+        GameObject boxObj = GameObject.Instantiate(Resources.Load(path)) as GameObject;
 
-        MessageBox_C d = c.AddComponent<MessageBox_C>();
+        MessageBox_C box = boxObj.AddComponent<MessageBox_C>();
 
-        CanvasScaler cs = c.GetComponent<CanvasScaler>();
+        CanvasScaler cs = boxObj.GetComponent<CanvasScaler>();
         if (cs != null)
         {
             if (Screen.orientation != ScreenOrientation.Portrait)
@@ -139,7 +139,7 @@ public class MessageBox
                 cs.referenceResolution = new Vector2(FrameSetting.HEIGHT_UI, FrameSetting.WIDTH_UI);
             }
         }
-        return d;
+        return box;
     }
 
     /// <summary>
@@ -190,17 +190,17 @@ public class MessageBox
     /// <param name="str"></param>
     public static void TiShiTalk(string str)
     {
-        string a = RES_MESSAGE;
-        GameObject b = Resources.Load(a) as GameObject;
-        if (b == null)
+        string path = RES_MESSAGE;
+        GameObject prefab = Resources.Load(path) as GameObject;
+        if (prefab == null)
         {
-            Debug.LogError(a);
+            Debug.LogError(path);
             return;
         }
-        GameObject obj = GameObject.Instantiate(Resources.Load(a)) as GameObject;
+        GameObject obj = GameObject.Instantiate(Resources.Load(path)) as GameObject;
 
-        MessageBox_C d = obj.AddComponent<MessageBox_C>();
-        d.Init(str);
+        MessageBox_C box = obj.AddComponent<MessageBox_C>();
+        box.Init(str);
 
     }
     /// <summary>
@@ -229,12 +229,12 @@ public class MessageBox
                     sc.referenceResolution = new Vector2(FrameSetting.HEIGHT_UI, FrameSetting.WIDTH_UI);
                 }
 
-            GameObject m = GameObject.Instantiate(obj);
-            GameObject.DontDestroyOnLoad(m);
-            if (m)
+            GameObject root = GameObject.Instantiate(obj);
+            GameObject.DontDestroyOnLoad(root);
+            if (root)
             {
-                MessageRoot = m.transform.Find("Center");
-                MessagePrefab = m.transform.Find("Message");
+                MessageRoot = root.transform.Find("Center");
+                MessagePrefab = root.transform.Find("Message");
             }
         }
     }

@@ -163,18 +163,18 @@ public class MobPlatform : IPlatform
 			if (type == PlatformType.WeChat)
 			{
 				_pts = "wechat";
-				string value = result["nickname"].ToString();
-				string value2 = result["headimgurl"].ToString();
-				string value3 = result["openid"].ToString();
-				string value4 = result["unionid"].ToString();
+				string nickname = result["nickname"].ToString();
+				string headImgUrl = result["headimgurl"].ToString();
+				string openId = result["openid"].ToString();
+				string unionId = result["unionid"].ToString();
 				// sex must be an integer string, or int.Parse throws before LoginHandler is
 				// called.
-				int value5 = int.Parse(result["sex"].ToString());
-				string value6 = result["city"].ToString();
-				string value7 = result["province"].ToString();
+				int sex = int.Parse(result["sex"].ToString());
+				string city = result["city"].ToString();
+				string province = result["province"].ToString();
 				string deviceModel = SystemInfo.deviceModel;
-				_userInfo = "nickname=" + value + "&headimgurl=" + value2 + "&openid=" + value3 + "&unionid=" + value4 + "&sex=" + value5 + "&city=" + value6 + "&province=" + value7 + "&platType=" + _pts + "&phoneInfo=" + deviceModel;
-				_userID = value4;
+				_userInfo = "nickname=" + nickname + "&headimgurl=" + headImgUrl + "&openid=" + openId + "&unionid=" + unionId + "&sex=" + sex + "&city=" + city + "&province=" + province + "&platType=" + _pts + "&phoneInfo=" + deviceModel;
+				_userID = unionId;
 			}
 			_isLogin = true;
 		}

@@ -64,8 +64,7 @@ public class PingEchoManager : MonoBehaviour
 		if (NetStatusEvent != null)
 		{
 			// -1 is the sentinel that GameNetSatus maps to SLOW with a delay of 0.
-			GameNetSatus arg = new GameNetSatus(-1);
-			NetStatusEvent(arg);
+			NetStatusEvent(new GameNetSatus(-1));
 		}
 	}
 
@@ -76,8 +75,7 @@ public class PingEchoManager : MonoBehaviour
 		int delayMs = (int)(Time.fixedTime * 1000f) - timestamp;
 		if (NetStatusEvent != null)
 		{
-			GameNetSatus arg = new GameNetSatus(delayMs);
-			NetStatusEvent(arg);
+			NetStatusEvent(new GameNetSatus(delayMs));
 		}
 	}
 
@@ -99,9 +97,9 @@ public class PingEchoManager : MonoBehaviour
 				{
 					VoiceManager.Instance.GetVoice.QuitRoom();
 				}
-				catch (Exception message)
+				catch (Exception ex)
 				{
-					Debug.LogException(message);
+					Debug.LogException(ex);
 				}
 				MessageBox.MsgBox4(L10N.Localize("您的网络开了小差儿，请重新连接！"), LookOrDo: true, delegate
 				{

@@ -33,8 +33,7 @@ public class PlatformGameConfig
         TypeGameList = new List<TypeGameInfo>(config.Count);
         for (int i = 0; i < config.Count; ++i)
         {
-            TypeGameInfo info = new TypeGameInfo(config[i]);
-            TypeGameList.Add(info);
+            TypeGameList.Add(new TypeGameInfo(config[i]));
         }
     }
 
@@ -51,11 +50,11 @@ public class PlatformGameConfig
         // Searches the instance that ConfigManager returns. The first game that matches both type
         // and subtype wins; otherwise the result is null.
         List<TypeGameInfo> typeList = ConfigManager.Get<PlatformGameConfig>().TypeGameList;
-        foreach (var v in typeList)
+        foreach (var typeInfo in typeList)
         {
-            if (v.Type == gameType)
+            if (typeInfo.Type == gameType)
             {
-                List<GameInfo> gameList = v.GameList;
+                List<GameInfo> gameList = typeInfo.GameList;
                 foreach (var game in gameList)
                 {
                     if (game.Type == gameSubType)
@@ -82,8 +81,7 @@ public class TypeGameInfo
         gameList = new List<GameInfo>(array.Count);
         for (int i = 0; i < array.Count; ++i)
         {
-            GameInfo info = new GameInfo(array[i]);
-            gameList.Add(info);
+            gameList.Add(new GameInfo(array[i]));
         }
     }
 
@@ -186,8 +184,7 @@ public class PlaySetting
             dplayType = new List<DSettingpType>(dplayTypeJA.Count);
             for (int i = 0; i < dplayTypeJA.Count; ++i)
             {
-                DSettingpType info = new DSettingpType(dplayTypeJA[i]);
-                dplayType.Add(info);
+                dplayType.Add(new DSettingpType(dplayTypeJA[i]));
             }
         }
 
@@ -252,8 +249,7 @@ public class PlayType
             radioPlayGroup = new List<SettingTypeGroup>(radioGroupJA.Count);
             for (int i = 0; i < radioGroupJA.Count; ++i)
             {
-                SettingTypeGroup info = new SettingTypeGroup(radioGroupJA[i], hidden, dHiddenplayType, typeEnumDic);
-                radioPlayGroup.Add(info);
+                radioPlayGroup.Add(new SettingTypeGroup(radioGroupJA[i], hidden, dHiddenplayType, typeEnumDic));
             }
         }
         if (jSONNode["otherPlayGroup"] != null)
@@ -262,8 +258,7 @@ public class PlayType
             otherPlayGroup = new List<SettingTypeInfo>(otherPlayGroupJA.Count);
             for (int i = 0; i < otherPlayGroupJA.Count; ++i)
             {
-                SettingTypeInfo info = new SettingTypeInfo(otherPlayGroupJA[i], hidden, dHiddenplayType, typeEnumDic);
-                otherPlayGroup.Add(info);
+                otherPlayGroup.Add(new SettingTypeInfo(otherPlayGroupJA[i], hidden, dHiddenplayType, typeEnumDic));
             }
         }
     }
@@ -282,8 +277,7 @@ public class SettingTypeGroup
             typeList = new List<SettingTypeInfo>(typeArray.Count);
             for (int i = 0; i < typeArray.Count; ++i)
             {
-                SettingTypeInfo info = new SettingTypeInfo(typeArray[i], hidden, dHiddenplayType, typeEnumDic);
-                typeList.Add(info);
+                typeList.Add(new SettingTypeInfo(typeArray[i], hidden, dHiddenplayType, typeEnumDic));
             }
         }
     }

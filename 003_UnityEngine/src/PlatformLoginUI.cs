@@ -54,7 +54,7 @@ public class PlatformLoginUI : UIBase
         LoadingIndicator.Show();
 
         Debug.Log(" OnLoginButtonClicked ......");
-		PlatformManager.Current.Login(22,loginGame);
+		PlatformManager.Current.Login((int)cn.sharesdk.unity3d.PlatformType.WeChat,loginGame);
     }
     /// <summary>
     /// Only a successful result moves on to the region server login.

@@ -44,15 +44,14 @@ public class PopMessage : MonoBehaviour
 
     static PopMessage ShowMessage()
     {
-        GameObject a = Resources.Load(path) as GameObject;
-        if (a == null)
+        GameObject prefab = Resources.Load(path) as GameObject;
+        if (prefab == null)
         {
             Debug.LogError(path);
             return null;
         }
-        GameObject b = GameObject.Instantiate(Resources.Load(path)) as GameObject;
-        PopMessage d = b.AddComponent<PopMessage>();
-        return d;
+        GameObject popMessageObject = GameObject.Instantiate(Resources.Load(path)) as GameObject;
+        return popMessageObject.AddComponent<PopMessage>();
     }
     /// <summary>
     /// The row step is the text height plus the layout spacing; for example a height of 40 and

@@ -29,11 +29,11 @@ public class MemberInfo {
 	/// </summary>
 	public static string Create(Network.Message.LocalPlayerInfo playerInfo,int type)
 	{
-		MemberInfo m = new MemberInfo ();
-		m.uid = playerInfo.uid;
-		m.Name = playerInfo.name;
-		m.portrait = playerInfo.portrait;
-		m.dataType = type;
-		return JsonUtility.ToJson (m);
+		MemberInfo memberInfo = new MemberInfo ();
+		memberInfo.uid = playerInfo.uid;
+		memberInfo.Name = playerInfo.name;
+		memberInfo.portrait = playerInfo.portrait;
+		memberInfo.dataType = type;
+		return JsonUtility.ToJson (memberInfo);
 	}
 }

@@ -46,14 +46,14 @@ class ServerListUI : UIBase
         // The saved choice is kept per user; with no user id the key is just ".selectedSever",
         // which every such login shares.
         var key = (string.IsNullOrEmpty(userId) ? string.Empty : userId) + ".selectedSever";
-        var url = PlayerPrefs.GetString(key);
-        if (string.IsNullOrEmpty(url))
+        var savedServerId = PlayerPrefs.GetString(key);
+        if (string.IsNullOrEmpty(savedServerId))
         {
             prevLoginServerInfo = GameConfig.getServerInfoById(GameConfig.recommendServer);
         }
         else
         {
-            prevLoginServerInfo = GameConfig.getServerInfoById(url);
+            prevLoginServerInfo = GameConfig.getServerInfoById(savedServerId);
         }
 
         // Falls back to the first configured server when the saved or recommended id matches
@@ -105,10 +105,10 @@ class ServerListUI : UIBase
         if(Panel_ServerList)
         {
             Panel_ServerList.gameObject.SetActive(true);
-            CanvasGroup canvas = Panel_ServerList.gameObject.GetOrAdd<CanvasGroup>();
-            canvas.blocksRaycasts = true;
-            CanvasGroup canvas2 = Cmp_SubSelectServer.gameObject.GetOrAdd<CanvasGroup>();
-            canvas2.blocksRaycasts = true;
+            CanvasGroup serverListCanvasGroup = Panel_ServerList.gameObject.GetOrAdd<CanvasGroup>();
+            serverListCanvasGroup.blocksRaycasts = true;
+            CanvasGroup subSelectCanvasGroup = Cmp_SubSelectServer.gameObject.GetOrAdd<CanvasGroup>();
+            subSelectCanvasGroup.blocksRaycasts = true;
         }
     }
 

@@ -28,8 +28,7 @@ public class ShopStoreGameConfig
         ShopItemInfoList = new List<ShopItemInfo>(config.Count);
         for (int i = 0; i < config.Count; ++i)
         {
-            ShopItemInfo info = new ShopItemInfo(config[i]);
-            ShopItemInfoList.Add(info);
+            ShopItemInfoList.Add(new ShopItemInfo(config[i]));
         }
 
     }

@@ -32,8 +32,7 @@ public class ShopUI : UIBase
         // The 0 argument to GetgoldShowStr is passed as it stands.
         MyItemNumText.SetText(L10N.Localize(StringManager.Instance.GetgoldShowStr(GameManager.Instance.DataPool.localPlayerInfo.gold,0) + string.Empty)
             ); 
-        List<ShopItemInfo> shopInfo = ConfigManager.Get<ShopStoreGameConfig>().ShopItemInfoList;
-        RefreshTheShopItems(shopInfo);
+        RefreshTheShopItems(ConfigManager.Get<ShopStoreGameConfig>().ShopItemInfoList);
     }
 
     protected override void OnAddListener()
@@ -59,22 +58,22 @@ public class ShopUI : UIBase
         MyItemNumText.SetText(L10N.Localize(StringManager.Instance.GetgoldShowStr(GameManager.Instance.DataPool.localPlayerInfo.gold,0) + string.Empty));
     }
 
-    void ShowBuyAnswer(BuyGoodsAnswer obj)
+    void ShowBuyAnswer(BuyGoodsAnswer answer)
     {
         // Result 0 is success; any other value is reported as a failed purchase.
-        TipsUI.Show(obj.result == 0, obj.result == 0 ? "购买成功！" : "购买失败！");
+        TipsUI.Show(answer.result == 0, answer.result == 0 ? "购买成功！" : "购买失败！");
     }
 
-    public void RefreshTheShopItems(List<ShopItemInfo> List)
+    public void RefreshTheShopItems(List<ShopItemInfo> items)
     {
         // Only items with OpenBuy set are shown. Each call adds new views without clearing
         // Content.
-        List<ShopItemInfo> ShowItem = List.FindAll(x => { return x.OpenBuy; });
-        for (int i = 0; i < ShowItem.Count; i++)
+        List<ShopItemInfo> openItems = items.FindAll(x => { return x.OpenBuy; });
+        for (int i = 0; i < openItems.Count; i++)
         {
             GameObject item = GameObject.Instantiate(ResourceMgr.Load<GameObject>("HHMJ/ShopItemView"));
             item.GetOrAdd<ShopItemView>();
-            item.GetOrAdd<ShopItemView>().SetInfo(ShowItem[i]);
+            item.GetOrAdd<ShopItemView>().SetInfo(openItems[i]);
             item.transform.SetParent(Content);
             // Reset after SetParent so the layout places the item at unit scale.
             item.transform.localScale = Vector3.one;
@@ -85,14 +84,14 @@ public class ShopUI : UIBase
         }
     }
 
-    void OnShopItemClicked(ShopItemView obj)
+    void OnShopItemClicked(ShopItemView itemView)
     {
         // A price equal to money is allowed, so a purchase may leave the balance at zero. The
         // server still decides the outcome.
-        if (GameManager.Instance.DataPool.localPlayerInfo.money >= obj.Info.Price)
+        if (GameManager.Instance.DataPool.localPlayerInfo.money >= itemView.Info.Price)
         {
             // Always asks for a quantity of 1.
-            PlayerRequest.BuyGoodsRequest(GameManager.Instance.NetworkManager, obj.Info.Code, 1);
+            PlayerRequest.BuyGoodsRequest(GameManager.Instance.NetworkManager, itemView.Info.Code, 1);
         }
         else
         {

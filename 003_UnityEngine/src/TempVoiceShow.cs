@@ -53,7 +53,7 @@ public class TempVoiceShow : MonoBehaviour {
             minute = ((int)timeSpend - hour * 3600) / 60;
             second = (int)timeSpend - hour * 3600 - minute * 60;
             millisecond = (int)((timeSpend - (int)timeSpend) * 1000);
-            UpdateBattleTime(string.Format("{0}''", minute * 60 + second));
+            UpdateTimeText(string.Format("{0}''", minute * 60 + second));
         
             if (timeSpend >= 60)
             {
@@ -61,7 +61,7 @@ public class TempVoiceShow : MonoBehaviour {
             }
         }
     }
-    void UpdateBattleTime(string timeString)
+    void UpdateTimeText(string timeString)
     {
         TimeText.SetText(timeString);
     }

@@ -12,9 +12,9 @@ public class TipHUCardItemUI : MonoBehaviour {
     }
 
 
-    public void SetMahjongImage(Texture2D t)
+    public void SetMahjongImage(Texture2D texture)
     {
-        mahjongImage.texture = t;
+        mahjongImage.texture = texture;
     }
 
     /// <summary>

@@ -12,8 +12,8 @@ public class UIGameVersion : MonoBehaviour
     private void Start()
     {
         // Persists across scene loads so the version label stays on screen in every scene.
-        DontDestroyOnLoad((Object)base.gameObject);
+        DontDestroyOnLoad(gameObject);
         // Requires label to be assigned; produces text like "Ver.1.2 build34".
-        label.text = string.Format("Ver.{0} build{1}", (object)GameBundleVersion.version, (object)GameBundleVersion.build);
+        label.text = string.Format("Ver.{0} build{1}", GameBundleVersion.version, GameBundleVersion.build);
     }
 }

@@ -26,9 +26,9 @@ public class UpdateVersion : UIBase
         {
             isForce = value;
             skipButton.SetActive(!isForce);
-            var tempPosition = updateButton.transform.localPosition;
-            tempPosition.x = isForce ? 0 : tempPosition.x;
-            updateButton.transform.localPosition = tempPosition;
+            var buttonPosition = updateButton.transform.localPosition;
+            buttonPosition.x = isForce ? 0 : buttonPosition.x;
+            updateButton.transform.localPosition = buttonPosition;
         }
     }
 
@@ -65,10 +65,10 @@ public class UpdateVersion : UIBase
     protected override void InitUI()
     {
         base.InitUI();
-        StartCoroutine(onStart());
+        StartCoroutine(FetchUpdateUrl());
     }
 
-    IEnumerator onStart()
+    IEnumerator FetchUpdateUrl()
     {
         // The timestamp query makes every request URL different, so an earlier response is not
         // reused.
@@ -80,9 +80,9 @@ public class UpdateVersion : UIBase
             {
                 try
                 {
-                    var jsonObj = update.text;
-                    System.Diagnostics.Debug.Print(jsonObj);
-                    var jsonData = SimpleJSON.JSON.Parse(jsonObj);
+                    var responseText = update.text;
+                    System.Diagnostics.Debug.Print(responseText);
+                    var jsonData = SimpleJSON.JSON.Parse(responseText);
                     updateURL = jsonData["url"];
                 }
                 catch (System.Exception e)

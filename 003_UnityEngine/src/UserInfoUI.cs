@@ -72,8 +72,8 @@ public class UserInfoUI : UIBase
         // topBarUI is assigned in the Show callback; if listeners are added before it is set, this
         // line throws.
         topBarUI.OnClickBtnBack += OnClickBackButn;
-        CheckForWater.onClick.AddListener(SendGetBattleWater);
-        CheckGiveHistory.onClick.AddListener(SendGetGiveHistory);
+        CheckForWater.onClick.AddListener(ShowBattleWater);
+        CheckGiveHistory.onClick.AddListener(ShowGiveHistory);
         ExitButton.onClick.AddListener(OnClickExitButn);
         SystemMessage.onClick.AddListener(OnclickSystemMessage);
         WYYIMChatSDKService.Event_SYS_MSG_QUERY_RESULT += QueryMessageResult;
@@ -98,12 +98,12 @@ public class UserInfoUI : UIBase
         PlatformManager.Current.IMChatSDK.GetQueryMessage();
     }
 
-    private void SendGetGiveHistory()
+    private void ShowGiveHistory()
     {
         GiveHistoryUI.Show();
     }
 
-    private void SendGetBattleWater() {
+    private void ShowBattleWater() {
         BattleWaterUI.Show();
     }
 
@@ -111,8 +111,8 @@ public class UserInfoUI : UIBase
     {
         PlayerHandler.Event_UPDATE_PLAYER_DATA -= RefreshPlayerMoneyShow;
         topBarUI.OnClickBtnBack -= OnClickBackButn;
-        CheckForWater.onClick.RemoveListener(SendGetBattleWater);
-        CheckGiveHistory.onClick.RemoveListener(SendGetGiveHistory);
+        CheckForWater.onClick.RemoveListener(ShowBattleWater);
+        CheckGiveHistory.onClick.RemoveListener(ShowGiveHistory);
         ExitButton.onClick.RemoveListener(OnClickExitButn);
         SystemMessage.onClick.RemoveListener(OnclickSystemMessage);
         WYYIMChatSDKService.Event_SYS_MSG_QUERY_RESULT -= QueryMessageResult;

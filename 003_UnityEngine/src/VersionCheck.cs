@@ -41,11 +41,11 @@ public class VersionCheck : MonoBehaviour
             {
                 try
                 {
-                    var jsonObj = update.text;
-                    Debug.Log("资源配置文件：" + jsonObj);
+                    var responseText = update.text;
+                    Debug.Log("资源配置文件：" + responseText);
                     // The cast throws if the root is not a JSON object, which ends in the quit
                     // below.
-                    var jsonData = (JSONClass)JSON.Parse(jsonObj);
+                    var jsonData = (JSONClass)JSON.Parse(responseText);
                     var version = CommonUtility.getVersion();
                     var lastVersion = jsonData["version"];
                     var force = jsonData["force"].AsBool;

@@ -16,24 +16,24 @@ public class VersionUtil
     {
         if (clientVer == serverVer)
             return Status.Match;
-        var clientSplitString = clientVer.Split('.');
-        var serverSplitString = serverVer.Split('.');
+        var clientParts = clientVer.Split('.');
+        var serverParts = serverVer.Split('.');
         try
         {
             // Fewer than three dot-separated parts throw here and give Invalid. Parts after the
             // third are ignored.
-            string c1 = clientSplitString[0];
-            string c2 = clientSplitString[1];
-            string c3 = clientSplitString[2];
+            string clientMajor = clientParts[0];
+            string clientMinor = clientParts[1];
+            string clientPatch = clientParts[2];
 
-            string s1 = serverSplitString[0];
-            string s2 = serverSplitString[1];
-            string s3 = serverSplitString[2];
+            string serverMajor = serverParts[0];
+            string serverMinor = serverParts[1];
+            string serverPatch = serverParts[2];
             // For example, client "1.2.3" against server "1.3.0" gives NeedForceUpdate, and
             // against "1.2.4" gives NeedUpdate.
-            if ((c1 != s1) || (c2 != s2) || needForce)
+            if ((clientMajor != serverMajor) || (clientMinor != serverMinor) || needForce)
                 return Status.NeedForceUpdate;
-            if (c3 != s3)
+            if (clientPatch != serverPatch)
                 return Status.NeedUpdate;
             return Status.Match;
         }

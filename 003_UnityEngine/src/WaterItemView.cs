@@ -24,8 +24,7 @@ public class WaterItemView : MonoBehaviour
     internal void ShowTheBattleInfo(Network.Message.PlayGameLog info)
     {
         GroupNameText.SetText(info.gname);
-        string times = DateUtil.GetTimeStr(info.time, "MM/dd HH:mm");
-        TimeText.SetText(times);
+        TimeText.SetText(DateUtil.GetTimeStr(info.time, "MM/dd HH:mm"));
 
         // Unknown game subtypes leave the game name text as it already was.
         if (PlatformGameConfig.subTypeDic.ContainsKey(info.gameSubType))
