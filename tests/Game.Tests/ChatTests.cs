@@ -267,7 +267,7 @@ public class ChatTests
     public void ShareAGroupInvite()
     {
         var logged = new List<string>();
-        Action<LogType, string> log = EngineHost.LogHandler;
+        Action<LogType, string> previousHandler = EngineHost.LogHandler;
         EngineHost.LogHandler = (type, text) => logged.Add(text);
         try
         {
@@ -287,7 +287,7 @@ public class ChatTests
         }
         finally
         {
-            EngineHost.LogHandler = log;
+            EngineHost.LogHandler = previousHandler;
         }
     }
 

@@ -100,8 +100,8 @@ public sealed class GameClient : IDisposable
 
     public void Dispose()
     {
-        FieldInfo game = typeof(GameManager).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic);
-        if (game.GetValue(null) is GameManager manager) manager.NetworkManager.Disconnect();
+        FieldInfo instanceField = typeof(GameManager).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic);
+        if (instanceField.GetValue(null) is GameManager manager) manager.NetworkManager.Disconnect();
         NIM.ClientAPI.Cleanup();
         GameServer.Program.Stop();
         EngineHost.Reset();
@@ -165,12 +165,12 @@ public sealed class GameClient : IDisposable
         static IEnumerable<Type> Types()
         {
             var types = new HashSet<Type>();
-            foreach (Assembly a in new[] { typeof(GameManager).Assembly, typeof(MiPush).Assembly })
+            foreach (Assembly assembly in new[] { typeof(GameManager).Assembly, typeof(MiPush).Assembly })
             {
-                foreach (Type t in a.GetTypes())
+                foreach (Type t in assembly.GetTypes())
                 {
-                    for (Type b = t; b != null && (b.Assembly == a); b = b.BaseType)
-                        if (!b.ContainsGenericParameters) types.Add(b);
+                    for (Type baseType = t; baseType != null && (baseType.Assembly == assembly); baseType = baseType.BaseType)
+                        if (!baseType.ContainsGenericParameters) types.Add(baseType);
                 }
             }
             return types;

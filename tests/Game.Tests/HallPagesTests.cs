@@ -285,16 +285,16 @@ public class HallPagesTests
             // The owners invite through the game server (GroupDetailUI → SearchAndAddUI), into groups made through their IM SDK.
             OnServer(() =>
             {
-                GameServer.Player b = client.Server.AddPlayer("bob"), c = client.Server.AddPlayer("carol");
-                bob = b.Uid.ToString();
-                carol = c.Uid.ToString();
+                GameServer.Player bobPlayer = client.Server.AddPlayer("bob"), carolPlayer = client.Server.AddPlayer("carol");
+                bob = bobPlayer.Uid.ToString();
+                carol = carolPlayer.Uid.ToString();
                 LocalStore.Change(s =>
                 {
                     bobsGroup = s.CreateTeam(bob, "牌友群").TeamId;
                     carolsGroup = s.CreateTeam(carol, "周末群").TeamId;
                 });
-                client.Server.InviteTeam(b, bobsGroup, new List<int> { int.Parse(me) });
-                client.Server.InviteTeam(c, carolsGroup, new List<int> { int.Parse(me) });
+                client.Server.InviteTeam(bobPlayer, bobsGroup, new List<int> { int.Parse(me) });
+                client.Server.InviteTeam(carolPlayer, carolsGroup, new List<int> { int.Parse(me) });
             });
             // As bob's client sends it: the asker's uid in the postscript.
             LocalStore.Change(s => s.AddSysMessage(me, NIMSysMsgType.kNIMSysMsgTypeFriendAdd, bob, me, "{accid:" + bob + "}"));

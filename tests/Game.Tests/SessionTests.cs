@@ -232,7 +232,7 @@ public class SessionTests
     public void PushRegistersAndAReturningPlayerGetsTheRoleAsAlias()
     {
         var logs = new List<string>();
-        Action<LogType, string> handler = EngineHost.LogHandler;
+        Action<LogType, string> previousHandler = EngineHost.LogHandler;
         EngineHost.LogHandler = (type, message) => { lock (logs) logs.Add(message); };
         try
         {
@@ -248,7 +248,7 @@ public class SessionTests
         }
         finally
         {
-            EngineHost.LogHandler = handler;
+            EngineHost.LogHandler = previousHandler;
         }
     }
 
